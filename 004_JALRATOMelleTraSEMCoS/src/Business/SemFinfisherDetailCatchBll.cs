@@ -1,0 +1,6 @@
+namespace JALRATO.MelleTra.SEMCoS.Business
+{
+    class SemFinfisherDetailCatchBll
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Data.Common;
+
+using JALRATO.MelleTra.SEMCoS.Entities;
+using JALRATO.MelleTra.ToolBox;
+
+
+namespace JALRATO.MelleTra.SEMCoS.Business
+{
+    /// <summary>
+    /// This class has no members and is internal to this assembly.
+    /// </summary>
+    class SemFinfisherPreservationOtherBll
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using JALRATO.MelleTra.ToolBox;
+using JALRATO.MelleTra.SEMCoS.Data;
+using JALRATO.MelleTra.SEMCoS.Entities;
+using JALRATO.MelleTra.SEMCoS.Plugin;
+
+namespace JALRATO.MelleTra.SEMCoS.Business
+{
+    /// <summary>
+    /// Summary description for SemFinfisherTechniqueCombinationBll.
+    /// </summary>
+    class SemFinfisherTechniqueCombinationBll
+    {
+        #region Constructors
+        /// <summary>
+        /// Holds no state and has no members other than this constructor.
+        /// </summary>
+        public SemFinfisherTechniqueCombinationBll()
+        {
+        }
+        #endregion
+    }
+}

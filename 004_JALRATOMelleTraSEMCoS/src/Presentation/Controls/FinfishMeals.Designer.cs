@@ -1,0 +1,539 @@
+namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
+{
+    partial class FinfishMeals
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FinfishMeals));
+            this.rdNumber = new System.Windows.Forms.RadioButton();
+            this.rdKg = new System.Windows.Forms.RadioButton();
+            this.lblUnit = new System.Windows.Forms.Label();
+            this.txtTotalKg = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.lblTotalKg = new System.Windows.Forms.Label();
+            this.txtSizeClassEPlus = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassE = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassD = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassC = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassB = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassA = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassEPlusCm = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassEPlusCm2 = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassEPlus2 = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.lblSizeClassA = new System.Windows.Forms.Label();
+            this.lblSizeClassB = new System.Windows.Forms.Label();
+            this.lblSizeClassC = new System.Windows.Forms.Label();
+            this.lblSizeClassD = new System.Windows.Forms.Label();
+            this.lblSizeClassE = new System.Windows.Forms.Label();
+            this.lblSizeClassEPlus = new System.Windows.Forms.Label();
+            this.lblCm = new System.Windows.Forms.Label();
+            this.txtTotalNoClassEPlus = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.lblTotalNo = new System.Windows.Forms.Label();
+            this.txtTotalNoClassA = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtTotalNoClassB = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtTotalNoClassC = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtTotalNoClassD = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtTotalNoClassE = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
+            this.txtSizeClassE2 = new System.Windows.Forms.TextBox();
+            this.txtSizeClassD2 = new System.Windows.Forms.TextBox();
+            this.txtSizeClassC2 = new System.Windows.Forms.TextBox();
+            this.txtSizeClassB2 = new System.Windows.Forms.TextBox();
+            this.txtSizeClassA2 = new System.Windows.Forms.TextBox();
+            this.lblSizeClass = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rdNumber
+            // 
+            this.rdNumber.AccessibleDescription = null;
+            this.rdNumber.AccessibleName = null;
+            resources.ApplyResources(this.rdNumber, "rdNumber");
+            this.rdNumber.BackgroundImage = null;
+            this.rdNumber.Font = null;
+            this.rdNumber.Name = "rdNumber";
+            this.rdNumber.TabStop = true;
+            this.rdNumber.UseVisualStyleBackColor = true;
+            this.rdNumber.CheckedChanged += new System.EventHandler(this.rdNumber_CheckedChanged);
+            // 
+            // rdKg
+            // 
+            this.rdKg.AccessibleDescription = null;
+            this.rdKg.AccessibleName = null;
+            resources.ApplyResources(this.rdKg, "rdKg");
+            this.rdKg.BackgroundImage = null;
+            this.rdKg.Font = null;
+            this.rdKg.Name = "rdKg";
+            this.rdKg.TabStop = true;
+            this.rdKg.UseVisualStyleBackColor = true;
+            this.rdKg.CheckedChanged += new System.EventHandler(this.rdKg_CheckedChanged);
+            // 
+            // lblUnit
+            // 
+            this.lblUnit.AccessibleDescription = null;
+            this.lblUnit.AccessibleName = null;
+            resources.ApplyResources(this.lblUnit, "lblUnit");
+            this.lblUnit.Font = null;
+            this.lblUnit.Name = "lblUnit";
+            // 
+            // txtTotalKg
+            // 
+            this.txtTotalKg.AccessibleDescription = null;
+            this.txtTotalKg.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalKg, "txtTotalKg");
+            this.txtTotalKg.BackgroundImage = null;
+            this.txtTotalKg.Font = null;
+            this.txtTotalKg.Maximum = double.MaxValue;
+            this.txtTotalKg.Minimum = double.MinValue;
+            this.txtTotalKg.Name = "txtTotalKg";
+            this.txtTotalKg.Text = null;
+            this.txtTotalKg.ReadOnly = true;
+            this.txtTotalKg.RegexMask = null;
+            // 
+            // lblTotalKg
+            // 
+            this.lblTotalKg.AccessibleDescription = null;
+            this.lblTotalKg.AccessibleName = null;
+            resources.ApplyResources(this.lblTotalKg, "lblTotalKg");
+            this.lblTotalKg.Font = null;
+            this.lblTotalKg.Name = "lblTotalKg";
+            // 
+            // txtSizeClassEPlus
+            // 
+            this.txtSizeClassEPlus.AccessibleDescription = null;
+            this.txtSizeClassEPlus.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassEPlus, "txtSizeClassEPlus");
+            this.txtSizeClassEPlus.BackgroundImage = null;
+            this.txtSizeClassEPlus.Font = null;
+            this.txtSizeClassEPlus.Maximum = double.MaxValue;
+            this.txtSizeClassEPlus.Minimum = double.MinValue;
+            this.txtSizeClassEPlus.Name = "txtSizeClassEPlus";
+            this.txtSizeClassEPlus.Text = null;
+            this.txtSizeClassEPlus.RegexMask = null;
+            this.txtSizeClassEPlus.TextChanged += new System.EventHandler(this.txtSizeClassEPlus_TextChanged);
+            // 
+            // txtSizeClassE
+            // 
+            this.txtSizeClassE.AccessibleDescription = null;
+            this.txtSizeClassE.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassE, "txtSizeClassE");
+            this.txtSizeClassE.BackgroundImage = null;
+            this.txtSizeClassE.Font = null;
+            this.txtSizeClassE.Maximum = double.MaxValue;
+            this.txtSizeClassE.Minimum = double.MinValue;
+            this.txtSizeClassE.Name = "txtSizeClassE";
+            this.txtSizeClassE.Text = null;
+            this.txtSizeClassE.RegexMask = null;
+            this.txtSizeClassE.TextChanged += new System.EventHandler(this.txtSizeClassE_TextChanged);
+            // 
+            // txtSizeClassD
+            // 
+            this.txtSizeClassD.AccessibleDescription = null;
+            this.txtSizeClassD.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassD, "txtSizeClassD");
+            this.txtSizeClassD.BackgroundImage = null;
+            this.txtSizeClassD.Font = null;
+            this.txtSizeClassD.Maximum = double.MaxValue;
+            this.txtSizeClassD.Minimum = double.MinValue;
+            this.txtSizeClassD.Name = "txtSizeClassD";
+            this.txtSizeClassD.Text = null;
+            this.txtSizeClassD.RegexMask = null;
+            this.txtSizeClassD.TextChanged += new System.EventHandler(this.txtSizeClassD_TextChanged);
+            // 
+            // txtSizeClassC
+            // 
+            this.txtSizeClassC.AccessibleDescription = null;
+            this.txtSizeClassC.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassC, "txtSizeClassC");
+            this.txtSizeClassC.BackgroundImage = null;
+            this.txtSizeClassC.Font = null;
+            this.txtSizeClassC.Maximum = double.MaxValue;
+            this.txtSizeClassC.Minimum = double.MinValue;
+            this.txtSizeClassC.Name = "txtSizeClassC";
+            this.txtSizeClassC.Text = null;
+            this.txtSizeClassC.RegexMask = null;
+            this.txtSizeClassC.TextChanged += new System.EventHandler(this.txtSizeClassC_TextChanged);
+            // 
+            // txtSizeClassB
+            // 
+            this.txtSizeClassB.AccessibleDescription = null;
+            this.txtSizeClassB.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassB, "txtSizeClassB");
+            this.txtSizeClassB.BackgroundImage = null;
+            this.txtSizeClassB.Font = null;
+            this.txtSizeClassB.Maximum = double.MaxValue;
+            this.txtSizeClassB.Minimum = double.MinValue;
+            this.txtSizeClassB.Name = "txtSizeClassB";
+            this.txtSizeClassB.Text = null;
+            this.txtSizeClassB.RegexMask = null;
+            this.txtSizeClassB.TextChanged += new System.EventHandler(this.txtSizeClassB_TextChanged);
+            // 
+            // txtSizeClassA
+            // 
+            this.txtSizeClassA.AccessibleDescription = null;
+            this.txtSizeClassA.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassA, "txtSizeClassA");
+            this.txtSizeClassA.BackgroundImage = null;
+            this.txtSizeClassA.Font = null;
+            this.txtSizeClassA.Maximum = double.MaxValue;
+            this.txtSizeClassA.Minimum = double.MinValue;
+            this.txtSizeClassA.Name = "txtSizeClassA";
+            this.txtSizeClassA.Text = null;
+            this.txtSizeClassA.RegexMask = null;
+            this.txtSizeClassA.TextChanged += new System.EventHandler(this.txtSizeClassA_TextChanged);
+            // 
+            // txtSizeClassEPlusCm
+            // 
+            this.txtSizeClassEPlusCm.AccessibleDescription = null;
+            this.txtSizeClassEPlusCm.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassEPlusCm, "txtSizeClassEPlusCm");
+            this.txtSizeClassEPlusCm.BackgroundImage = null;
+            this.txtSizeClassEPlusCm.Font = null;
+            this.txtSizeClassEPlusCm.Maximum = double.MaxValue;
+            this.txtSizeClassEPlusCm.Minimum = double.MinValue;
+            this.txtSizeClassEPlusCm.Name = "txtSizeClassEPlusCm";
+            this.txtSizeClassEPlusCm.Text = null;
+            this.txtSizeClassEPlusCm.RegexMask = null;
+            this.txtSizeClassEPlusCm.TextChanged += new System.EventHandler(this.txtSizeClassEPlusCm_TextChanged);
+            // 
+            // txtSizeClassEPlusCm2
+            // 
+            this.txtSizeClassEPlusCm2.AccessibleDescription = null;
+            this.txtSizeClassEPlusCm2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassEPlusCm2, "txtSizeClassEPlusCm2");
+            this.txtSizeClassEPlusCm2.BackgroundImage = null;
+            this.txtSizeClassEPlusCm2.Font = null;
+            this.txtSizeClassEPlusCm2.Maximum = double.MaxValue;
+            this.txtSizeClassEPlusCm2.Minimum = double.MinValue;
+            this.txtSizeClassEPlusCm2.Name = "txtSizeClassEPlusCm2";
+            this.txtSizeClassEPlusCm2.Text = null;
+            this.txtSizeClassEPlusCm2.RegexMask = null;
+            this.txtSizeClassEPlusCm2.TextChanged += new System.EventHandler(this.txtSizeClassEPlusCm2_TextChanged);
+            // 
+            // txtSizeClassEPlus2
+            // 
+            this.txtSizeClassEPlus2.AccessibleDescription = null;
+            this.txtSizeClassEPlus2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassEPlus2, "txtSizeClassEPlus2");
+            this.txtSizeClassEPlus2.BackgroundImage = null;
+            this.txtSizeClassEPlus2.Font = null;
+            this.txtSizeClassEPlus2.Maximum = double.MaxValue;
+            this.txtSizeClassEPlus2.Minimum = double.MinValue;
+            this.txtSizeClassEPlus2.Name = "txtSizeClassEPlus2";
+            this.txtSizeClassEPlus2.Text = null;
+            this.txtSizeClassEPlus2.RegexMask = null;
+            this.txtSizeClassEPlus2.TextChanged += new System.EventHandler(this.txtSizeClassEPlus2_TextChanged);
+            // 
+            // lblSizeClassA
+            // 
+            this.lblSizeClassA.AccessibleDescription = null;
+            this.lblSizeClassA.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassA, "lblSizeClassA");
+            this.lblSizeClassA.Font = null;
+            this.lblSizeClassA.Name = "lblSizeClassA";
+            // 
+            // lblSizeClassB
+            // 
+            this.lblSizeClassB.AccessibleDescription = null;
+            this.lblSizeClassB.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassB, "lblSizeClassB");
+            this.lblSizeClassB.Font = null;
+            this.lblSizeClassB.Name = "lblSizeClassB";
+            // 
+            // lblSizeClassC
+            // 
+            this.lblSizeClassC.AccessibleDescription = null;
+            this.lblSizeClassC.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassC, "lblSizeClassC");
+            this.lblSizeClassC.Font = null;
+            this.lblSizeClassC.Name = "lblSizeClassC";
+            // 
+            // lblSizeClassD
+            // 
+            this.lblSizeClassD.AccessibleDescription = null;
+            this.lblSizeClassD.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassD, "lblSizeClassD");
+            this.lblSizeClassD.Font = null;
+            this.lblSizeClassD.Name = "lblSizeClassD";
+            // 
+            // lblSizeClassE
+            // 
+            this.lblSizeClassE.AccessibleDescription = null;
+            this.lblSizeClassE.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassE, "lblSizeClassE");
+            this.lblSizeClassE.Font = null;
+            this.lblSizeClassE.Name = "lblSizeClassE";
+            // 
+            // lblSizeClassEPlus
+            // 
+            this.lblSizeClassEPlus.AccessibleDescription = null;
+            this.lblSizeClassEPlus.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClassEPlus, "lblSizeClassEPlus");
+            this.lblSizeClassEPlus.Font = null;
+            this.lblSizeClassEPlus.Name = "lblSizeClassEPlus";
+            // 
+            // lblCm
+            // 
+            this.lblCm.AccessibleDescription = null;
+            this.lblCm.AccessibleName = null;
+            resources.ApplyResources(this.lblCm, "lblCm");
+            this.lblCm.Font = null;
+            this.lblCm.Name = "lblCm";
+            // 
+            // txtTotalNoClassEPlus
+            // 
+            this.txtTotalNoClassEPlus.AccessibleDescription = null;
+            this.txtTotalNoClassEPlus.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassEPlus, "txtTotalNoClassEPlus");
+            this.txtTotalNoClassEPlus.BackgroundImage = null;
+            this.txtTotalNoClassEPlus.Font = null;
+            this.txtTotalNoClassEPlus.Maximum = double.MaxValue;
+            this.txtTotalNoClassEPlus.Minimum = double.MinValue;
+            this.txtTotalNoClassEPlus.Name = "txtTotalNoClassEPlus";
+            this.txtTotalNoClassEPlus.Text = null;
+            this.txtTotalNoClassEPlus.ReadOnly = true;
+            this.txtTotalNoClassEPlus.RegexMask = null;
+            // 
+            // lblTotalNo
+            // 
+            this.lblTotalNo.AccessibleDescription = null;
+            this.lblTotalNo.AccessibleName = null;
+            resources.ApplyResources(this.lblTotalNo, "lblTotalNo");
+            this.lblTotalNo.Font = null;
+            this.lblTotalNo.Name = "lblTotalNo";
+            // 
+            // txtTotalNoClassA
+            // 
+            this.txtTotalNoClassA.AccessibleDescription = null;
+            this.txtTotalNoClassA.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassA, "txtTotalNoClassA");
+            this.txtTotalNoClassA.BackgroundImage = null;
+            this.txtTotalNoClassA.Font = null;
+            this.txtTotalNoClassA.Maximum = double.MaxValue;
+            this.txtTotalNoClassA.Minimum = double.MinValue;
+            this.txtTotalNoClassA.Name = "txtTotalNoClassA";
+            this.txtTotalNoClassA.Text = null;
+            this.txtTotalNoClassA.ReadOnly = true;
+            this.txtTotalNoClassA.RegexMask = null;
+            // 
+            // txtTotalNoClassB
+            // 
+            this.txtTotalNoClassB.AccessibleDescription = null;
+            this.txtTotalNoClassB.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassB, "txtTotalNoClassB");
+            this.txtTotalNoClassB.BackgroundImage = null;
+            this.txtTotalNoClassB.Font = null;
+            this.txtTotalNoClassB.Maximum = double.MaxValue;
+            this.txtTotalNoClassB.Minimum = double.MinValue;
+            this.txtTotalNoClassB.Name = "txtTotalNoClassB";
+            this.txtTotalNoClassB.Text = null;
+            this.txtTotalNoClassB.ReadOnly = true;
+            this.txtTotalNoClassB.RegexMask = null;
+            // 
+            // txtTotalNoClassC
+            // 
+            this.txtTotalNoClassC.AccessibleDescription = null;
+            this.txtTotalNoClassC.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassC, "txtTotalNoClassC");
+            this.txtTotalNoClassC.BackgroundImage = null;
+            this.txtTotalNoClassC.Font = null;
+            this.txtTotalNoClassC.Maximum = double.MaxValue;
+            this.txtTotalNoClassC.Minimum = double.MinValue;
+            this.txtTotalNoClassC.Name = "txtTotalNoClassC";
+            this.txtTotalNoClassC.Text = null;
+            this.txtTotalNoClassC.ReadOnly = true;
+            this.txtTotalNoClassC.RegexMask = null;
+            // 
+            // txtTotalNoClassD
+            // 
+            this.txtTotalNoClassD.AccessibleDescription = null;
+            this.txtTotalNoClassD.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassD, "txtTotalNoClassD");
+            this.txtTotalNoClassD.BackgroundImage = null;
+            this.txtTotalNoClassD.Font = null;
+            this.txtTotalNoClassD.Maximum = double.MaxValue;
+            this.txtTotalNoClassD.Minimum = double.MinValue;
+            this.txtTotalNoClassD.Name = "txtTotalNoClassD";
+            this.txtTotalNoClassD.Text = null;
+            this.txtTotalNoClassD.ReadOnly = true;
+            this.txtTotalNoClassD.RegexMask = null;
+            // 
+            // txtTotalNoClassE
+            // 
+            this.txtTotalNoClassE.AccessibleDescription = null;
+            this.txtTotalNoClassE.AccessibleName = null;
+            resources.ApplyResources(this.txtTotalNoClassE, "txtTotalNoClassE");
+            this.txtTotalNoClassE.BackgroundImage = null;
+            this.txtTotalNoClassE.Font = null;
+            this.txtTotalNoClassE.Maximum = double.MaxValue;
+            this.txtTotalNoClassE.Minimum = double.MinValue;
+            this.txtTotalNoClassE.Name = "txtTotalNoClassE";
+            this.txtTotalNoClassE.Text = null;
+            this.txtTotalNoClassE.ReadOnly = true;
+            this.txtTotalNoClassE.RegexMask = null;
+            // 
+            // txtSizeClassE2
+            // 
+            this.txtSizeClassE2.AccessibleDescription = null;
+            this.txtSizeClassE2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassE2, "txtSizeClassE2");
+            this.txtSizeClassE2.BackgroundImage = null;
+            this.txtSizeClassE2.Font = null;
+            this.txtSizeClassE2.Name = "txtSizeClassE2";
+            this.txtSizeClassE2.ReadOnly = true;
+            // 
+            // txtSizeClassD2
+            // 
+            this.txtSizeClassD2.AccessibleDescription = null;
+            this.txtSizeClassD2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassD2, "txtSizeClassD2");
+            this.txtSizeClassD2.BackgroundImage = null;
+            this.txtSizeClassD2.Font = null;
+            this.txtSizeClassD2.Name = "txtSizeClassD2";
+            this.txtSizeClassD2.ReadOnly = true;
+            // 
+            // txtSizeClassC2
+            // 
+            this.txtSizeClassC2.AccessibleDescription = null;
+            this.txtSizeClassC2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassC2, "txtSizeClassC2");
+            this.txtSizeClassC2.BackgroundImage = null;
+            this.txtSizeClassC2.Font = null;
+            this.txtSizeClassC2.Name = "txtSizeClassC2";
+            this.txtSizeClassC2.ReadOnly = true;
+            // 
+            // txtSizeClassB2
+            // 
+            this.txtSizeClassB2.AccessibleDescription = null;
+            this.txtSizeClassB2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassB2, "txtSizeClassB2");
+            this.txtSizeClassB2.BackgroundImage = null;
+            this.txtSizeClassB2.Font = null;
+            this.txtSizeClassB2.Name = "txtSizeClassB2";
+            this.txtSizeClassB2.ReadOnly = true;
+            // 
+            // txtSizeClassA2
+            // 
+            this.txtSizeClassA2.AccessibleDescription = null;
+            this.txtSizeClassA2.AccessibleName = null;
+            resources.ApplyResources(this.txtSizeClassA2, "txtSizeClassA2");
+            this.txtSizeClassA2.BackgroundImage = null;
+            this.txtSizeClassA2.Font = null;
+            this.txtSizeClassA2.Name = "txtSizeClassA2";
+            this.txtSizeClassA2.ReadOnly = true;
+            // 
+            // lblSizeClass
+            // 
+            this.lblSizeClass.AccessibleDescription = null;
+            this.lblSizeClass.AccessibleName = null;
+            resources.ApplyResources(this.lblSizeClass, "lblSizeClass");
+            this.lblSizeClass.Font = null;
+            this.lblSizeClass.Name = "lblSizeClass";
+            // 
+            // FinfishMeals
+            // 
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = null;
+            this.Controls.Add(this.lblSizeClass);
+            this.Controls.Add(this.txtSizeClassE2);
+            this.Controls.Add(this.txtSizeClassD2);
+            this.Controls.Add(this.txtSizeClassC2);
+            this.Controls.Add(this.txtSizeClassB2);
+            this.Controls.Add(this.txtSizeClassA2);
+            this.Controls.Add(this.txtTotalNoClassEPlus);
+            this.Controls.Add(this.txtTotalNoClassE);
+            this.Controls.Add(this.lblCm);
+            this.Controls.Add(this.txtTotalNoClassD);
+            this.Controls.Add(this.lblSizeClassEPlus);
+            this.Controls.Add(this.txtTotalNoClassC);
+            this.Controls.Add(this.lblSizeClassE);
+            this.Controls.Add(this.txtTotalNoClassB);
+            this.Controls.Add(this.lblSizeClassD);
+            this.Controls.Add(this.txtTotalNoClassA);
+            this.Controls.Add(this.lblSizeClassC);
+            this.Controls.Add(this.lblTotalNo);
+            this.Controls.Add(this.lblSizeClassB);
+            this.Controls.Add(this.lblSizeClassA);
+            this.Controls.Add(this.txtSizeClassEPlusCm2);
+            this.Controls.Add(this.txtSizeClassEPlus2);
+            this.Controls.Add(this.txtSizeClassEPlusCm);
+            this.Controls.Add(this.txtSizeClassEPlus);
+            this.Controls.Add(this.txtSizeClassE);
+            this.Controls.Add(this.txtSizeClassD);
+            this.Controls.Add(this.txtSizeClassC);
+            this.Controls.Add(this.txtSizeClassB);
+            this.Controls.Add(this.txtSizeClassA);
+            this.Controls.Add(this.txtTotalKg);
+            this.Controls.Add(this.lblTotalKg);
+            this.Controls.Add(this.lblUnit);
+            this.Controls.Add(this.rdKg);
+            this.Controls.Add(this.rdNumber);
+            this.Font = null;
+            this.Name = "FinfishMeals";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblSizeClass;
+        private System.Windows.Forms.TextBox txtSizeClassE2;
+        private System.Windows.Forms.TextBox txtSizeClassD2;
+        private System.Windows.Forms.TextBox txtSizeClassC2;
+        private System.Windows.Forms.TextBox txtSizeClassB2;
+        private System.Windows.Forms.TextBox txtSizeClassA2;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassEPlus;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassE;
+        private System.Windows.Forms.Label lblCm;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassD;
+        private System.Windows.Forms.Label lblSizeClassEPlus;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassC;
+        private System.Windows.Forms.Label lblSizeClassE;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassB;
+        private System.Windows.Forms.Label lblSizeClassD;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalNoClassA;
+        private System.Windows.Forms.Label lblSizeClassC;
+        private System.Windows.Forms.Label lblTotalNo;
+        private System.Windows.Forms.Label lblSizeClassB;
+        private System.Windows.Forms.Label lblSizeClassA;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassEPlusCm2;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassEPlus2;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassEPlusCm;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassEPlus;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassE;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassD;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassC;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassB;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtSizeClassA;
+        private JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox txtTotalKg;
+        private System.Windows.Forms.Label lblTotalKg;
+        private System.Windows.Forms.Label lblUnit;
+        private System.Windows.Forms.RadioButton rdKg;
+        private System.Windows.Forms.RadioButton rdNumber;
+    }
+}
