@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests under Mono (windows under Xvfb).
+# Ends with a line "N passed, N failed" and exits non-zero on a failure.
+set -o pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build SEMCoS.slnx -nologo -v q || exit 1
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+log=$(mktemp)
+run=(mono "$runner" tests/SEMCoS.Tests/bin/Debug/net48/SEMCoS.Tests.dll -noshadow -parallel none)
+if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
+"${run[@]}" 2>&1 | tee "$log"
+status=$?
+total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
+failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
+errors=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
+skipped=$(grep -oE 'Skipped: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
+rm -f "$log"
+total=${total:-0}; failed=$((${failed:-0} + ${errors:-0})); skipped=${skipped:-0}
+[ "$status" -ne 0 ] && [ "$failed" -eq 0 ] && failed=1
+echo "$((total - failed - skipped)) passed, $failed failed"
+[ "$status" -eq 0 ] && [ "$failed" -eq 0 ]
