@@ -5,6 +5,7 @@ set -o pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build SEMCoS.slnx -nologo -v q || exit 1
+bash scripts/db.sh start && bash scripts/db.sh recreate semcos_test || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)

@@ -5,7 +5,6 @@ using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using JALRATO.MelleTra.SEMCoS.Entities;
-using MagicLibrary;
 using JALRATO.MelleTra.ToolBox;
 
 

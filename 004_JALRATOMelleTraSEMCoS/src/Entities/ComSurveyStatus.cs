@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using JALRATO.MelleTra.Base.Entities;
 
 namespace JALRATO.MelleTra.SEMCoS.Entities
 {
