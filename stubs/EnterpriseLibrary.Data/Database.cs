@@ -48,8 +48,13 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			return new MySqlConnection(connectionString);
 		}
 
+		/// <summary>
+		/// A command for the procedure; MariaDB names have at most 64 characters, so a longer name
+		/// stands under its first 64 in the schema
+		/// </summary>
 		public DbCommand GetStoredProcCommand(string storedProcedureName)
 		{
+			if (storedProcedureName.Length > 64) storedProcedureName = storedProcedureName.Substring(0, 64);
 			return new MySqlCommand(storedProcedureName) { CommandType = CommandType.StoredProcedure };
 		}
 
