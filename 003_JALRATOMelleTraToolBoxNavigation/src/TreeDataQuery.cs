@@ -40,7 +40,7 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 			{
 				databaseName = context.DataSource;
 			}
-			Database database = null; 
+			Microsoft.Practices.EnterpriseLibrary.Data.Database database = null; 
 			DbCommand command = null;
 			try
 			{
@@ -59,7 +59,7 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 						object parameterValue = context.Keys[name];
 						if(parameterValue != null)
 						{
-							database.AddInParameter(command, name, DbHelper.InferType(parameterValue), parameterValue);
+							database.AddInParameter(command, name, Database.DBHelper.InferType(parameterValue), parameterValue);
 						}
 					}
 				}

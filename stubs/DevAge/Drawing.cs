@@ -1,0 +1,82 @@
+// Stand-in for DevAge.Drawing of DevAge.Windows.Forms (SourceGrid 4): the header look the grid
+// cells use. Only the members the project calls.
+using System.Drawing;
+
+namespace DevAge.Drawing
+{
+	/// <summary>
+	/// The state a control part is drawn in
+	/// </summary>
+	public enum ControlDrawStyle
+	{
+		Normal,
+		Hot,
+		Pressed,
+		Disabled
+	}
+
+	/// <summary>
+	/// How a background colour is laid: flat or as a gradient
+	/// </summary>
+	public enum BackgroundColorStyle
+	{
+		None,
+		Solid,
+		Linear
+	}
+
+	/// <summary>
+	/// Where content sits in its rectangle
+	/// </summary>
+	public enum ContentAlignment
+	{
+		TopLeft,
+		TopCenter,
+		TopRight,
+		MiddleLeft,
+		MiddleCenter,
+		MiddleRight,
+		BottomLeft,
+		BottomCenter,
+		BottomRight
+	}
+}
+
+namespace DevAge.Drawing.VisualElements
+{
+	/// <summary>
+	/// A header background drawn in a state
+	/// </summary>
+	public interface IHeader
+	{
+		ControlDrawStyle Style { get; set; }
+	}
+
+	/// <summary>
+	/// A header background: its colour, laid flat or as a gradient, and the state it is drawn in
+	/// </summary>
+	public class Header : IHeader
+	{
+		private Color backColor = SystemColors.Control;
+		private BackgroundColorStyle backgroundColorStyle = BackgroundColorStyle.Solid;
+		private ControlDrawStyle style = ControlDrawStyle.Normal;
+
+		public Color BackColor
+		{
+			get { return backColor; }
+			set { backColor = value; }
+		}
+
+		public BackgroundColorStyle BackgroundColorStyle
+		{
+			get { return backgroundColorStyle; }
+			set { backgroundColorStyle = value; }
+		}
+
+		public ControlDrawStyle Style
+		{
+			get { return style; }
+			set { style = value; }
+		}
+	}
+}
