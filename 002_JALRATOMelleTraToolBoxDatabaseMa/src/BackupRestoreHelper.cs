@@ -142,6 +142,42 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				// give the thread time to shunt some data between thread boundaries.
 				this.Wait(200);
 			}
+
+			/// <summary>
+			/// Backs the database up to the file, reporting the percent complete as it goes
+			/// </summary>
+			protected override int Run()
+			{
+				SQLDMO.SQLServer server = new SQLDMO.SQLServerClass();
+				try
+				{
+					if(data.Authentication==AuthenticationMethod.WindowsAuthentication)
+					{
+						server.LoginSecure=true;
+					}
+					else
+					{
+						server.LoginSecure=false;
+					}
+					server.Connect(data.ServerName,data.User,data.Password);
+
+					SQLDMO.Backup backup = new SQLDMO.BackupClass();
+					backup.Database = data.DatabaseName;
+					backup.Files = data.RestoreFilePath;
+					backup.PercentComplete += new SQLDMO.BackupSink_PercentCompleteEventHandler(percentComplete);
+					backup.SQLBackup(server);
+					return StatusTickArgs.NormalExit;
+				}
+				catch (Exception ex)
+				{
+					ErrorHandler.ReportException(ex,string.Format(Strings.DmoBackupThread_Error_Backup,data.DatabaseName));
+					return StatusTickArgs.ErrorExit;
+				}
+				finally
+				{
+					server.DisConnect();
+				}
+			}
 		}
 
 		public class DmoRestoreThread : ThreadBase 
@@ -163,6 +199,44 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				data.Percent=percent;
 				FireStatusTick(StatusTickArgs.States.Working); 
 				this.Wait(200); // give the thread time to shunt some data between thread boundaries.
+			}
+
+			/// <summary>
+			/// Replaces the database with the content of the backup file, reporting the percent
+			/// complete as it goes
+			/// </summary>
+			protected override int Run()
+			{
+				SQLDMO.SQLServer server = new SQLDMO.SQLServerClass();
+				try
+				{
+					if(data.Authentication==AuthenticationMethod.WindowsAuthentication)
+					{
+						server.LoginSecure=true;
+					}
+					else
+					{
+						server.LoginSecure=false;
+					}
+					server.Connect(data.ServerName,data.User,data.Password);
+
+					SQLDMO.Restore restore = new SQLDMO.RestoreClass();
+					restore.Database = data.DatabaseName;
+					restore.Files = data.RestoreFilePath;
+					restore.ReplaceDatabase = true;
+					restore.PercentComplete += new SQLDMO.RestoreSink_PercentCompleteEventHandler(percentComplete);
+					restore.SQLRestore(server);
+					return StatusTickArgs.NormalExit;
+				}
+				catch (Exception ex)
+				{
+					ErrorHandler.ReportException(ex,string.Format(Strings.DmoRestoreThread_Error_Restoring,data.DatabaseName));
+					return StatusTickArgs.ErrorExit;
+				}
+				finally
+				{
+					server.DisConnect();
+				}
 			}
 		}
 		public class EventArgs : System.EventArgs
@@ -212,7 +286,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			}
 			if (StatusTickArgs.NormalExit == args.ExitCode) 
 			{
-				MessageBox.Show(Strings.DmoRestoreThread_Database_Loaded,"",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				MessageBox.Show(string.Format(Strings.DmoRestoreThread_Database_Loaded,databaseName),"",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 			// Any state other than Working ends the run. The bar is reset to 0 and the controller
 			// is cleared so that another Restore or Backup can start.
@@ -232,7 +306,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			}
 			if (StatusTickArgs.NormalExit == args.ExitCode) 
 			{
-				MessageBox.Show(Strings.DmoBackupThread_Database_BackedUp,"",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				MessageBox.Show(string.Format(Strings.DmoBackupThread_Database_BackedUp,databaseName),"",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 			if (StatusTickArgs.States.Working != args.State) 
 			{
@@ -325,7 +399,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				if (threadController==null)
 				{
 					SQLDMO.SQLServer server = new SQLDMO.SQLServerClass();
-					if(authentication==AuthenticationMethod.WindowsNT)
+					if(authentication==AuthenticationMethod.WindowsAuthentication)
 					{
 						server.LoginSecure=true;
 					}
@@ -385,7 +459,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				if (threadController==null)
 				{
 					SQLDMO.SQLServer server = new SQLDMO.SQLServerClass();
-					if(authentication==AuthenticationMethod.WindowsNT)
+					if(authentication==AuthenticationMethod.WindowsAuthentication)
 					{
 						server.LoginSecure=true;
 					}

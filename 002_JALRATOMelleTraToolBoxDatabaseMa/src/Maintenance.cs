@@ -4,7 +4,6 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 	using System.Data.OleDb;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using JALRATO.MelleTra.ToolBox.Database.ADO;
 	using System.Collections;
 	using ICSharpCode.SharpZipLib.Zip;
 	using ICSharpCode.SharpZipLib.Core;
@@ -13,6 +12,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 	using System.Security.Permissions;
 	using System.Windows.Forms;
 
+#if IMPORT_EXPORT_WIZARD // out of the build until the import/export wizard is in it (README)
 	/// <summary>
 	/// Describes one table to import and the filter that selects its rows; serialized to XML by
 	/// table name and parameterized clause only.
@@ -119,6 +119,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			return whereClause;
 		}
 	}
+#endif
 
 
 	public class UpdateBatch
@@ -232,6 +233,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		SqlServerAuthentication = 1 
 	}
 
+#if IMPORT_EXPORT_WIZARD // out of the build until the import/export wizard is in it (README)
 	/// <summary>
 	/// Used to govern an export of Data.
 	/// </summary>
@@ -334,4 +336,5 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		/// <returns></returns>
 		bool ChangeKeys();
 	}
+#endif
 }
