@@ -29,7 +29,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 			{
 				// The definition file is looked for in the application base directory, not the
 				// current working directory.
-				QueryDefinitionFile queries = QueryDefinitionFile.Open(AppDomain.CurrentDomain.BaseDirectory + Strings.SemQueriesController_Queries_File);
+				QueryDefinitionFile queries = QueryDefinitionFile.Open(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Strings.SemQueriesController_Queries_File));
 
                 // A null result means no form is shown. Any exception is reported and not passed
                 // on, so the caller never sees a failure.
@@ -41,7 +41,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ReportException(ex, Strings.SemQueriesController_Error_In_Queries);
+				ErrorHandler.ReportException(ex, string.Format(Strings.SemQueriesController_Error_In_Queries, Strings.SemQueriesController_Queries_File, ex.Message));
 			}
 		}
 	}
