@@ -118,11 +118,12 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 //process update data
                 db = DatabaseFactory.CreateDatabase(dataSourceName);
                 DbCommand cmd = db.GetStoredProcCommand("UpdateDataClusters");
-                // The command is given its own new connection; it is not placed in a using block
-                // here.
-                cmd.Connection = db.CreateConnection();
-                cmd.Connection.Open();
-                cmd.ExecuteNonQuery();
+                // The command is given its own new connection, closed when the procedure has run.
+                using (cmd.Connection = db.CreateConnection())
+                {
+                    cmd.Connection.Open();
+                    cmd.ExecuteNonQuery();
+                }
 
                 retVal = true;
             }

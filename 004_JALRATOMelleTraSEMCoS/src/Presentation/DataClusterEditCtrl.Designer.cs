@@ -8,8 +8,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ErrorProvider errorProvider1;
-        private ToolBox.Controls.DoubleTextBox txtNumberHouseholds;
-        private ToolBox.Controls.DoubleTextBox txtTotalPopulation;
+        private ToolBox.Controls.NullableDoubleTextBox txtNumberHouseholds;
+        private ToolBox.Controls.NullableDoubleTextBox txtTotalPopulation;
         private System.Windows.Forms.TextBox txtComments;
         private BindingSource semDataClusterBindingSource;
         /// <summary> 
@@ -51,12 +51,12 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.btnAddSurvey = new System.Windows.Forms.Button();
             this.btnDeleteSurvey = new System.Windows.Forms.Button();
             this.grpDemography = new JALRATO.MelleTra.ToolBox.Controls.HeaderGroupBox();
-            this.txtNumberHouseholds = new JALRATO.MelleTra.ToolBox.Controls.DoubleTextBox();
+            this.txtNumberHouseholds = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
             this.txtSourceDemography = new System.Windows.Forms.TextBox();
             this.lblNumberHouseholds = new System.Windows.Forms.Label();
             this.lblSourceInformation = new System.Windows.Forms.Label();
             this.lblTotalPopulation = new System.Windows.Forms.Label();
-            this.txtTotalPopulation = new JALRATO.MelleTra.ToolBox.Controls.DoubleTextBox();
+            this.txtTotalPopulation = new JALRATO.MelleTra.ToolBox.Controls.NullableDoubleTextBox();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
 
             this.hgpComments.SuspendLayout();

@@ -183,9 +183,10 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                 // Returns without showing the message box.
                 return false;
             }
-            // Validating the active control pushes any pending edit into the bound cluster before
-            // the checks below read it.
-            if (!this.Validate())
+            // Validating the child controls pushes any pending edit into the bound cluster before
+            // the checks below read it (Mono's Validate() does not, and the toolbar's Save button
+            // takes no focus).
+            if (!this.ValidateChildren())
             {
                 valid = false;
             }
