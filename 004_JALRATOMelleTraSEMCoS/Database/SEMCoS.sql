@@ -987,6 +987,9 @@ BEGIN
     `Name`,
     Code,
     Comments);
+  -- The region tree changed: bring the relations and levels in line with it.
+  CALL UpdateRegionRelations();
+  CALL COM_Regions_Update_Levels();
 END$$
 
 CREATE PROCEDURE COM_Regions_Update(
@@ -1006,12 +1009,18 @@ BEGIN
     x.COM_Region_Code = Code,
     x.COM_Region_Comments = Comments
   WHERE x.COM_Region_ID = ID;
+  -- The region tree changed: bring the relations and levels in line with it.
+  CALL UpdateRegionRelations();
+  CALL COM_Regions_Update_Levels();
 END$$
 
 CREATE PROCEDURE COM_Regions_Delete(
   IN ID CHAR(36) CHARACTER SET ascii COLLATE ascii_general_ci)
 BEGIN
   DELETE FROM COM_Regions WHERE COM_Region_ID = ID;
+  -- The region tree changed: bring the relations and levels in line with it.
+  CALL UpdateRegionRelations();
+  CALL COM_Regions_Update_Levels();
 END$$
 
 -- One row by ID; all rows when ID is NULL.

@@ -146,7 +146,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             }
             // Every check runs even after one fails, so all errors show at once. Passing checks
             // clear their icon so stale errors don't stay.
-            if(currentRegion.Name.Length == 0)
+            if(string.IsNullOrEmpty(currentRegion.Name))
             {
                 errorProvider1.SetError(txtName, Strings.EditComRegionForm_Error_Region_Name);
                 isValid = false;
@@ -253,6 +253,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             if (comRegionBindingSource.Count > 0)
             {
                 comRegionBindingSource[0] = currentRegion;
+                // Mono does not move the bound controls to a replaced item on its own.
+                comRegionBindingSource.ResetBindings(false);
             }
             else
             {
