@@ -299,7 +299,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 dtpSurvey.Format = DateTimePickerFormat.Custom;
                 // Example: 3 April 2015 is shown as 04/03/2015. The quoted slashes are literal
                 // characters and are not replaced by the culture's date separator.
-                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy'";
+                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy";
             }
         }
 

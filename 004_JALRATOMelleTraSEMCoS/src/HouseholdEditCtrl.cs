@@ -2105,7 +2105,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             // culture's date separator is not used.
             if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "en-US") {
                 dtpSurvey.Format = DateTimePickerFormat.Custom;
-                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy'";
+                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy";
             }
 
         }

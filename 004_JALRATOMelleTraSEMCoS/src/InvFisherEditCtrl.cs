@@ -168,7 +168,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 dtpSurvey.Format = DateTimePickerFormat.Custom;
                 // The quoted slashes are literal, so the culture's own date separator does not
                 // replace them. 30 May 2007 shows as 05/30/2007.
-                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy'";
+                dtpSurvey.CustomFormat = "MM'/'dd'/'yyyy";
             }
         }
 

@@ -31,6 +31,12 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             txtCanLarge.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightLarge", true);
             txtCanMedium.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightMedium", true);
             txtCanSmall.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightSmall", true);
+            // The can weights are doubles and these boxes show an Int32?; Mono's Binding does not
+            // convert one to the other by itself, so the weights are rounded here for display.
+            foreach (Control canBox in new Control[] { txtCanLarge, txtCanMedium, txtCanSmall })
+            {
+                canBox.DataBindings["Text"].Format += delegate(object sender, ConvertEventArgs e) { e.Value = (int?)Convert.ToInt32(e.Value); };
+            }
 
             txtCoeffB.DataBindings.Add("Text", semSurveyBindingSource, "FinfishCoeffB", true);
             txtCoeffA.DataBindings.Add("Text", semSurveyBindingSource, "FinfishCoeffA", true);
@@ -40,9 +46,9 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             if (CultureInfo.CurrentUICulture.Name == "en-US")
             {
                 this.dtpStartDate.Format = DateTimePickerFormat.Custom;
-                this.dtpStartDate.CustomFormat = "MM'/'dd'/'yyyy'";
+                this.dtpStartDate.CustomFormat = "MM'/'dd'/'yyyy";
                 this.dtpEndDate.Format = DateTimePickerFormat.Custom;
-                this.dtpEndDate.CustomFormat = "MM'/'dd'/'yyyy'";
+                this.dtpEndDate.CustomFormat = "MM'/'dd'/'yyyy";
             }
         }
 
