@@ -1,7 +1,7 @@
 using MSDASC;
 using System;
 using System.Data;
-using System.Data.OleDb;
+using MySqlConnector;
 using ADODB;
 using System.Text.RegularExpressions;
 using JALRATO.MelleTra.ToolBox;
@@ -77,15 +77,15 @@ namespace JALRATO.MelleTra.ToolBox.Database
 		/// <param name="query">SQL to retrieve records</param>
 		/// <param name="tableName">Name to assign to the table</param>
 		/// <returns>True if the data was loaded successfully</returns>
-		public static bool LoadData(OleDbConnection cn, DataSet ds, string query, string tableName)
+		public static bool LoadData(MySqlConnection cn, DataSet ds, string query, string tableName)
 		{
 			//Retrieve data for matching records
 			try
 			{
-				OleDbDataAdapter ad = new OleDbDataAdapter(query, cn);
+				MySqlDataAdapter ad = new MySqlDataAdapter(query, cn);
 				ad.Fill(ds, tableName);
 			}
-			catch (OleDbException ex)
+			catch (MySqlException ex)
 			{
 				// The exception is reported and then swallowed, so callers must check the return
 				// value. Other exception types still escape.

@@ -63,12 +63,14 @@ namespace JALRATO.MelleTra.ToolBox.Database
 
 		/// <summary>
 		/// Not serialized; the qualified name is rebuilt from Database, Owner and Name, so a table
-		/// saved as "Reef", "dbo", "Catch" comes back as "Reef.dbo.Catch".
+		/// saved as "Reef", "dbo", "Catch" comes back as "Reef.dbo.Catch". An empty owner is left
+		/// out, as MariaDB names a table database.table: "semcos", "", "COM_Regions" gives
+		/// "semcos.COM_Regions".
 		/// </summary>
 		[XmlIgnore]
 		public string QualifiedName
 		{
-			get { return database + "." + owner + "." + name; }
+			get { return database + "." + (string.IsNullOrEmpty(owner) ? "" : owner + ".") + name; }
 		}
 
 		public string PrimaryKey
@@ -143,27 +145,28 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			return null;
 		}
 
-		public void LoadColumns(System.Data.OleDb.OleDbConnection cn)
+		public void LoadColumns(MySqlConnector.MySqlConnection cn)
 		{
 			// Restricts only on table name, so tables with the same name in other catalogs or
 			// owners also match. The column data read here is not kept.
-			System.Data.DataTable dataTable = cn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] {null, null, Name, null}) ;
+			System.Data.DataTable dataTable = cn.GetSchema("Columns", new string[] {null, null, Name, null}) ;
 			foreach (System.Data.DataRow row in dataTable.Rows) 
 			{
 				string name = row["COLUMN_NAME"].ToString() ;
-				System.Data.OleDb.OleDbType dataType = (System.Data.OleDb.OleDbType)row["DATA_TYPE"] ;
+				string dataType = row["DATA_TYPE"].ToString() ;
 				if (!System.Convert.IsDBNull(row["CHARACTER_MAXIMUM_LENGTH"]))
-					System.Convert.ToInt16(row["CHARACTER_MAXIMUM_LENGTH"]) ;
+					System.Convert.ToInt64(row["CHARACTER_MAXIMUM_LENGTH"]) ;
 			}
 		}
 
 		/// <summary>
-		/// Returns the table qualified name, i.e. Database.Owner.Name
+		/// Returns the table qualified name, i.e. Database.Owner.Name, the key of Schema.Tables
+		/// (with an empty owner too: "semcos..COM_Regions")
 		/// </summary>
 		/// <returns>The qualified name</returns>
 		public override string ToString()
 		{
-			return QualifiedName;
+			return MakeQualifiedName(database, owner, name);
 		}
 
 	}

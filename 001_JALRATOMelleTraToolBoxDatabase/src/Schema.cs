@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using MySqlConnector;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
@@ -78,7 +78,7 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			}
 		}
 
-		public bool LoadSchema(OleDbConnection cn)
+		public bool LoadSchema(MySqlConnection cn)
 		{
 			bool retVal = false;
 			try
@@ -89,7 +89,7 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ReportException(ex, MSG_ERR_DB_ERROR, MSG_ERR_LOADING_SCHEMA);
+				ErrorHandler.ReportException(ex, MSG_ERR_LOADING_SCHEMA, MSG_ERR_DB_ERROR);
 				retVal = false;
 			}
 			return retVal;
@@ -132,10 +132,10 @@ namespace JALRATO.MelleTra.ToolBox.Database
 
 		#region Metadata generation
 
-		private void LoadTables(OleDbConnection cn)
+		private void LoadTables(MySqlConnection cn)
 		{
 			// Restricts the result to base tables, so views and system tables are never loaded.
-			DataTable dataTable = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] {null, null, null, "TABLE"} ) ;
+			DataTable dataTable = GetSchemaTable(cn, "SELECT TABLE_SCHEMA AS TABLE_CATALOG, '' AS TABLE_SCHEMA, TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_TYPE = 'BASE TABLE'");
 			Table newTable;
 			foreach (DataRow row in dataTable.Rows) 
 			{
@@ -153,9 +153,9 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			LoadRelations(cn);
 		}
 
-		private void LoadRelations(OleDbConnection cn)
+		private void LoadRelations(MySqlConnection cn)
 		{
-			DataTable dataTable = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Foreign_Keys, new Object[] {null, null, null} ) ;
+			DataTable dataTable = GetSchemaTable(cn, "SELECT REFERENCED_TABLE_SCHEMA AS PK_TABLE_CATALOG, '' AS PK_TABLE_SCHEMA, REFERENCED_TABLE_NAME AS PK_TABLE_NAME, TABLE_SCHEMA AS FK_TABLE_CATALOG, '' AS FK_TABLE_SCHEMA, TABLE_NAME AS FK_TABLE_NAME, COLUMN_NAME AS FK_COLUMN_NAME FROM information_schema.KEY_COLUMN_USAGE WHERE TABLE_SCHEMA = DATABASE() AND REFERENCED_TABLE_NAME IS NOT NULL");
 			string pkQualified, fkQualified, fkColumnName;
 			Table primaryTable, foreignTable;
 			Relation newRelation;
@@ -185,9 +185,9 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			}
 		}
 
-		private void LoadPrimaryKeys(OleDbConnection cn)
+		private void LoadPrimaryKeys(MySqlConnection cn)
 		{
-			DataTable dataTable = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new Object[] {null, null, null} ) ;
+			DataTable dataTable = GetSchemaTable(cn, "SELECT TABLE_SCHEMA AS TABLE_CATALOG, '' AS TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME FROM information_schema.KEY_COLUMN_USAGE WHERE TABLE_SCHEMA = DATABASE() AND CONSTRAINT_NAME = 'PRIMARY' ORDER BY TABLE_NAME, ORDINAL_POSITION");
 			string tableQualified, columnName;
 			Table table;
 
@@ -209,6 +209,18 @@ namespace JALRATO.MelleTra.ToolBox.Database
 			}
 		}
 
+
+		/// <summary>
+		/// Reads a schema rowset from the server's information_schema. MariaDB names a table
+		/// database.table: the database stands in the catalog columns and the owner columns are
+		/// empty, so the rowsets read like the OLE DB ones.
+		/// </summary>
+		private static DataTable GetSchemaTable(MySqlConnection cn, string query)
+		{
+			DataTable dataTable = new DataTable();
+			new MySqlDataAdapter(query, cn).Fill(dataTable);
+			return dataTable;
+		}
 
 		#endregion Metadata generation
 
@@ -376,9 +388,9 @@ namespace JALRATO.MelleTra.ToolBox.Database
 		#region DataSet Generation
 
 		public static void CreateDataSetStructure(
-			OleDbConnection cn, DataSet ds, Table[] tableList, bool buildRelations) 
+			MySqlConnection cn, DataSet ds, Table[] tableList, bool buildRelations) 
 		{
-			OleDbDataAdapter ad = new OleDbDataAdapter("", cn);
+			MySqlDataAdapter ad = new MySqlDataAdapter("", cn);
 
 			ArrayList tables = new ArrayList(tableList);
 

@@ -2,13 +2,16 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using JALRATO.MelleTra.ToolBox.UI;
+
 namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 {
 	/// <summary>
 	/// Wizard page where the user picks the database to clean. It adds its own panel to the title
-	/// area and labels supplied by StandardWizardPanel.
+	/// area and labels supplied by StandardWizardPanel. The import and export wizards use it as
+	/// their "TargetDatabase" page.
 	/// </summary>
-	public class CleanWizTargetDBPanel : JALRATO.MelleTra.ToolBox.UI.StandardWizardPanel
+	public class CleanWizTargetDBPanel : JALRATO.MelleTra.ToolBox.UI.StandardWizardPanel, IInitPanel, IValidatedPanel
 	{
         private System.Windows.Forms.Panel pnlDatabase;
         /// <summary>
@@ -24,10 +27,46 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
+		private ExportSession exportSession;
+		private ImportSession importSession;
+		/// <summary>
+		/// The connection string the session last opened and loaded the target's rows from, and
+		/// whether an earlier page changed the loaded data since
+		/// </summary>
+		private string loadedConnectionString;
+		private bool pendingChange = true;
+
 		public CleanWizTargetDBPanel()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			lblConnectionInfo.Text = DBHelper.GetConnectionInfo(mcbConnectionString.Text);
+		}
+
+		/// <summary>
+		/// The session that opens the target and loads its rows; must be set before validation
+		/// </summary>
+		public ExportSession ExportSession
+		{
+			set { exportSession = value; }
+		}
+
+		/// <summary>
+		/// Set for an import: the database chosen here is then the one the import alters, opened
+		/// as the session's import connection (an export's target must be empty instead)
+		/// </summary>
+		public ImportSession ImportSession
+		{
+			set { importSession = value; }
+		}
+
+		/// <summary>
+		/// The connection string of the database chosen
+		/// </summary>
+		public string ConnectionString
+		{
+			get { return mcbConnectionString.Text; }
+			set { mcbConnectionString.Text = value; }
 		}
 
 		/// <summary>
@@ -95,6 +134,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			this.mcbConnectionString.Name = "mcbConnectionString";
 			this.mcbConnectionString.Size = new System.Drawing.Size(456, 21);
 			this.mcbConnectionString.TabIndex = 16;
+			this.mcbConnectionString.TextChanged += new System.EventHandler(this.mcbConnectionString_TextChanged);
 			// 
 			// btnBuild
 			// 
@@ -103,6 +143,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			this.btnBuild.Size = new System.Drawing.Size(75, 24);
 			this.btnBuild.TabIndex = 9;
 			this.btnBuild.Text = "Build";
+			this.btnBuild.Click += new System.EventHandler(this.btnBuild_Click);
 			// 
 			// label1
 			// 
@@ -127,9 +168,14 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			// 
 			this.Controls.Add(this.pnlDatabase);
 			this.Name = "CleanWizTargetDBPanel";
+			this.NavigateNext = true;
+			this.NavigateNextTarget = "CheckMerge";
+			this.NavigatePrevious = true;
+			this.NextTargetName = "CheckMerge";
 			this.PanelInstructions = "Choose target database to be cleaned and a cleaning profile";
 			this.PanelName = "TargetDatabase";
 			this.PanelTitle = "Choose Target Database and Profile";
+			this.PreviousTargetName = "CheckLoadedTables";
 			this.Controls.SetChildIndex(this.titlePanel, 0);
 			this.Controls.SetChildIndex(this.pnlDatabase, 0);
 			this.titlePanel.ResumeLayout(false);
@@ -138,5 +184,61 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 
 		}
 		#endregion
+
+		private void btnBuild_Click(object sender, System.EventArgs e)
+		{
+			// The data-link dialog; the combo box keeps its text when the user cancels it
+			string connectionString = mcbConnectionString.Text;
+			if (DBHelper.GetADOConnectionString(ref connectionString))
+				mcbConnectionString.Text = connectionString;
+		}
+
+		private void mcbConnectionString_TextChanged(object sender, System.EventArgs e)
+		{
+			lblConnectionInfo.Text = DBHelper.GetConnectionInfo(mcbConnectionString.Text);
+		}
+
+		#region IInitPanel Members
+		void IInitPanel.Init(bool hasChanged)
+		{
+			// Data loaded anew by an earlier page must be compared with the target again
+			if (hasChanged)
+				pendingChange = true;
+		}
+		#endregion IInitPanel Members
+
+		#region IValidatedPanel Members
+		/// <summary>
+		/// Opens the chosen database, checks that it has the loaded tables and loads its matching
+		/// rows, unless neither the database nor the loaded data changed since the last time
+		/// </summary>
+		bool IValidatedPanel.Validate(out bool hasChanged)
+		{
+			string connectionString = mcbConnectionString.Text;
+			hasChanged = pendingChange || connectionString != loadedConnectionString;
+			if (!hasChanged)
+				return true;
+
+			bool opened = importSession != null
+				? importSession.OpenImportConnection(connectionString)
+				: exportSession.OpenTargetConnection(connectionString);
+			if (!opened)
+				return false;
+			if (!exportSession.CompareSchema())
+			{
+				MessageBox.Show(this, string.Format(Strings.ImportExportSession_Error_Schema_Not_Matching,
+					string.Join(", ", exportSession.GetNonMatchingTables())), Strings.General_Warning,
+					MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return false;
+			}
+			exportSession.LoadOutputDataSet();
+			// The history offers the export targets (an import alters the program's database)
+			if (importSession == null)
+				mcbConnectionString.AddToMRU(connectionString);
+			loadedConnectionString = connectionString;
+			pendingChange = false;
+			return true;
+		}
+		#endregion IValidatedPanel Members
 	}
 }

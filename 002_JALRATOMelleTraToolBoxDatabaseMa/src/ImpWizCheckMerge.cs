@@ -7,6 +7,7 @@ using SourceGrid2.VisualModels;
 using SourceGrid2.BehaviorModels;
 using SourceLibrary.Windows.Forms;
 using System.Data;
+using JALRATO.MelleTra.ToolBox.UI;
 
 namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 {
@@ -14,7 +15,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 	/// Wizard step that shows one grid row per modified table, with checkboxes for merging added
 	/// rows and changed rows and a button that opens the per-row chooser.
 	/// </summary>
-	public class ImpWizCheckMerge : StandardWizardPanel
+	public class ImpWizCheckMerge : StandardWizardPanel, IInitPanel
 	{
 		private static int NB_COLUMNS = 4;
 		private System.Windows.Forms.ColumnHeader colTableName;
@@ -171,14 +172,14 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			grdTables.FixedRows = 1;
 			grdTables.FixedColumns = 0;
 			int gridWidth = grdTables.ClientSize.Width;
-			grdTables.Columns[0].Width = gridWidth - 145;
-			grdTables.Columns[1].Width = 60;
-			grdTables.Columns[2].Width = 60;
+			grdTables.Columns[0].Width = gridWidth - 185;
+			grdTables.Columns[1].Width = 80;
+			grdTables.Columns[2].Width = 80;
 			grdTables.Columns[3].Width = 25;
 			SourceGrid2.VisualModels.Header headerModel = new SourceGrid2.VisualModels.Header();
 			grdTables[0,0] = new SourceGrid2.Cells.Real.Header(Strings.ImpWizCheckMerge_Table, headerModel, null);
-			grdTables[0,1] = new SourceGrid2.Cells.Real.Header(Strings.ImpWizCheckMerge_Insert, headerModel, null);
-			grdTables[0,2] = new SourceGrid2.Cells.Real.Header(Strings.ImpWizCheckMerge_Update, headerModel, null);
+			grdTables[0,1] = new SourceGrid2.Cells.Real.Header(string.Format(Strings.ImpWizCheckMerge_Insert, 0), headerModel, null);
+			grdTables[0,2] = new SourceGrid2.Cells.Real.Header(string.Format(Strings.ImpWizCheckMerge_Update, 0), headerModel, null);
 			grdTables[0,3] = new SourceGrid2.Cells.Real.Header("", headerModel, null);
 		}
 
@@ -234,6 +235,15 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			SourceGrid2.BehaviorModels.Button headerModel = new SourceGrid2.BehaviorModels.Button();
 			Unselectable cellUnselect = new Unselectable();
 			PositionEventHandler handler = new PositionEventHandler(grdTables_ButtonClicked);
+			// The headers count the rows to insert and to update over all tables
+			int nbInserts = 0, nbUpdates = 0;
+			foreach(ReplicationHelper.ModifiedTable table in tables)
+			{
+				nbInserts += table.RowsAdded ? table.AddedRows.Length : 0;
+				nbUpdates += table.RowsModified ? table.ModifiedRows.Length : 0;
+			}
+			grdTables[0,1] = new SourceGrid2.Cells.Real.Header(string.Format(Strings.ImpWizCheckMerge_Insert, nbInserts), headerModel1, null);
+			grdTables[0,2] = new SourceGrid2.Cells.Real.Header(string.Format(Strings.ImpWizCheckMerge_Update, nbUpdates), headerModel1, null);
 			foreach(ReplicationHelper.ModifiedTable table in tables)
 			{
 				grdTables[row,0] = new SourceGrid2.Cells.Real.Cell(table.TableName, null, null);
@@ -266,7 +276,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				row++;
 			}
 			int gridWidth = grdTables.DisplayRectangle.Width;
-			grdTables.Columns[0].Width = gridWidth - 145;
+			grdTables.Columns[0].Width = gridWidth - 185;
 			// Change events stay locked while the cells are built, because lockEvent starts as
 			// true. Unlocking only now keeps setting the initial values from overwriting the rows'
 			// MergeRow flags.
@@ -376,5 +386,15 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		{
 			LoadModifiedTables();
 		}
+
+		#region IInitPanel Members
+		void IInitPanel.Init(bool hasChanged)
+		{
+			// The modified tables are read again when an earlier page loaded other data; Load
+			// reads them only the first time the page is shown.
+			if (hasChanged && Created)
+				LoadModifiedTables();
+		}
+		#endregion IInitPanel Members
 	}
 }

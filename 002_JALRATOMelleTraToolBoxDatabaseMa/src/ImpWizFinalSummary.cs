@@ -2,7 +2,6 @@
 
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.OleDb;
 
 using JALRATO.MelleTra.ToolBox.UI;
 using JALRATO.MelleTra.ToolBox.Database;
@@ -14,7 +13,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 	/// <summary>
 	/// Final page of the wizard: it offers only Previous, to CheckMerge, and Finish.
 	/// </summary>
-	public class ImpWizFinalSummary : StandardWizardPanel, IValidatedPanel
+	public class ImpWizFinalSummary : StandardWizardPanel, IValidatedPanel, IInitPanel
 	{
 		private System.Windows.Forms.TextBox txtSummary;
 		private System.ComponentModel.IContainer components;
@@ -123,6 +122,27 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			set { this.exportSession = value; }
 		}
 		#endregion Public properties
+
+		#region IInitPanel Members
+		void IInitPanel.Init(bool hasChanged)
+		{
+			// Written on every entry: the rows chosen on the merge page may have changed
+			System.Text.StringBuilder summary = new System.Text.StringBuilder();
+			foreach (ReplicationHelper.ModifiedTable table in exportSession.GetModifiedTables())
+			{
+				int inserts = 0, updates = 0;
+				if (table.RowsAdded)
+					foreach (ReplicationHelper.ModifiedRow row in table.AddedRows)
+						if (row.MergeRow) inserts++;
+				if (table.RowsModified)
+					foreach (ReplicationHelper.ModifiedRow row in table.ModifiedRows)
+						if (row.MergeRow) updates++;
+				if (inserts + updates > 0)
+					summary.AppendLine(string.Format(Strings.ImpWizFinalSummary_Table_Rows, table.TableName, inserts, updates));
+			}
+			txtSummary.Text = summary.Length > 0 ? summary.ToString() : Strings.ImpWizFinalSummary_No_Rows;
+		}
+		#endregion IInitPanel Members
 
 		#region IValidatedPanel Membres
 		bool IValidatedPanel.Validate(out bool hasChanged)

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using MySqlConnector;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -67,7 +67,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		/// on the panel.
 		/// </summary>
 		/// <param name="cn">Connection</param>
-		public override void InitPanel(OleDbConnection cn)
+		public override void InitPanel(MySqlConnection cn)
 		{
 			// The list box is filled only when the load succeeds. On failure it keeps whatever it
 			// showed before.

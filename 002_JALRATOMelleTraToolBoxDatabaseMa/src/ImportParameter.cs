@@ -1,4 +1,4 @@
-using System.Data.OleDb;
+using MySqlConnector;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -93,7 +93,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		{
 		}
 		
-		public virtual void InitPanel(OleDbConnection cn)
+		public virtual void InitPanel(MySqlConnection cn)
 		{
 		}
 	}

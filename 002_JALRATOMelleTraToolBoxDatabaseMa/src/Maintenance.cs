@@ -1,7 +1,7 @@
 namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 {
 	using System;
-	using System.Data.OleDb;
+	using MySqlConnector;
 	using System.Xml;
 	using System.Xml.Serialization;
 	using System.Collections;
@@ -12,7 +12,6 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 	using System.Security.Permissions;
 	using System.Windows.Forms;
 
-#if IMPORT_EXPORT_WIZARD // out of the build until the import/export wizard is in it (README)
 	/// <summary>
 	/// Describes one table to import and the filter that selects its rows; serialized to XML by
 	/// table name and parameterized clause only.
@@ -119,7 +118,6 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			return whereClause;
 		}
 	}
-#endif
 
 
 	public class UpdateBatch
@@ -233,7 +231,6 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		SqlServerAuthentication = 1 
 	}
 
-#if IMPORT_EXPORT_WIZARD // out of the build until the import/export wizard is in it (README)
 	/// <summary>
 	/// Used to govern an export of Data.
 	/// </summary>
@@ -320,7 +317,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		/// The export governor might execute additional fonctions before exporting.
 		/// </summary>
 		/// <returns>the import connection</returns>
-		System.Data.OleDb.OleDbConnection GetImportConnection();
+		MySqlConnection GetImportConnection();
 
 		/// <summary>
 		/// Returns the tables names and records counts
@@ -336,5 +333,4 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 		/// <returns></returns>
 		bool ChangeKeys();
 	}
-#endif
 }

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using MySqlConnector;
 using System.Data.SqlClient;
 using ToolBox = JALRATO.MelleTra.ToolBox;
 using ToolBoxDatabase = JALRATO.MelleTra.ToolBox.Database;
-using ToolBoxCapture = JALRATO.MelleTra.ToolBox.Database.Capture;
-using ToolBoxCore = JALRATO.MelleTra.ToolBox.Database.Core;
 
 namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 {
@@ -223,13 +221,13 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			return matching;
 		}
 
-		public static void PushDataSet(OleDbConnection cn, DataSet ds, Table[] tables)
+		public static void PushDataSet(MySqlConnection cn, DataSet ds, Table[] tables)
 		{
 			//Load tables from database into dataset
-			OleDbDataAdapter da = new OleDbDataAdapter("",cn);
+			MySqlDataAdapter da = new MySqlDataAdapter("",cn);
 			// The transaction is started on the connection, so the connection must already be
 			// open. Every table's update commits or rolls back together.
-			OleDbTransaction trans = da.SelectCommand.Connection.BeginTransaction();
+			MySqlTransaction trans = da.SelectCommand.Connection.BeginTransaction();
 			da.SelectCommand.Transaction = trans;
 			try
 			{
@@ -238,7 +236,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				foreach (Table t in tables)
 				{
 					da.SelectCommand.CommandText = "SELECT * FROM " + t.QualifiedName;
-					OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(da);
+					MySqlCommandBuilder cmdBuilder = new MySqlCommandBuilder(da);
 					// Regions are reordered by COM_Region_Level before the update, so rows are
 					// sent to the database in level order.
 					if(t.Name == "COM_Regions") //Ordering of the regions table
@@ -254,17 +252,20 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 							ds.Tables[t.Name].ImportRow(dr);
 					}
 					da.Update(ds,t.Name);
+					// A builder left on the adapter would answer the next table's update with this
+					// table's commands
+					cmdBuilder.Dispose();
 				}
 				trans.Commit();
 			}
-			catch(OleDbException e)
+			catch(Exception e)
 			{
 				trans.Rollback();
 				throw e;
 			}
 		}
 
-		public static void LoadOutputDataSet(OleDbConnection cnOut, DataSet dsIn, Schema schemaIn, DataSet dsOut, Table[] tables)
+		public static void LoadOutputDataSet(MySqlConnection cnOut, DataSet dsIn, Schema schemaIn, DataSet dsOut, Table[] tables)
 		{
 			ArrayList inputTables = new ArrayList();
 			foreach(Table table in tables)
@@ -272,7 +273,7 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 					inputTables.Add(table);
 
 			//Load tables from database into dataset
-			OleDbDataAdapter da = new OleDbDataAdapter("",cnOut);
+			MySqlDataAdapter da = new MySqlDataAdapter("",cnOut);
 			foreach (Table t in inputTables)
 			{
 				da.SelectCommand.CommandText = "SELECT * FROM " + t.QualifiedName;
@@ -332,9 +333,9 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			}
 		}
 
-		public static void LoadDataFromSeeds(OleDbConnection cnIn, DataSet dsIn, Schema schemaIn, ImportSeed[] importSeeds)
+		public static void LoadDataFromSeeds(MySqlConnection cnIn, DataSet dsIn, Schema schemaIn, ImportSeed[] importSeeds)
 		{
-			OleDbDataAdapter da = new OleDbDataAdapter("",cnIn);
+			MySqlDataAdapter da = new MySqlDataAdapter("",cnIn);
 
 			//Add any child tables to this array to be processed
 			ArrayList childTables = new ArrayList();
@@ -402,9 +403,9 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			return listIDs;
 		}
 
-		public static void LoadParentTables(OleDbConnection cn, DataSet ds, Table childTable)
+		public static void LoadParentTables(MySqlConnection cn, DataSet ds, Table childTable)
 		{
-			OleDbDataAdapter da = new OleDbDataAdapter("",cn);
+			MySqlDataAdapter da = new MySqlDataAdapter("",cn);
 			da.AcceptChangesDuringFill = false;
 			if(childTable.ParentTableRelations.Count > 0)
 			{
@@ -444,9 +445,9 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 			}
 		}
 
-		public static void LoadChildTables(OleDbConnection cn, DataSet ds, Table parentTable, ArrayList childTables)
+		public static void LoadChildTables(MySqlConnection cn, DataSet ds, Table parentTable, ArrayList childTables)
 		{
-			OleDbDataAdapter da = new OleDbDataAdapter("",cn);
+			MySqlDataAdapter da = new MySqlDataAdapter("",cn);
 			da.AcceptChangesDuringFill = false;
 			// Every table visited here is collected, so LoadDataFromSeeds can later load parents
 			// for all of them, not just the seed.

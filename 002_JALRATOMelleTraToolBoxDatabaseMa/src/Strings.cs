@@ -230,6 +230,42 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} is not empty: choose an empty database of the same schema.
+        /// </summary>
+        internal static string ImportExportSession_Error_Database_Not_Empty {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Error_Database_Not_Empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The tables {0} of the loaded data do not match the tables of the database chosen.
+        /// </summary>
+        internal static string ImportExportSession_Error_Schema_Not_Matching {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Error_Schema_Not_Matching", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Exported data (*.zip)|*.zip.
+        /// </summary>
+        internal static string ImportExportSession_Export_File_Filter {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Export_File_Filter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose an empty database of the same schema to receive the data to export (Build opens the data link dialog).
+        /// </summary>
+        internal static string ImportExportSession_Export_Target_Instructions {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Export_Target_Instructions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Database Export Wizard Tool.
         /// </summary>
         internal static string ImportExportSession_Export_Wizard {
@@ -239,11 +275,29 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Choose the database the data of the file is imported into.
+        /// </summary>
+        internal static string ImportExportSession_Import_Target_Instructions {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Import_Target_Instructions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Database Import Wizard Tool.
         /// </summary>
         internal static string ImportExportSession_Import_Wizard {
             get {
                 return ResourceManager.GetString("ImportExportSession_Import_Wizard", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose Target Database.
+        /// </summary>
+        internal static string ImportExportSession_Target_Title {
+            get {
+                return ResourceManager.GetString("ImportExportSession_Target_Title", resourceCulture);
             }
         }
         
@@ -289,6 +343,24 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance {
         internal static string ImpWizCheckRelatedTables_Warn_Change_Keys {
             get {
                 return ResourceManager.GetString("ImpWizCheckRelatedTables_Warn_Change_Keys", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No rows to merge.
+        /// </summary>
+        internal static string ImpWizFinalSummary_No_Rows {
+            get {
+                return ResourceManager.GetString("ImpWizFinalSummary_No_Rows", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0}: {1} to insert, {2} to update.
+        /// </summary>
+        internal static string ImpWizFinalSummary_Table_Rows {
+            get {
+                return ResourceManager.GetString("ImpWizFinalSummary_Table_Rows", resourceCulture);
             }
         }
         
