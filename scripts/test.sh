@@ -9,6 +9,9 @@ bash scripts/db.sh start && bash scripts/db.sh recreate semcos_test || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
+# The settings the tests save (Configuration) go to a folder of their own, not the user's.
+export XDG_CONFIG_HOME="$(mktemp -d)"
+trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
 run=(mono "$runner" tests/SEMCoS.Tests/bin/Debug/net48/SEMCoS.Tests.dll -noshadow -parallel none)
 if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
 "${run[@]}" 2>&1 | tee "$log"

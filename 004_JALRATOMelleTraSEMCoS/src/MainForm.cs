@@ -303,6 +303,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiDBMaintenance = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBackupDatabase = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRestoreDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExportData = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiImportData = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
@@ -333,6 +334,7 @@ namespace JALRATO.MelleTra.SEMCoS
             resources.ApplyResources(this.dockPanel, "dockPanel");
             this.dockPanel.BackgroundImage = null;
             this.dockPanel.Name = "dockPanel";
+            this.dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme();
             // 
             // mainMenu
             // 
@@ -368,6 +370,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.tsmiDBMaintenance.BackgroundImage = null;
             this.tsmiDBMaintenance.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiBackupDatabase,
+            this.tsmiRestoreDatabase,
             this.tsmiExportData,
             this.tsmiImportData});
             this.tsmiDBMaintenance.Name = "tsmiDBMaintenance";
@@ -382,6 +385,16 @@ namespace JALRATO.MelleTra.SEMCoS
             this.tsmiBackupDatabase.Name = "tsmiBackupDatabase";
             this.tsmiBackupDatabase.ShortcutKeyDisplayString = null;
             this.tsmiBackupDatabase.Click += new System.EventHandler(this.backupDatabaseToolStripMenuItem_Click);
+            // 
+            // tsmiRestoreDatabase
+            // 
+            this.tsmiRestoreDatabase.AccessibleDescription = null;
+            this.tsmiRestoreDatabase.AccessibleName = null;
+            resources.ApplyResources(this.tsmiRestoreDatabase, "tsmiRestoreDatabase");
+            this.tsmiRestoreDatabase.BackgroundImage = null;
+            this.tsmiRestoreDatabase.Name = "tsmiRestoreDatabase";
+            this.tsmiRestoreDatabase.ShortcutKeyDisplayString = null;
+            this.tsmiRestoreDatabase.Click += new System.EventHandler(this.restoreDatabaseToolStripMenuItem_Click);
             // 
             // tsmiExportData
             // 
@@ -626,6 +639,7 @@ namespace JALRATO.MelleTra.SEMCoS
         private ToolStripMenuItem tsmiEditSurveyors;
         private ToolStripMenuItem tsmiDBMaintenance;
         private ToolStripMenuItem tsmiBackupDatabase;
+        private ToolStripMenuItem tsmiRestoreDatabase;
         private ToolStripMenuItem tsmiExportData;
         private ToolStripMenuItem tsmiImportData;
         private ToolStripMenuItem tsmiView;

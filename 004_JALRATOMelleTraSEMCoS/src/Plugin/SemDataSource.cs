@@ -129,8 +129,19 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
             bool success = false;
             Exception exceptionFound = null;
 
-            Database sourceDatabase = DatabaseFactory.CreateDatabase(sourceName);
-            DbConnection sourceConnection = sourceDatabase.CreateConnection();
+            DbConnection sourceConnection;
+            try
+            {
+                Database sourceDatabase = DatabaseFactory.CreateDatabase(sourceName);
+                sourceConnection = sourceDatabase.CreateConnection();
+            }
+            catch (Exception ex)
+            {
+                // A connection name missing from the program's config is reported like an
+                // unreachable database.
+                ErrorHandler.HandleException(ex);
+                return false;
+            }
             try
             {
                 sourceConnection.Open();
