@@ -402,10 +402,9 @@ namespace JALRATO.MelleTra.SEMCoS {
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.BackgroundImage = null;
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            this.errorProvider1.SetError(this.tabGeneral, resources.GetString("tabGeneral.Error"));
+            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
+            // the control's parent, and a TabControl takes only TabPages.
             this.tabGeneral.Font = null;
-            this.errorProvider1.SetIconAlignment(this.tabGeneral, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabGeneral.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabGeneral, ((int)(resources.GetObject("tabGeneral.IconPadding"))));
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
             // 
@@ -434,10 +433,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.tabFishingDependency.Controls.Add(this.txtIncomeRanking);
             this.tabFishingDependency.Controls.Add(this.hgpBoats);
             this.tabFishingDependency.Controls.Add(this.hgpFishers);
-            this.errorProvider1.SetError(this.tabFishingDependency, resources.GetString("tabFishingDependency.Error"));
             this.tabFishingDependency.Font = null;
-            this.errorProvider1.SetIconAlignment(this.tabFishingDependency, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabFishingDependency.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabFishingDependency, ((int)(resources.GetObject("tabFishingDependency.IconPadding"))));
             this.tabFishingDependency.Name = "tabFishingDependency";
             this.tabFishingDependency.UseVisualStyleBackColor = true;
             // 
@@ -450,10 +446,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.tabConsumption.Controls.Add(this.hgpOtherSeafood);
             this.tabConsumption.Controls.Add(this.hgpFreshFish);
             this.tabConsumption.Controls.Add(this.hgpConsumption);
-            this.errorProvider1.SetError(this.tabConsumption, resources.GetString("tabConsumption.Error"));
             this.tabConsumption.Font = null;
-            this.errorProvider1.SetIconAlignment(this.tabConsumption, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabConsumption.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabConsumption, ((int)(resources.GetObject("tabConsumption.IconPadding"))));
             this.tabConsumption.Name = "tabConsumption";
             this.tabConsumption.UseVisualStyleBackColor = true;
             // 
@@ -466,10 +459,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.tabOrigin.Controls.Add(this.hgpSeafoodOrigin);
             this.tabOrigin.Controls.Add(this.hgpFinfishOrigin);
             this.tabOrigin.Controls.Add(this.hgpCannedFish);
-            this.errorProvider1.SetError(this.tabOrigin, resources.GetString("tabOrigin.Error"));
             this.tabOrigin.Font = null;
-            this.errorProvider1.SetIconAlignment(this.tabOrigin, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabOrigin.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabOrigin, ((int)(resources.GetObject("tabOrigin.IconPadding"))));
             this.tabOrigin.Name = "tabOrigin";
             this.tabOrigin.UseVisualStyleBackColor = true;
             // 
@@ -2138,7 +2128,9 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.cbSurveyors.ValueMember = "ID";
             // The binding is added after DataSource, DisplayMember and ValueMember are set, so
             // SelectedValue already maps to the ID column when the household's value is pushed in.
-            this.cbSurveyors.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "SurveyorID");
+            // An empty choice goes back as Guid.Empty: Mono validates every control on close, and a
+            // binding that cannot write null to a Guid would keep the focus and the form open.
+            this.cbSurveyors.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "SurveyorID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             // Regions
             this.regionsView = new DataView(semDataSource.DataSet.Regions);
@@ -2147,7 +2139,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.cbRegions.DataSource = this.regionsView;
             this.cbRegions.DisplayMember = "Name";
             this.cbRegions.ValueMember = "ID";
-            this.cbRegions.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "RegionID");
+            this.cbRegions.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "RegionID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             // Each place combo gets its own view. Two combos bound to one view would share a
             // currency manager, so choosing a place in one would move the other. Both views filter
@@ -2162,12 +2154,12 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.cbFinfishOriginPlaces.DataSource = this.placesView1;
             this.cbFinfishOriginPlaces.DisplayMember = "Name";
             this.cbFinfishOriginPlaces.ValueMember = "ID";
-            this.cbFinfishOriginPlaces.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "FinfishOriginMarketPlaceID");
+            this.cbFinfishOriginPlaces.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "FinfishOriginMarketPlaceID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             this.cbSeafoodOriginPlaces.DataSource = this.placesView2;
             this.cbSeafoodOriginPlaces.DisplayMember = "Name";
             this.cbSeafoodOriginPlaces.ValueMember = "ID";
-            this.cbSeafoodOriginPlaces.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "InvertOriginMarketPlaceID");
+            this.cbSeafoodOriginPlaces.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "InvertOriginMarketPlaceID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             // Incomes
             this.incomeSourcesView = new DataView(semDataSource.DataSet.Other_Income_Sources);
@@ -2175,7 +2167,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.cbIncomeSources.DataSource = this.incomeSourcesView;
             this.cbIncomeSources.DisplayMember = "Name";
             this.cbIncomeSources.ValueMember = "ID";
-            this.cbIncomeSources.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "IncomeSourceID");
+            this.cbIncomeSources.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "IncomeSourceID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             this.weekConsumptionFreshFish.Initialize(semDataSource);
             this.weekConsumptionOtherSeafood.Initialize(semDataSource);
@@ -2192,8 +2184,10 @@ namespace JALRATO.MelleTra.SEMCoS {
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void HouseholdEditCtrl_Load(object sender, EventArgs e) {
             // On load the survey date is reset to today, and the age controls take their base year
-            // from it. For example, a date in 2012 gives BaseYear 2012.
-            dtpSurvey.Value = DateTime.Today;
+            // from it. For example, a date in 2012 gives BaseYear 2012. A household already given
+            // (the form's list selects one before the control loads) keeps its own date.
+            if (currentHousehold == null)
+                dtpSurvey.Value = DateTime.Today;
             this.ageYearCtrl.BaseYear = dtpSurvey.Value.Year;
             this.dataGridHouseholdMembersMales.BaseYear = dtpSurvey.Value.Year;
             this.dataGridHouseholdMembersFemales.BaseYear = dtpSurvey.Value.Year;
@@ -2228,6 +2222,11 @@ namespace JALRATO.MelleTra.SEMCoS {
                 this.txtNumberOfCanoes.Text = null;
                 this.txtNumberOfSailBoats.Text = null;
                 this.txtNumberOfMotorBoats.Text = null;
+                // A disabled box is never validated, so its binding is told to write the cleared
+                // count (an empty box reads as 0) to the household at once.
+                this.txtNumberOfCanoes.DataBindings["Text"].WriteValue();
+                this.txtNumberOfSailBoats.DataBindings["Text"].WriteValue();
+                this.txtNumberOfMotorBoats.DataBindings["Text"].WriteValue();
             }            
         }
 

@@ -317,9 +317,8 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            this.errorProvider1.SetError(this.tabGeneral, resources.GetString("tabGeneral.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabGeneral, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabGeneral.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabGeneral, ((int)(resources.GetObject("tabGeneral.IconPadding"))));
+            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
+            // the control's parent, and a TabControl takes only TabPages.
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
             // 
@@ -532,9 +531,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabActivities, "tabActivities");
             this.tabActivities.Controls.Add(this.pnlActivities);
-            this.errorProvider1.SetError(this.tabActivities, resources.GetString("tabActivities.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabActivities, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabActivities.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabActivities, ((int)(resources.GetObject("tabActivities.IconPadding"))));
             this.tabActivities.Name = "tabActivities";
             this.tabActivities.UseVisualStyleBackColor = true;
             // 
@@ -745,7 +741,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.errorProvider1.SetIconAlignment(this.dnFishingDayPeriod, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("dnFishingDayPeriod.IconAlignment"))));
             this.errorProvider1.SetIconPadding(this.dnFishingDayPeriod, ((int)(resources.GetObject("dnFishingDayPeriod.IconPadding"))));
             this.dnFishingDayPeriod.Name = "dnFishingDayPeriod";
-            this.dnFishingDayPeriod.Text = null;
+            this.dnFishingDayPeriod.Value = null;
             // 
             // lblDayPeriod
             // 
@@ -771,7 +767,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.errorProvider1.SetIconAlignment(this.asnBoatUse, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("asnBoatUse.IconAlignment"))));
             this.errorProvider1.SetIconPadding(this.asnBoatUse, ((int)(resources.GetObject("asnBoatUse.IconPadding"))));
             this.asnBoatUse.Name = "asnBoatUse";
-            this.asnBoatUse.Text = null;
+            this.asnBoatUse.Value = null;
             // 
             // lblBoatUse
             // 
@@ -852,9 +848,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabGleaning, "tabGleaning");
             this.tabGleaning.Controls.Add(this.pnlGleaning);
-            this.errorProvider1.SetError(this.tabGleaning, resources.GetString("tabGleaning.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabGleaning, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabGleaning.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabGleaning, ((int)(resources.GetObject("tabGleaning.IconPadding"))));
             this.tabGleaning.Name = "tabGleaning";
             this.tabGleaning.UseVisualStyleBackColor = true;
             // 
@@ -925,9 +918,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabDiving, "tabDiving");
             this.tabDiving.Controls.Add(this.pnlDiving);
-            this.errorProvider1.SetError(this.tabDiving, resources.GetString("tabDiving.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabDiving, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabDiving.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabDiving, ((int)(resources.GetObject("tabDiving.IconPadding"))));
             this.tabDiving.Name = "tabDiving";
             this.tabDiving.UseVisualStyleBackColor = true;
             // 
@@ -986,9 +976,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabPreservation, "tabPreservation");
             this.tabPreservation.Controls.Add(this.pnlPreservation);
-            this.errorProvider1.SetError(this.tabPreservation, resources.GetString("tabPreservation.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabPreservation, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPreservation.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabPreservation, ((int)(resources.GetObject("tabPreservation.IconPadding"))));
             this.tabPreservation.Name = "tabPreservation";
             this.tabPreservation.UseVisualStyleBackColor = true;
             // 
@@ -1310,7 +1297,9 @@ namespace JALRATO.MelleTra.SEMCoS
             this.cbHouseholds.ValueMember = "ID";
             // Bindings are added here, so Initialize must run once per control. A second call
             // would bind SelectedValue twice, which DataBindings rejects.
-            this.cbHouseholds.DataBindings.Add("SelectedValue", this.semInvfisherBindingSource, "HouseholdID");
+            // An empty choice goes back as Guid.Empty (no household): a binding that cannot write
+            // null to a Guid keeps the focus in the combo and fails the validation of every save.
+            this.cbHouseholds.DataBindings.Add("SelectedValue", this.semInvfisherBindingSource, "HouseholdID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             //fill the surveyors combo box
             this.surveyorsView = new DataView(semDataSource.DataSet.Surveyors);
@@ -1346,7 +1335,9 @@ namespace JALRATO.MelleTra.SEMCoS
             // be null and the next line would throw.
             DataGridViewComboBoxColumn cmbColumn = dgvActivities.Columns["FreqTripPeriod"] as DataGridViewComboBoxColumn;
             // The same view feeds cbFreqTripPeriods, so a stored FreqTripPeriodID shows in the
-            // grid under the same name as in the combo.
+            // grid under the same name as in the combo (through cells that look the name up: Mono's
+            // combo cells show the ID).
+            cmbColumn.CellTemplate = new Presentation.Controls.LookupComboBoxCell();
             cmbColumn.DataSource = this.periodsView;
             cmbColumn.DisplayMember = "Name";
             cmbColumn.ValueMember = "ID";
@@ -1585,9 +1576,10 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             if (this.dgvActivities.SelectedRows.Count > 0)
             {
-                // Only the first selected row is removed, and through the bound list.
-                this.dgvActivities.Rows.RemoveAt(
-                    this.dgvActivities.SelectedRows[0].Index);
+                // Only the first selected row is removed, and through the bound list (Mono's
+                // Rows.RemoveAt takes the row off the grid and leaves the activity in the list).
+                this.currentFisher.InvfisherActivities.Remove(
+                    (SemInvfisherActivity)this.dgvActivities.SelectedRows[0].DataBoundItem);
             }
         }
         /// <summary>
@@ -1609,10 +1601,10 @@ namespace JALRATO.MelleTra.SEMCoS
             // least one 'fishing' period, before CurrentFisher is set or the reset button is
             // pressed.
             this.cbFreqTripPeriods.SelectedIndex = 0;
-            // A null Text means no choice; ValidateActivity reports it as missing.
-            this.asnBoatUse.Text = null;
+            // A null Value means no choice; ValidateActivity reports it as missing.
+            this.asnBoatUse.Value = null;
             this.txtTimeSpentFishing.Text = 0;
-            this.dnFishingDayPeriod.Text = null;
+            this.dnFishingDayPeriod.Value = null;
             this.txtFishingMonths.Text = 0;
             ResetActivityError();
         }
@@ -1722,7 +1714,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 // only a single character.
                 if (activity.BoatUse.Length == 0)
                 {
-                    this.asnBoatUse.Text = null;
+                    this.asnBoatUse.Value = null;
 
                 }
                 else
@@ -1751,8 +1743,9 @@ namespace JALRATO.MelleTra.SEMCoS
             //keep the tab page with the first invalid value
             TabPage tabPage = null;
 
-            // default validation
-            if (!this.Validate())
+            // default validation: the child controls push any pending edit into the bound fisher
+            // (Mono's Validate() does not, and the toolbar's Save button takes no focus)
+            if (!this.ValidateChildren())
             {
                 isValid = false;
             }
@@ -2045,6 +2038,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.errorProvider1.SetError(this.txtFishingMonths, "");
             this.errorProvider1.SetError(this.txtTimeSpentFishing, "");
             this.errorProvider1.SetError(this.asnBoatUse, "");
+            this.errorProvider1.SetError(this.dnFishingDayPeriod, "");
         }
 
         /// <summary>
@@ -2110,7 +2104,7 @@ namespace JALRATO.MelleTra.SEMCoS
 
             // Apart from the name and duplicate checks, everything below reads the input controls,
             // not the activity passed in.
-            if (this.dnFishingDayPeriod.Text == null)
+            if (String.IsNullOrEmpty(this.dnFishingDayPeriod.Value))
             {
                 this.errorProvider1.SetError(this.dnFishingDayPeriod,
                     Strings.InvFisherEditCtrl_Error_No_Day_Period);
@@ -2121,7 +2115,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 this.errorProvider1.SetError(this.dnFishingDayPeriod, "");
             }
 
-            if (this.asnBoatUse.Text == null)
+            if (this.asnBoatUse.Value == null)
             {
                 this.errorProvider1.SetError(this.asnBoatUse,
                     Strings.InvFisherEditCtrl_Error_No_Boat_Use);

@@ -58,6 +58,10 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegions.DisplayMember = "Name";
             this.cbRegions.ValueMember = "ID";
 
+            // initialize page (before the grid is filled: Mono selects the first household as soon as
+            // the grid gets its data source, and the page must then be ready for it)
+            householdEditCtrl.Initialize(semDataSource, surveyID, regionID);
+
             // fill household grid            
             this.householdsView = new DataView(semDataSource.DataSet.Households);
             // The grid only chooses a household; all edits go through householdEditCtrl.
@@ -78,9 +82,6 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 
 
             this.EnableChooserControls(false);
-
-            // initialize page
-            householdEditCtrl.Initialize(semDataSource, surveyID, regionID);
 
             // With no households there is nothing to edit until New is pressed.
             if (grdHouseholds.Rows.Count == 0)
@@ -174,7 +175,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
         {
             if (currentHouseholdRow != null)
             {
-                if (e.PropertyName == "Name")
+                if (e.PropertyName == "IntervieweeName")
                 {
                     // The entity's IntervieweeName is copied into the grid row straight away so
                     // the list shows the name while it is typed.

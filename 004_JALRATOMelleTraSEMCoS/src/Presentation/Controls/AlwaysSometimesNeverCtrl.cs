@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using JALRATO.MelleTra.SEMCoS.Core;
 using JALRATO.MelleTra.SEMCoS.Plugin;
-using JALRATO.MelleTra.SEMCoS.Presentation.Properties;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls

@@ -118,38 +118,43 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             // 
             // FreshMeat
             // 
-            this.FreshMeat.FalseValue = "0";
+            this.FreshMeat.CellTemplate = new ValueCheckBoxCell();
+            this.FreshMeat.FalseValue = 0;
             resources.ApplyResources(this.FreshMeat, "FreshMeat");
             this.FreshMeat.Name = "FreshMeat";
-            this.FreshMeat.TrueValue = "1";
+            this.FreshMeat.TrueValue = 1;
             // 
             // Dried
             // 
-            this.Dried.FalseValue = "0";
+            this.Dried.CellTemplate = new ValueCheckBoxCell();
+            this.Dried.FalseValue = 0;
             resources.ApplyResources(this.Dried, "Dried");
             this.Dried.Name = "Dried";
-            this.Dried.TrueValue = "1";
+            this.Dried.TrueValue = 1;
             // 
             // Shell
             // 
-            this.Shell.FalseValue = "0";
+            this.Shell.CellTemplate = new ValueCheckBoxCell();
+            this.Shell.FalseValue = 0;
             resources.ApplyResources(this.Shell, "Shell");
             this.Shell.Name = "Shell";
-            this.Shell.TrueValue = "1";
+            this.Shell.TrueValue = 1;
             // 
             // Smoked
             // 
-            this.Smoked.FalseValue = "0";
+            this.Smoked.CellTemplate = new ValueCheckBoxCell();
+            this.Smoked.FalseValue = 0;
             resources.ApplyResources(this.Smoked, "Smoked");
             this.Smoked.Name = "Smoked";
-            this.Smoked.TrueValue = "1";
+            this.Smoked.TrueValue = 1;
             // 
             // Other
             // 
-            this.Other.FalseValue = "0";
+            this.Other.CellTemplate = new ValueCheckBoxCell();
+            this.Other.FalseValue = 0;
             resources.ApplyResources(this.Other, "Other");
             this.Other.Name = "Other";
-            this.Other.TrueValue = "1";
+            this.Other.TrueValue = 1;
             // 
             // OtherMethodID
             // 

@@ -94,11 +94,16 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             // Columns[0] must stay the Species column, per the designer's column order; if another
             // column comes first, the cast gives null and the next line throws.
             speciesColumn = dgvPreservation.Columns[0] as DataGridViewComboBoxColumn;
+            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            speciesColumn.CellTemplate = new LookupComboBoxCell();
+            speciesColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             speciesColumn.DataSource = vernacularsView;
             speciesColumn.DisplayMember = "Name";
             speciesColumn.ValueMember = "ID";
 
             otherColumn = dgvPreservation.Columns["OtherMethodID"] as DataGridViewComboBoxColumn;
+            otherColumn.CellTemplate = new LookupComboBoxCell();
+            otherColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             otherColumn.DataSource = semDataSource.DataSet.Other_Preservation_Methods;
             otherColumn.DisplayMember = "Name";
             otherColumn.ValueMember = "ID";

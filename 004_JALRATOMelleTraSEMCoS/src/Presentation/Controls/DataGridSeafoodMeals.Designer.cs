@@ -29,7 +29,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridSeafoodMeals));
-            this.dgvSeafoodMeals = new System.Windows.Forms.DataGridView();
+            this.dgvSeafoodMeals = new NewRowDataGridView();
             this.tlpGrid = new System.Windows.Forms.TableLayoutPanel();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnDown = new System.Windows.Forms.Button();
@@ -145,7 +145,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dgvSeafoodMeals;
+        private NewRowDataGridView dgvSeafoodMeals;
         private System.Windows.Forms.TableLayoutPanel tlpGrid;
         private System.Windows.Forms.Panel pnlButtons;
         private System.Windows.Forms.Button btnDown;

@@ -3,11 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using JALRATO.MelleTra.SEMCoS.Core;
 using JALRATO.MelleTra.SEMCoS.Entities;
-using JALRATO.MelleTra.SEMCoS.BusinessLogic;
 using JALRATO.MelleTra.SEMCoS.Plugin;
-using JALRATO.MelleTra.SEMCoS.Presentation.Properties;
 
 namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
 {
@@ -81,6 +78,9 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             dgvSeafoodMeals.AutoGenerateColumns = false;
             // Column 0 is the Species combo column from the designer.
             DataGridViewComboBoxColumn comboBoxColumn = dgvSeafoodMeals.Columns[0] as DataGridViewComboBoxColumn;
+            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            comboBoxColumn.CellTemplate = new LookupComboBoxCell();
+            comboBoxColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             comboBoxColumn.DataSource = vernacularsView;
             comboBoxColumn.DisplayMember = "Name";
             comboBoxColumn.ValueMember = "ID";
