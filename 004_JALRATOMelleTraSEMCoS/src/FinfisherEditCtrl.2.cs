@@ -290,9 +290,10 @@ namespace JALRATO.MelleTra.SEMCoS
                 currentFisher.FinfisherDetails.FisheryID = (Guid)cbFisheries.SelectedValue;
             }
 
-            // Validate() runs the controls' own validation; its failure sets valid to false but
-            // never picks a tab to show.
-            if (!Validate())
+            // ValidateChildren() runs the controls' own validation and pushes a pending edit into the
+            // bound fisher (Mono's Validate() does not, and the toolbar's Save button takes no
+            // focus); its failure sets valid to false but never picks a tab to show.
+            if (!ValidateChildren())
             {
                 valid = false;
             }
@@ -706,10 +707,11 @@ namespace JALRATO.MelleTra.SEMCoS
             EditComRegionsForm regionForm = new EditComRegionsForm(semDataSource);
             regionForm.ShowDialog();
 
-            // After regions are edited, the survey is marked Modified and saved even if none of
-            // its own fields changed; a missing survey is skipped.
+            // After regions are edited, the survey is read again (into the field, so the catch
+            // coefficients are current), marked Modified and saved even if none of its own fields
+            // changed; a missing survey is skipped.
             SemSurveyBll semSurveyBll = new SemSurveyBll(semDataSource);
-            SemSurvey survey = semSurveyBll.Retrieve(surveyID);
+            survey = semSurveyBll.Retrieve(surveyID);
             if (survey != null)
             {
                 survey.ObjectState = DataObjectState.Modified;

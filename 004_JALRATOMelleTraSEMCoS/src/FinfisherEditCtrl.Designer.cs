@@ -204,9 +204,8 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            this.errorProvider1.SetError(this.tabGeneral, resources.GetString("tabGeneral.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabGeneral, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabGeneral.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabGeneral, ((int)(resources.GetObject("tabGeneral.IconPadding"))));
+            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
+            // the control's parent, and a TabControl takes only TabPages.
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
             // 
@@ -765,15 +764,12 @@ namespace JALRATO.MelleTra.SEMCoS
             this.dtpSurvey.MinDate = new System.DateTime(1950, 1, 1, 0, 0, 0, 0);
             this.dtpSurvey.Name = "dtpSurvey";
             this.dtpSurvey.Value = new System.DateTime(2007, 5, 30, 0, 0, 0, 0);
-            this.dtpSurvey.TextChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
+            this.dtpSurvey.ValueChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
             // 
             // tabDetails
             // 
             resources.ApplyResources(this.tabDetails, "tabDetails");
             this.tabDetails.Controls.Add(this.tabDetailParts);
-            this.errorProvider1.SetError(this.tabDetails, resources.GetString("tabDetails.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabDetails, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabDetails.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabDetails, ((int)(resources.GetObject("tabDetails.IconPadding"))));
             this.tabDetails.Name = "tabDetails";
             this.tabDetails.UseVisualStyleBackColor = true;
             // 
@@ -794,9 +790,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabPart1, "tabPart1");
             this.tabPart1.Controls.Add(this.pnlPart1);
-            this.errorProvider1.SetError(this.tabPart1, resources.GetString("tabPart1.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabPart1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPart1.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabPart1, ((int)(resources.GetObject("tabPart1.IconPadding"))));
             this.tabPart1.Name = "tabPart1";
             this.tabPart1.UseVisualStyleBackColor = true;
             // 
@@ -1029,9 +1022,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabPart2, "tabPart2");
             this.tabPart2.Controls.Add(this.pnlPart2);
-            this.errorProvider1.SetError(this.tabPart2, resources.GetString("tabPart2.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabPart2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPart2.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabPart2, ((int)(resources.GetObject("tabPart2.IconPadding"))));
             this.tabPart2.Name = "tabPart2";
             this.tabPart2.UseVisualStyleBackColor = true;
             // 
@@ -1211,9 +1201,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabPart3, "tabPart3");
             this.tabPart3.Controls.Add(this.pnlPart3);
-            this.errorProvider1.SetError(this.tabPart3, resources.GetString("tabPart3.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabPart3, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPart3.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabPart3, ((int)(resources.GetObject("tabPart3.IconPadding"))));
             this.tabPart3.Name = "tabPart3";
             this.tabPart3.UseVisualStyleBackColor = true;
             // 
@@ -1282,9 +1269,6 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabPart4, "tabPart4");
             this.tabPart4.Controls.Add(this.pnlPart4);
-            this.errorProvider1.SetError(this.tabPart4, resources.GetString("tabPart4.Error"));
-            this.errorProvider1.SetIconAlignment(this.tabPart4, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPart4.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tabPart4, ((int)(resources.GetObject("tabPart4.IconPadding"))));
             this.tabPart4.Name = "tabPart4";
             this.tabPart4.UseVisualStyleBackColor = true;
             // 

@@ -240,7 +240,7 @@ namespace JALRATO.MelleTra.SEMCoS
                     // a time.
                     if (cbFisheries.DataBindings.Count > 0)
                         cbFisheries.DataBindings.RemoveAt(0);
-                    cbFisheries.DataBindings.Add("SelectedValue", currentFisher.FinfisherDetails, "FisheryID");
+                    cbFisheries.DataBindings.Add("SelectedValue", currentFisher.FinfisherDetails, "FisheryID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
                     lbxCombTechniques.DataSource = currentFisher.FinfisherDetails.TechniqueCombinations;
                     lbxCombTechniques.DisplayMember = "DisplayName";
@@ -287,6 +287,17 @@ namespace JALRATO.MelleTra.SEMCoS
             txtHoursPerTrip.DataBindings.Add("Text", semFinfisherFisheryBindingSource, "TimeSpentFishing");
             txtFreqVisits.DataBindings.Add("Text", semFinfisherFisheryBindingSource, "FreqTripValue");
 
+            // An unanswered choice goes back to the fisher as null, 0 or Guid.Empty: Mono writes it
+            // as DBNull, which these properties refuse, and the refused binding would fail the
+            // validation of the whole page.
+            foreach (Control answer in new Control[] { genderCtrl, asnBoatUse, dayNightCtrl, asnPreservationIce,
+                asnPreservationRefrigeration, asnPreservationFreezing, asnPreservationSmoking, asnPreservationDrying })
+            {
+                answer.DataBindings[0].DataSourceNullValue = null;
+            }
+            ageYearCtrl.DataBindings[0].DataSourceNullValue = 0;
+            cbSalePlaces.DataBindings[0].DataSourceNullValue = Guid.Empty;
+
             //"Areas fished" checkboxen are disabled by default
             chkFisheryCoastal.Enabled = false;
             chkFisheryLagoon.Enabled = false;
@@ -311,7 +322,6 @@ namespace JALRATO.MelleTra.SEMCoS
 
             if (currentFisher != null)
             {
-                dgvFisheries.DataSource = currentFisher.FinfisherFisheries;
                 // The column names differ from the property names in some cases, for example
                 // AreaCoast maps to AreaCoastal and AreaOuter maps to AreaOuterReef. Renaming
                 // either side silently breaks the mapping.
@@ -323,6 +333,8 @@ namespace JALRATO.MelleTra.SEMCoS
                 FreqTripPeriod.DataPropertyName = "FreqTripPeriodID";
                 TimeSpentFishing.DataPropertyName = "TimeSpentFishing";
                 FishingMonths.DataPropertyName = "FishingMonths";
+                // The columns are mapped before the list is bound, or its rows show empty cells.
+                dgvFisheries.DataSource = currentFisher.FinfisherFisheries;
             }
         }
 
@@ -355,7 +367,7 @@ namespace JALRATO.MelleTra.SEMCoS
             cbHouseholds.DisplayMember = "HouseholdNo";
             cbHouseholds.ValueMember = "ID";
 
-            cbHouseholds.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "HouseholdID");
+            cbHouseholds.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "HouseholdID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             //surveyors
             surveyorsView = new DataView(semDataSource.DataSet.Surveyors);
@@ -364,7 +376,7 @@ namespace JALRATO.MelleTra.SEMCoS
             cbSurveyors.DataSource = surveyorsView;
             cbSurveyors.DisplayMember = "Name";
             cbSurveyors.ValueMember = "ID";
-            cbSurveyors.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "SurveyorID");
+            cbSurveyors.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "SurveyorID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             //regions
             regionsView = new DataView(semDataSource.DataSet.Regions);
@@ -375,7 +387,7 @@ namespace JALRATO.MelleTra.SEMCoS
             cbRegions.DataSource = regionsView;
             cbRegions.DisplayMember = "Name";
             cbRegions.ValueMember = "ID";
-            cbRegions.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "RegionID");
+            cbRegions.DataBindings.Add("SelectedValue", semFinfisherBindingSource, "RegionID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             //catch userdefined
             dataGridDetailedCatch.Initialize(semDataSource, regionID);

@@ -3,8 +3,6 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 	using System;
 	using JALRATO.MelleTra.SEMCoS.Data;
 	using JALRATO.MelleTra.SEMCoS.Entities;
-	using JALRATO.MelleTra.SEMCoS.Entities.Construction;
-	using JALRATO.MelleTra.SEMCoS.Presentation.Construction;
 	using JALRATO.MelleTra.SEMCoS.Presentation;
 	using JALRATO.MelleTra.ToolBox;
 	using JALRATO.MelleTra.ToolBox.NavigationFramework;

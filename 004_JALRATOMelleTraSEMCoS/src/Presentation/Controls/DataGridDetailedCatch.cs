@@ -75,8 +75,9 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             foreach (SemFinfisherDetailCatch fc in FinfishCatch)
             {
                 sizeClassColumn = "Class" + fc.SizeClass;
-                // Adds rows so that row fc.Index exists before it is filled.
-                if (fc.Index + 1 >= dgvCatch.Rows.Count) dgvCatch.Rows.Add(dgvCatch.Rows.Count - fc.Index);
+                // Adds rows so that row fc.Index exists, with the new row after it, before it is
+                // filled; indexes need not follow on (0 then 3 adds four rows).
+                if (fc.Index + 1 >= dgvCatch.Rows.Count) dgvCatch.Rows.Add(fc.Index + 2 - dgvCatch.Rows.Count);
                 row = dgvCatch.Rows[fc.Index];
                 row.Cells["Species"].Value = fc.FinfishVernacularID;
                 if (finfishCatch.ByNumber == 1)
