@@ -347,39 +347,44 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             // AreaCoast
             // 
-            this.AreaCoast.FalseValue = "0";
+            // The area columns hold an int: cells that show 1 as checked (Mono's show only a bool).
+            this.AreaCoast.CellTemplate = new Presentation.Controls.ValueCheckBoxCell();
+            this.AreaCoast.FalseValue = 0;
             this.AreaCoast.FillWeight = 90F;
             resources.ApplyResources(this.AreaCoast, "AreaCoast");
             this.AreaCoast.Name = "AreaCoast";
             this.AreaCoast.ReadOnly = true;
-            this.AreaCoast.TrueValue = "1";
+            this.AreaCoast.TrueValue = 1;
             // 
             // AreaLagoon
             // 
-            this.AreaLagoon.FalseValue = "0";
+            this.AreaLagoon.CellTemplate = new Presentation.Controls.ValueCheckBoxCell();
+            this.AreaLagoon.FalseValue = 0;
             this.AreaLagoon.FillWeight = 90F;
             resources.ApplyResources(this.AreaLagoon, "AreaLagoon");
             this.AreaLagoon.Name = "AreaLagoon";
             this.AreaLagoon.ReadOnly = true;
-            this.AreaLagoon.TrueValue = "1";
+            this.AreaLagoon.TrueValue = 1;
             // 
             // AreaOuter
             // 
-            this.AreaOuter.FalseValue = "0";
+            this.AreaOuter.CellTemplate = new Presentation.Controls.ValueCheckBoxCell();
+            this.AreaOuter.FalseValue = 0;
             this.AreaOuter.FillWeight = 120F;
             resources.ApplyResources(this.AreaOuter, "AreaOuter");
             this.AreaOuter.Name = "AreaOuter";
             this.AreaOuter.ReadOnly = true;
-            this.AreaOuter.TrueValue = "1";
+            this.AreaOuter.TrueValue = 1;
             // 
             // AreaMangrove
             // 
-            this.AreaMangrove.FalseValue = "0";
+            this.AreaMangrove.CellTemplate = new Presentation.Controls.ValueCheckBoxCell();
+            this.AreaMangrove.FalseValue = 0;
             this.AreaMangrove.FillWeight = 130F;
             resources.ApplyResources(this.AreaMangrove, "AreaMangrove");
             this.AreaMangrove.Name = "AreaMangrove";
             this.AreaMangrove.ReadOnly = true;
-            this.AreaMangrove.TrueValue = "1";
+            this.AreaMangrove.TrueValue = 1;
             // 
             // FreqTripValue
             // 

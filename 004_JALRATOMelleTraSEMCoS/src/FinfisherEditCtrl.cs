@@ -445,6 +445,8 @@ namespace JALRATO.MelleTra.SEMCoS
             // This relies on the designer having created a combo box column named
             // "FreqTripPeriod". If it is missing, the cast yields null and the next line throws.
             DataGridViewComboBoxColumn periodColumn = dgvFisheries.Columns["FreqTripPeriod"] as DataGridViewComboBoxColumn;
+            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            periodColumn.CellTemplate = new Presentation.Controls.LookupComboBoxCell();
             periodColumn.DataSource = periodsView;
             periodColumn.DisplayMember = "Name";
             periodColumn.ValueMember = "ID";

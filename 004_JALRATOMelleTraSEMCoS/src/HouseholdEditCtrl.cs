@@ -834,7 +834,8 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.dtpSurvey.MinDate = new System.DateTime(1950, 1, 1, 0, 0, 0, 0);
             this.dtpSurvey.Name = "dtpSurvey";
             this.dtpSurvey.Value = new System.DateTime(2007, 5, 30, 0, 0, 0, 0);
-            this.dtpSurvey.TextChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
+            // ValueChanged, not TextChanged: Mono's DateTimePicker never raises TextChanged.
+            this.dtpSurvey.ValueChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
             // 
             // txtIncomeRanking
             // 
@@ -2199,7 +2200,7 @@ namespace JALRATO.MelleTra.SEMCoS {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void dtpSurvey_ValueChanged(object sender, EventArgs e) {
-            // Wired to TextChanged, so every change of the date keeps the base year of the
+            // Wired to ValueChanged, so every change of the date keeps the base year of the
             // interviewee and member age controls in step with the survey year.
             this.ageYearCtrl.BaseYear = dtpSurvey.Value.Year;
             this.dataGridHouseholdMembersMales.BaseYear = dtpSurvey.Value.Year;

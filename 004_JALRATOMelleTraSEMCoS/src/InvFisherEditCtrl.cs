@@ -525,7 +525,8 @@ namespace JALRATO.MelleTra.SEMCoS
             this.dtpSurvey.MinDate = new System.DateTime(1950, 1, 1, 0, 0, 0, 0);
             this.dtpSurvey.Name = "dtpSurvey";
             this.dtpSurvey.Value = new System.DateTime(2007, 5, 30, 0, 0, 0, 0);
-            this.dtpSurvey.TextChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
+            // ValueChanged, not TextChanged: Mono's DateTimePicker never raises TextChanged.
+            this.dtpSurvey.ValueChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
             // 
             // tabActivities
             // 
@@ -1351,7 +1352,7 @@ namespace JALRATO.MelleTra.SEMCoS
         private void dtpSurvey_ValueChanged(object sender, EventArgs e)
         {
             // The age control's base year follows the survey date's year; for example, a survey
-            // dated 30 May 2007 gives 2007. This is wired to TextChanged.
+            // dated 30 May 2007 gives 2007. This is wired to ValueChanged.
             this.ageYearCtrl.BaseYear = dtpSurvey.Value.Year;
         }
 

@@ -273,5 +273,22 @@ namespace SEMCoS.Tests
 			Assert.Equal(diving.ID, Assert.Single(Stored(fisher.ID).InvfisherDivingCatch).ActivityID);
 			Assert.Null(reported);
 		}
+
+		[Fact]
+		public void TypingInTheNewRowOfTheCatchGridAddsOneCatch()
+		{
+			SemInvfisher fisher = OpenAndAddFisher();
+			Page(2);
+			DataGridView catches = Field<DataGridView>(Ctrl<Control>("dataGridGleaningCatch"), "dgvCatch");
+			// Moving onto the new row adds nothing; typing in it adds the catch.
+			catches.CurrentCell = catches.Rows[catches.NewRowIndex].Cells["InvNumber"];
+			Assert.Empty(fisher.InvfisherGleaningCatch);
+			catches.BeginEdit(true);
+			catches.EditingControl.Text = "40";
+			catches.EndEdit();
+			Assert.Equal(new[] { 40.0 }, fisher.InvfisherGleaningCatch.Select(c => c.Number));
+			Assert.Equal(2, catches.Rows.Count);
+			Assert.Null(reported);
+		}
 	}
 }

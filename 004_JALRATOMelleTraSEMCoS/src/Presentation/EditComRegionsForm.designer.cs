@@ -169,7 +169,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegionTypes.AccessibleDescription = null;
             this.cbRegionTypes.AccessibleName = null;
             this.cbRegionTypes.BackgroundImage = null;
-            this.cbRegionTypes.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.comRegionBindingSource, "RegionTypeID", true));
+            // An empty choice goes back as Guid.Empty: Mono writes DBNull, which a Guid refuses, and the form cannot close.
+            this.cbRegionTypes.DataBindings.Add("SelectedValue", this.comRegionBindingSource, "RegionTypeID", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = System.Guid.Empty;
             this.cbRegionTypes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRegionTypes.FormattingEnabled = true;
             resources.ApplyResources(this.cbRegionTypes, "cbRegionTypes");
@@ -232,7 +233,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegions.AccessibleDescription = null;
             this.cbRegions.AccessibleName = null;
             this.cbRegions.BackgroundImage = null;
-            this.cbRegions.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.comRegionBindingSource, "ParentRegionID", true));
+            // An empty choice goes back as Guid.Empty: Mono writes DBNull, which a Guid refuses, and the form cannot close.
+            this.cbRegions.DataBindings.Add("SelectedValue", this.comRegionBindingSource, "ParentRegionID", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = System.Guid.Empty;
             this.cbRegions.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRegions.FormattingEnabled = true;
             resources.ApplyResources(this.cbRegions, "cbRegions");

@@ -197,6 +197,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             // 
             // Species
             // 
+            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            this.Species.CellTemplate = new LookupComboBoxCell();
             this.Species.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.Species.FillWeight = 250F;
             resources.ApplyResources(this.Species, "Species");

@@ -30,7 +30,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridInvertPreservation));
             this.tlpGrid = new System.Windows.Forms.TableLayoutPanel();
-            this.dgvPreservation = new System.Windows.Forms.DataGridView();
+            // A grid whose new row adds one item when typed into (Mono's adds two junk items on a click).
+            this.dgvPreservation = new NewRowDataGridView();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnDown = new System.Windows.Forms.Button();
             this.btnUp = new System.Windows.Forms.Button();
@@ -183,7 +184,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tlpGrid;
-        private System.Windows.Forms.DataGridView dgvPreservation;
+        private NewRowDataGridView dgvPreservation;
         private System.Windows.Forms.Panel pnlButtons;
         private System.Windows.Forms.Button btnDown;
         private System.Windows.Forms.Button btnUp;

@@ -29,7 +29,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridInvertebrateCatch));
-            this.dgvCatch = new System.Windows.Forms.DataGridView();
+            // A grid whose new row adds one item when typed into (Mono's adds two junk items on a click).
+            this.dgvCatch = new NewRowDataGridView();
             this.Species = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Activity = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.InvNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -135,7 +136,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dgvCatch;
+        private NewRowDataGridView dgvCatch;
         private System.Windows.Forms.DataGridViewComboBoxColumn Species;
         private System.Windows.Forms.DataGridViewComboBoxColumn Activity;
         private System.Windows.Forms.DataGridViewTextBoxColumn InvNumber;
