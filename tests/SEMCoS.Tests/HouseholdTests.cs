@@ -112,8 +112,8 @@ namespace SEMCoS.Tests
 		}
 
 		/// <summary>
-		/// Adds a row to the grid's bound list, which is what typing into the grid's new row does:
-		/// Mono's DataGridView breaks when a row is typed into its new row.
+		/// Adds a row to the grid's bound list, which is what typing into the grid's new row does
+		/// (typing itself is tested once, in TypingInTheNewRowOfTheMembersGridAddsOneMember).
 		/// </summary>
 		private static int AddRow(DataGridView grid)
 		{

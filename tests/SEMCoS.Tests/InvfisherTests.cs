@@ -155,8 +155,8 @@ namespace SEMCoS.Tests
 
 		/// <summary>
 		/// Adds a row to a catch or preservation grid and fills its cells through their editing
-		/// controls, as a user picks and types them. The row goes to the grid's bound list: Mono's
-		/// DataGridView adds two items for a click on its new row.
+		/// controls, as a user picks and types them. The row goes straight to the grid's bound list
+		/// (typing into the new row is tested once, in TypingInTheNewRowOfTheCatchGridAddsOneCatch).
 		/// </summary>
 		private DataGridView Row(string control, string grid, params object[] cells)
 		{
