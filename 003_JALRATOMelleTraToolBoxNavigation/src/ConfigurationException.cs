@@ -8,8 +8,6 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 	/// </summary>
 	public class ConfigurationException : Exception
 	{
-		private string details;
-
 		public ConfigurationException(string message) : base(message)
 		{
 		}
@@ -20,15 +18,6 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 		public ConfigurationException(string message, string details)
 			: base(message + Environment.NewLine + details)
 		{
-			this.details = details;
-		}
-
-		/// <summary>
-		/// Which item, class or method is at fault, or null
-		/// </summary>
-		public string Details
-		{
-			get { return details; }
 		}
 	}
 }

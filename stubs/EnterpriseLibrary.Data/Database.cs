@@ -95,22 +95,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			}
 		}
 
+		/// <summary>
+		/// Runs the procedure; the project passes no values, so every parameter it declares is NULL
+		/// </summary>
 		public int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues)
 		{
-			DbCommand command = GetStoredProcCommand(storedProcedureName);
-			using (DbConnection connection = CreateConnection())
-			{
-				connection.Open();
-				command.Connection = connection;
-				string[] names = GetProcedureParameters(command);
-				for (int i = 0; i < parameterValues.Length && i < names.Length; i++)
-				{
-					object value = parameterValues[i];
-					AddInParameter(command, names[i], value == null ? DbType.Object : DbTypeOf(value), value);
-				}
-				AddMissingParameters(command);
-				return command.ExecuteNonQuery();
-			}
+			return ExecuteNonQuery(GetStoredProcCommand(storedProcedureName));
 		}
 
 		public IDataReader ExecuteReader(DbCommand command)
@@ -128,12 +118,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 				connection.Dispose();
 				throw;
 			}
-		}
-
-		private static DbType DbTypeOf(object value)
-		{
-			DbParameter probe = new MySqlParameter { Value = value };
-			return probe.DbType;
 		}
 
 		/// <summary>

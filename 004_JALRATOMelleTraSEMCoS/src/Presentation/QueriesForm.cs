@@ -19,10 +19,9 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
     {
         private SemDataSource semDataSource;
         /// <summary>
-        /// The inputs of the selected query's parameters, in the order of its Parameters: a
-        /// ComboBox for a parameter with a list of choices, a TextBox otherwise.
+        /// The choice lists of the selected query's parameters, in the order of its Parameters.
         /// </summary>
-        private List<Control> parameterInputs = new List<Control>();
+        private List<ComboBox> parameterInputs = new List<ComboBox>();
 
         public QueriesForm(QueryDefinition[] queries, SemDataSource semDataSource)
         {
@@ -57,8 +56,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
         }
 
         /// <summary>
-        /// Rebuilds the parameter rows for the query: a caption and an input for each parameter,
-        /// then the Run button. The choices of a list are read from the data source.
+        /// Rebuilds the parameter rows for the query: a caption and a choice list for each
+        /// parameter, then the Run button. The choices are read from the data source.
         /// </summary>
         private void ShowParameters(QueryDefinition query)
         {
@@ -87,38 +86,25 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                     caption.Anchor = AnchorStyles.Left;
                     caption.Text = parameter.Caption != null ? parameter.Caption : parameter.Name;
 
-                    Control input;
-                    if (parameter.ListCommand != null)
-                    {
-                        ComboBox choices = new ComboBox();
-                        choices.DropDownStyle = ComboBoxStyle.DropDownList;
-                        input = choices;
-                    }
-                    else
-                    {
-                        input = new TextBox();
-                    }
-                    input.Anchor = AnchorStyles.Left;
-                    input.Width = 320;
+                    ComboBox choices = new ComboBox();
+                    choices.DropDownStyle = ComboBoxStyle.DropDownList;
+                    choices.Anchor = AnchorStyles.Left;
+                    choices.Width = 320;
                     tlpQuery.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                     tlpQuery.Controls.Add(caption, 0, row);
-                    tlpQuery.Controls.Add(input, 1, row);
-                    parameterInputs.Add(input);
+                    tlpQuery.Controls.Add(choices, 1, row);
+                    parameterInputs.Add(choices);
                     row++;
 
-                    if (parameter.ListCommand != null)
+                    try
                     {
-                        try
-                        {
-                            ComboBox choices = (ComboBox)input;
-                            choices.DisplayMember = "Name";
-                            choices.ValueMember = "ID";
-                            choices.DataSource = ReadTable(parameter.ListCommand, null, null);
-                        }
-                        catch (Exception ex)
-                        {
-                            ErrorHandler.ReportException(ex, string.Format(Strings.SemQueriesController_Error_In_Queries, query.Name, ex.Message));
-                        }
+                        choices.DisplayMember = "Name";
+                        choices.ValueMember = "ID";
+                        choices.DataSource = ReadTable(parameter.ListCommand, null, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorHandler.ReportException(ex, string.Format(Strings.SemQueriesController_Error_In_Queries, query.Name, ex.Message));
                     }
                 }
             }
@@ -136,19 +122,11 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                 return;
             }
 
-            // A choice's ID, or the typed text (none given is NULL), for each parameter.
+            // The chosen ID of each parameter (none chosen is NULL).
             object[] values = new object[parameterInputs.Count];
             for (int i = 0; i < parameterInputs.Count; i++)
             {
-                ComboBox choices = parameterInputs[i] as ComboBox;
-                if (choices != null)
-                {
-                    values[i] = choices.SelectedValue;
-                }
-                else if (parameterInputs[i].Text.Length > 0)
-                {
-                    values[i] = parameterInputs[i].Text;
-                }
+                values[i] = parameterInputs[i].SelectedValue;
             }
 
             try

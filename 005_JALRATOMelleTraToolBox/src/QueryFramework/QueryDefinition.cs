@@ -81,7 +81,7 @@ namespace JALRATO.MelleTra.ToolBox.QueryFramework
 
 			/// <summary>
 			/// A command returning the choices (columns ID and Name); the user picks a Name and
-			/// its ID is the value. Without it the user types the value.
+			/// its ID is the value.
 			/// </summary>
 			[XmlElement("List")]
 			public string ListCommand
