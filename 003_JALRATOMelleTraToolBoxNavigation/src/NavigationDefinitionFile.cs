@@ -172,11 +172,11 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 			// hook them up
 			folderItem.ChildItems	= new TreeDefinition();
 			// Tree shape: Regions folder, then top regions, then recursive sub-regions, then
-			// surveys. Surveys hang only under child260, so regions without a parent never list
-			// their own surveys directly.
+			// surveys. Top regions and sub-regions both list their own surveys.
 			folderItem.ChildItems.Add(top100);
 			top100.ChildItems = new TreeDefinition();
 			top100.ChildItems.Add(child260);		
+			top100.ChildItems.Add(topx);
 			child260.ChildItems = new TreeDefinition();
 			child260.ChildItems.Add(topx);		
 			// Only the root folder offers Add Region, because a top region has no parent ID.

@@ -49,7 +49,7 @@ namespace JALRATO.MelleTra.SEMCoS
                     new SemOtherPreservationMethodBll(semDataSource));
             form.Title = Strings.FinfisherEditCtrl_Title_Edit_Preservation_Methods;
             form.NameLabelText = Strings.FinfisherEditCtrl_Label_Method_Name;
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
 
             // After the dialog closes, the preservation methods table is read again so lists bound
             // to it show the edited names.
@@ -705,7 +705,7 @@ namespace JALRATO.MelleTra.SEMCoS
         private void btnEditRegions_Click(object sender, EventArgs e)
         {
             EditComRegionsForm regionForm = new EditComRegionsForm(semDataSource);
-            regionForm.ShowDialog();
+            using (regionForm) regionForm.ShowDialog();
 
             // After regions are edited, the survey is read again (into the field, so the catch
             // coefficients are current), marked Modified and saved even if none of its own fields

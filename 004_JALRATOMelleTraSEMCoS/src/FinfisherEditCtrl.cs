@@ -568,7 +568,7 @@ namespace JALRATO.MelleTra.SEMCoS
             EditCategoriesForm<SemOtherFishingTechnique> form = new EditCategoriesForm<SemOtherFishingTechnique>(new SemOtherFishingTechniqueBll(semDataSource));
             form.Title = Strings.FinfisherEditCtrl_Title_Edit_Fishing_Techniques;
             form.NameLabelText = Strings.FinfisherEditCtrl_Label_Fishing_Technique_Name;
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
 
             // The lookup table is reloaded after the dialog closes, so the edits show in the lists
             // bound through otherTechniquesView.
@@ -580,7 +580,7 @@ namespace JALRATO.MelleTra.SEMCoS
             EditCategoriesForm<SemPlace> form = new EditCategoriesForm<SemPlace>(new SemPlaceBll(semDataSource, regionID));
             form.Title = Strings.FinfisherEditCtrl_Title_Edit_Places;
             form.NameLabelText = Strings.FinfisherEditCtrl_Label_Place_Name;
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
 
             // Only places for the current region are reloaded into the shared Places table.
             SemPlaceDal.RetrieveRegionPlaces(semDataSource.SourceName, regionID, semDataSource.DataSet.Places);
@@ -591,7 +591,7 @@ namespace JALRATO.MelleTra.SEMCoS
             EditCategoriesForm<SemFinfishVernacular> form = new EditCategoriesForm<SemFinfishVernacular>(new SemFinfishVernacularBll(semDataSource, regionID));
             form.Title = Strings.FinfisherEditCtrl_Title_Edit_Species;
             form.NameLabelText = Strings.FinfisherEditCtrl_Label_Species_Name;
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
 
             SemFinfishVernacularDal.RetrieveRegionVernaculars(semDataSource.SourceName, regionID, semDataSource.DataSet.Finfish_Vernaculars);
         }
@@ -600,7 +600,7 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             EditSemSurveyorsForm form = new EditSemSurveyorsForm(semDataSource);
             // The dialog has no owner, unlike the category dialogs above.
-            form.ShowDialog();
+            using (form) form.ShowDialog();
 
             SemSurveyorDal.Retrieve(semDataSource.SourceName, semDataSource.DataSet.Surveyors);
         }

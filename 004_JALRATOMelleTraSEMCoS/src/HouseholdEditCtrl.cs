@@ -2266,7 +2266,7 @@ namespace JALRATO.MelleTra.SEMCoS {
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void btnEditRegions_Click(object sender, EventArgs e) {
             Form dialog = new EditComRegionsForm(semDataSource);
-            dialog.ShowDialog();
+            using (dialog) dialog.ShowDialog();
 
             // The survey is saved as modified before the regions are reloaded for surveyID. The
             // reload fills the same Regions table that regionsView filters, so the combo shows the
@@ -2285,7 +2285,7 @@ namespace JALRATO.MelleTra.SEMCoS {
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void btnEditSurveyors_Click(object sender, EventArgs e) {
             Form dialog = new EditSemSurveyorsForm(this.semDataSource);
-            dialog.ShowDialog();
+            using (dialog) dialog.ShowDialog();
             // Reloads into the Surveyors table behind surveyorsView, so edits made in the dialog
             // reach the combo.
             SemSurveyorDal.Retrieve(this.semDataSource.SourceName, this.semDataSource.DataSet.Surveyors);
@@ -2301,7 +2301,7 @@ namespace JALRATO.MelleTra.SEMCoS {
                 new EditCategoriesForm<SemOtherIncomeSource>(new SemOtherIncomeSourceBll(semDataSource));
             dialog.Title = Strings.HouseholdEditCtrl_Title_Income_Sources;
             dialog.NameLabelText = Strings.HouseholdEditCtrl_Label_Income_Source_Name;
-            dialog.ShowDialog(this);
+            using (dialog) dialog.ShowDialog(this);
             // Reloads into the table behind incomeSourcesView, so the income source combo lists
             // the edited entries.
             SemOtherIncomeSourceDal.Retrieve(semDataSource.SourceName, semDataSource.DataSet.Other_Income_Sources);
@@ -2314,7 +2314,7 @@ namespace JALRATO.MelleTra.SEMCoS {
                 new EditCategoriesForm<SemPlace>(new SemPlaceBll(semDataSource, regionID));
             dialog.Title = Strings.HouseholdEditCtrl_Title_Edit_Places;
             dialog.NameLabelText = Strings.HouseholdEditCtrl_Label_Place_Name;
-            dialog.ShowDialog(this);
+            using (dialog) dialog.ShowDialog(this);
             // Both place buttons share this dialog. The reload fills the one Places table, so both
             // place views see the edits for regionID.
             SemPlaceDal.RetrieveRegionPlaces(semDataSource.SourceName, regionID, semDataSource.DataSet.Places);
@@ -2668,7 +2668,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             // stored list.
             SemInvertebrateVernacularDal.RetrieveRegionVernaculars(semDataSource.SourceName, regionID, this.semDataSource.DataSet.Invertebrate_Vernaculars);
 
-            dialog.ShowDialog(this);
+            using (dialog) dialog.ShowDialog(this);
 
         }
         /// <summary>

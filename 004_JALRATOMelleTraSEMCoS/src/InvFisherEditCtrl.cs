@@ -1476,7 +1476,7 @@ namespace JALRATO.MelleTra.SEMCoS
             form.Title = Strings.InvFisherEditCtrl_Title_Edit_Preservation_Methods;
             form.NameLabelText = Strings.InvFisherEditCtrl_Label_Method_Name;
 
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
             // The table is reloaded whatever the dialog returned, so the preservation grid sees
             // any change made in it.
             SemOtherPreservationMethodDal.Retrieve(semDataSource.SourceName, semDataSource.DataSet.Other_Preservation_Methods);
@@ -1496,7 +1496,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 this.semDataSource.DataSet.Invertebrate_Vernaculars);
 
             // Give the control to the user.
-            vernEditForm.ShowDialog(this);
+            using (vernEditForm) vernEditForm.ShowDialog(this);
 
         }
 
@@ -1523,7 +1523,7 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             EditSemSurveyorsForm form = new EditSemSurveyorsForm(this.semDataSource);
 
-            form.ShowDialog();
+            using (form) form.ShowDialog();
 
             // Reloading the table refreshes cbSurveyors through surveyorsView.
             SemSurveyorDal.Retrieve(semDataSource.SourceName, this.semDataSource.DataSet.Surveyors);
@@ -2191,7 +2191,7 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             EditComRegionsForm form = new EditComRegionsForm(this.semDataSource);
 
-            form.ShowDialog();
+            using (form) form.ShowDialog();
 
             SemSurveyBll surveyDal = new SemSurveyBll(this.semDataSource);
             SemSurvey survey = surveyDal.Retrieve(this.surveyID);

@@ -130,19 +130,19 @@ namespace JALRATO.MelleTra.SEMCoS
 		private void aboutSEMCoSToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AboutBox aboutBox = new AboutBox();
-			aboutBox.ShowDialog(this);
+			using (aboutBox) aboutBox.ShowDialog(this);
 	    }
 
         private void editRegionsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             EditComRegionsForm form = new EditComRegionsForm(this.semDataSource);
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
         }
 
         private void editSurveyorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             EditSemSurveyorsForm form = new EditSemSurveyorsForm(semDataSource);
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
             // ShowDialog blocks, so surveyors are re-read into the shared DataSet only after the
             // editor closes, and other views see the edits.
             SemSurveyorDal.Retrieve(semDataSource.SourceName, semDataSource.DataSet.Surveyors);
@@ -151,13 +151,13 @@ namespace JALRATO.MelleTra.SEMCoS
         private void backupDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             BackupDatabaseForm form = new BackupDatabaseForm();
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
         }
 
         private void restoreDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RestoreDatabaseForm form = new RestoreDatabaseForm();
-            form.ShowDialog(this);
+            using (form) form.ShowDialog(this);
         }
 
         private void exportDataToolStripMenuItem_Click(object sender, EventArgs e)

@@ -55,7 +55,10 @@ namespace SEMCoS.Tests
 				StartDate = new DateTime(2007, 1, 1), EndDate = new DateTime(2007, 3, 1) };
 			Assert.True(new ComRegionBll(source).Save(region));
 			Assert.True(new ComRegionBll(source).Save(subRegion));
+			SemSurvey topSurvey = new SemSurvey { Name = "Top survey " + tag, RegionID = region.ID, ReferenceRegionID = region.ID,
+				StartDate = new DateTime(2007, 1, 1), EndDate = new DateTime(2007, 3, 1) };
 			Assert.True(new SemSurveyBll(source).Save(survey));
+			Assert.True(new SemSurveyBll(source).Save(topSurvey));
 			try
 			{
 				using (Form form = new Form { Size = new Size(800, 600) })
@@ -74,6 +77,8 @@ namespace SEMCoS.Tests
 					Assert.True(tree.Visible);
 					TreeNode folder = Expand(tree.Nodes, "Regions");
 					TreeNode regionNode = Expand(folder.Nodes, region.Name);
+					TreeNode topSurveyNode = regionNode.Nodes.Cast<TreeNode>().Single(n => n.Text == topSurvey.Name);
+					Assert.Equal(topSurvey.ID, ((NodeContext)topSurveyNode.Tag).ItemContext.Keys["Survey_ID"]);
 					TreeNode subRegionNode = Expand(regionNode.Nodes, subRegion.Name);
 					TreeNode surveyNode = subRegionNode.Nodes.Cast<TreeNode>().Single(n => n.Text == survey.Name);
 					Assert.Equal((int)TreeItem.ImageList.Sheets, surveyNode.ImageIndex);
@@ -85,6 +90,7 @@ namespace SEMCoS.Tests
 			finally
 			{
 				new SemSurveyBll(source).Delete(survey);
+				new SemSurveyBll(source).Delete(topSurvey);
 				new ComRegionBll(source).Delete(region);
 			}
 		}

@@ -31,7 +31,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 					// Passing true here and false in AddTopRegion marks whether the region being
 					// edited has a parent.
 					EditComRegionForm form = new EditComRegionForm(region, semDataSource, true);
-					form.ShowDialog(PanelManager.GetInstance().DockPanel);
+					using (form) form.ShowDialog(PanelManager.GetInstance().DockPanel);
 				}
 			}
 			catch (Exception ex)
@@ -75,7 +75,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 					ComRegion region = bll.Retrieve(regionID);
 
 					EditComRegionForm form = new EditComRegionForm(region, semDataSource, true);
-					form.ShowDialog(PanelManager.GetInstance().DockPanel);
+					using (form) form.ShowDialog(PanelManager.GetInstance().DockPanel);
 				}
 			}
 			catch (Exception ex)
@@ -94,7 +94,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 				{
 					ComRegion region = new ComRegion();
 					EditComRegionForm form = new EditComRegionForm(region, semDataSource, false);
-					form.ShowDialog(PanelManager.GetInstance().DockPanel);
+					using (form) form.ShowDialog(PanelManager.GetInstance().DockPanel);
 				}
 			}
 			catch (Exception ex)

@@ -40,7 +40,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 						form.Text = Strings.SemSurveyController_New_Survey_Props;
 						// The dialog is modal and owned by the dock panel, so the main window
 						// stays blocked until it closes.
-						form.ShowDialog(PanelManager.GetInstance().DockPanel);
+						using (form) form.ShowDialog(PanelManager.GetInstance().DockPanel);
 				}
 			}
 			catch (Exception ex)
@@ -70,7 +70,7 @@ namespace JALRATO.MelleTra.SEMCoS.Plugin
 						// The survey name is appended directly to the resource text, so any
 						// separator must already be in the resource string.
 						form.Text = Strings.SemSurveyController_Edit_Survey_Props + semSurvey.Name;
-						form.ShowDialog(PanelManager.GetInstance().DockPanel);
+						using (form) form.ShowDialog(PanelManager.GetInstance().DockPanel);
 					}
 				}
 			}
