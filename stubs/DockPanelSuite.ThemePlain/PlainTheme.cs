@@ -1,8 +1,8 @@
 // Stand-in for a DockPanelSuite 3.1.1 theme package (such as ThemeVS2005, not served here): a
 // plain theme. DockPanelSuite 3.1.1 refuses to show content while DockPanel.Theme is its built-in
-// default; with this theme, tool windows get a plain caption and documents plain tabs. Panes are
-// not dragged to other places (the default theme's drag indicators are not implemented), and
-// panes are not auto-hidden.
+// default; with this theme, tool windows get a plain caption and documents plain tabs, each with a
+// close button for the active content when it may be closed. Panes are not dragged to other places
+// (the default theme's drag indicators are not implemented), and panes are not auto-hidden.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -34,6 +34,36 @@ namespace WeifenLuo.WinFormsUI.Docking
 			Extender.AutoHideStripFactory = new PlainAutoHideStripFactory();
 			Extender.DockPaneCaptionFactory = new PlainCaptionFactory();
 			Extender.DockPaneStripFactory = new PlainStripFactory();
+		}
+
+		/// <summary>
+		/// Whether the pane's active content may be closed and shows a close button
+		/// </summary>
+		private static bool CanClose(DockPane pane)
+		{
+			IDockContent content = pane.ActiveContent;
+			return content != null && content.DockHandler.CloseButton && content.DockHandler.CloseButtonVisible;
+		}
+
+		/// <summary>
+		/// The close button of a bar of the given size: a square at its right end
+		/// </summary>
+		private static Rectangle CloseBounds(Size bar)
+		{
+			return new Rectangle(bar.Width - bar.Height, 0, bar.Height, bar.Height);
+		}
+
+		/// <summary>
+		/// Draws the close button's cross in the middle of its square
+		/// </summary>
+		private static void DrawClose(Graphics graphics, Rectangle bounds, Color color)
+		{
+			Rectangle cross = Rectangle.Inflate(bounds, -bounds.Height / 3, -bounds.Height / 3);
+			using (Pen pen = new Pen(color, 2))
+			{
+				graphics.DrawLine(pen, cross.Left, cross.Top, cross.Right, cross.Bottom);
+				graphics.DrawLine(pen, cross.Left, cross.Bottom, cross.Right, cross.Top);
+			}
 		}
 
 		private class PlainAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
@@ -99,7 +129,8 @@ namespace WeifenLuo.WinFormsUI.Docking
 		}
 
 		/// <summary>
-		/// The caption of a tool window: its active content's text on a bar
+		/// The caption of a tool window: its active content's text on a bar, and a close button that
+		/// closes the active content
 		/// </summary>
 		private class PlainCaption : DockPaneCaptionBase
 		{
@@ -117,16 +148,25 @@ namespace WeifenLuo.WinFormsUI.Docking
 				bool active = DockPane.IsActivated;
 				using (Brush back = new SolidBrush(active ? SystemColors.ActiveCaption : SystemColors.ControlDark))
 					e.Graphics.FillRectangle(back, ClientRectangle);
-				Rectangle text = new Rectangle(4, 0, Math.Max(0, Width - 8), Height);
-				TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, text,
-					active ? SystemColors.ActiveCaptionText : SystemColors.ControlLightLight,
+				Color fore = active ? SystemColors.ActiveCaptionText : SystemColors.ControlLightLight;
+				int button = CanClose(DockPane) ? Height : 0;
+				Rectangle text = new Rectangle(4, 0, Math.Max(0, Width - 8 - button), Height);
+				TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, text, fore,
 					TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
+				if (button > 0) DrawClose(e.Graphics, CloseBounds(Size), fore);
 			}
 
 			protected override void OnMouseDown(MouseEventArgs e)
 			{
 				// A click activates the pane; it does not start a drag.
 				DockPane.Activate();
+			}
+
+			protected override void OnMouseUp(MouseEventArgs e)
+			{
+				base.OnMouseUp(e);
+				if (e.Button == MouseButtons.Left && CanClose(DockPane) && CloseBounds(Size).Contains(e.Location))
+					DockPane.CloseActiveContent();
 			}
 
 			protected override void OnRefreshChanges()
@@ -136,7 +176,8 @@ namespace WeifenLuo.WinFormsUI.Docking
 		}
 
 		/// <summary>
-		/// The tabs of a pane, side by side, the active one drawn raised
+		/// The tabs of a pane, side by side, the active one drawn raised; documents' tabs end with a
+		/// close button that closes the active document
 		/// </summary>
 		private class PlainStrip : DockPaneStripBase
 		{
@@ -173,13 +214,23 @@ namespace WeifenLuo.WinFormsUI.Docking
 				return path;
 			}
 
+			/// <summary>
+			/// Whether the strip shows a close button: on documents' tabs, when the active one may
+			/// be closed
+			/// </summary>
+			private bool HasClose
+			{
+				get { return Appearance == DockPane.AppearanceStyle.Document && CanClose(DockPane); }
+			}
+
 			protected override Rectangle GetTabBounds(Tab tab)
 			{
 				int x = 2;
+				int right = HasClose ? Width - Height : Width;
 				for (int i = 0; i < Tabs.Count; i++)
 				{
 					int width = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? "", Font).Width + 2 * TabPadding;
-					if (Tabs[i] == tab) return new Rectangle(x, 2, Math.Min(width, Math.Max(0, Width - x)), Height - 2);
+					if (Tabs[i] == tab) return new Rectangle(x, 2, Math.Min(width, Math.Max(0, right - x)), Height - 2);
 					x += width;
 				}
 				return Rectangle.Empty;
@@ -202,11 +253,19 @@ namespace WeifenLuo.WinFormsUI.Docking
 					TextRenderer.DrawText(e.Graphics, content.DockHandler.TabText, Font, bounds, SystemColors.ControlText,
 						TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
 				}
+				if (HasClose) DrawClose(e.Graphics, CloseBounds(Size), SystemColors.ControlText);
 			}
 
 			protected override void OnMouseMove(MouseEventArgs e)
 			{
 				// A tab is not dragged to another place: the mouse only hovers.
+			}
+
+			protected override void OnMouseUp(MouseEventArgs e)
+			{
+				base.OnMouseUp(e);
+				if (e.Button == MouseButtons.Left && HasClose && CloseBounds(Size).Contains(e.Location))
+					DockPane.CloseActiveContent();
 			}
 
 			protected override void OnRefreshChanges()
