@@ -9,19 +9,14 @@ namespace DevAge.Drawing
 	/// </summary>
 	public enum ControlDrawStyle
 	{
-		Normal,
-		Hot,
-		Pressed,
-		Disabled
+		Normal
 	}
 
 	/// <summary>
-	/// How a background colour is laid: flat or as a gradient
+	/// How a background colour is laid: as a gradient
 	/// </summary>
 	public enum BackgroundColorStyle
 	{
-		None,
-		Solid,
 		Linear
 	}
 
@@ -30,15 +25,8 @@ namespace DevAge.Drawing
 	/// </summary>
 	public enum ContentAlignment
 	{
-		TopLeft,
-		TopCenter,
-		TopRight,
 		MiddleLeft,
-		MiddleCenter,
-		MiddleRight,
-		BottomLeft,
-		BottomCenter,
-		BottomRight
+		MiddleCenter
 	}
 }
 
@@ -53,12 +41,12 @@ namespace DevAge.Drawing.VisualElements
 	}
 
 	/// <summary>
-	/// A header background: its colour, laid flat or as a gradient, and the state it is drawn in
+	/// A header background: its colour, laid as a gradient, and the state it is drawn in
 	/// </summary>
 	public class Header : IHeader
 	{
 		private Color backColor = SystemColors.Control;
-		private BackgroundColorStyle backgroundColorStyle = BackgroundColorStyle.Solid;
+		private BackgroundColorStyle backgroundColorStyle;
 		private ControlDrawStyle style = ControlDrawStyle.Normal;
 
 		public Color BackColor

@@ -38,11 +38,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			this.connectionString = connectionString;
 		}
 
-		public string ConnectionString
-		{
-			get { return connectionString; }
-		}
-
 		public DbConnection CreateConnection()
 		{
 			return new MySqlConnection(connectionString);
@@ -93,14 +88,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 					command.Connection = null;
 				}
 			}
-		}
-
-		/// <summary>
-		/// Runs the procedure; the project passes no values, so every parameter it declares is NULL
-		/// </summary>
-		public int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues)
-		{
-			return ExecuteNonQuery(GetStoredProcCommand(storedProcedureName));
 		}
 
 		public IDataReader ExecuteReader(DbCommand command)

@@ -18,39 +18,22 @@ namespace SourceGrid
 	}
 
 	/// <summary>
-	/// A cell being drawn: the grid it is in and the cell
+	/// A cell being drawn
 	/// </summary>
 	public struct CellContext
 	{
-		public Grid Grid;
-		public Cells.Cell Cell;
-
-		public CellContext(Grid grid, Cells.Cell cell)
-		{
-			Grid = grid;
-			Cell = cell;
-		}
 	}
 }
 
 namespace SourceGrid.Cells
 {
 	/// <summary>
-	/// A cell holding a value
+	/// A cell made with a value
 	/// </summary>
 	public class Cell
 	{
-		private object value;
-
 		public Cell(object cellValue)
 		{
-			value = cellValue;
-		}
-
-		public object Value
-		{
-			get { return value; }
-			set { this.value = value; }
 		}
 	}
 

@@ -27,7 +27,6 @@ namespace SourceGrid2.Cells.Virtual
 		public IVisualModel VisualModel
 		{
 			get { return visualModel; }
-			set { visualModel = value != null ? value : Common.Default; Invalidate(); }
 		}
 
 		public IDataModel DataModel

@@ -495,15 +495,8 @@ namespace SourceGrid2
 
 		private static TextFormatFlags TextFlags(SourceLibrary.Drawing.ContentAlignment alignment)
 		{
-			TextFormatFlags flags = TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
-			int value = (int)alignment;
-			if ((value & 0x007) != 0) flags |= TextFormatFlags.Top;
-			else if ((value & 0x070) != 0) flags |= TextFormatFlags.VerticalCenter;
-			else flags |= TextFormatFlags.Bottom;
-			if ((value & 0x111) != 0) flags |= TextFormatFlags.Left;
-			else if ((value & 0x222) != 0) flags |= TextFormatFlags.HorizontalCenter;
-			else flags |= TextFormatFlags.Right;
-			return flags;
+			TextFormatFlags flags = TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter;
+			return flags | (alignment == SourceLibrary.Drawing.ContentAlignment.MiddleCenter ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
 		}
 		#endregion
 

@@ -128,9 +128,7 @@ namespace SourceGrid2.BehaviorModels
 	/// </summary>
 	public class CheckBox : BehaviorModelGroup
 	{
-		private bool autoChangeValueOfSelectedCells;
-
-		public CheckBox() : this(false)
+		public CheckBox()
 		{
 		}
 
@@ -138,7 +136,6 @@ namespace SourceGrid2.BehaviorModels
 		/// selected check boxes; this grid selects one cell at a time</param>
 		public CheckBox(bool autoChangeValueOfSelectedCells)
 		{
-			this.autoChangeValueOfSelectedCells = autoChangeValueOfSelectedCells;
 		}
 
 		public override void OnClick(PositionEventArgs e)

@@ -12,15 +12,8 @@ namespace SourceLibrary.Drawing
 	/// </summary>
 	public enum ContentAlignment
 	{
-		TopLeft = 1,
-		TopCenter = 2,
-		TopRight = 4,
 		MiddleLeft = 16,
-		MiddleCenter = 32,
-		MiddleRight = 64,
-		BottomLeft = 256,
-		BottomCenter = 512,
-		BottomRight = 1024
+		MiddleCenter = 32
 	}
 }
 

@@ -123,16 +123,21 @@ namespace SEMCoS.Tests
 				Enter(form, "txtFirstName", "Ana");
 				Enter(form, "txtLastName", lastName);
 				Enter(form, "txtTel", "679 123");
+				ComboBox countries = Field<ComboBox>(form, "cbCountries");
+				countries.SelectedIndex = countries.FindStringExact("Fiji");
+				Guid fiji = (Guid)countries.SelectedValue;
 				Click(form, "btnAdd");
 				BindingList<SemSurveyor> listed = (BindingList<SemSurveyor>)Field<ListBox>(form, "lstSurveyors").DataSource;
 				Guid id = listed.Single(s => s.Person.LastName == lastName).ID;
 				Assert.Equal("679 123", StoredSurveyor(id).Person.Tel);
+				Assert.Equal(fiji, StoredSurveyor(id).Person.Country);
 				// The callers re-read the DataSet's surveyors after the editor closes.
 				SemSurveyorDal.Retrieve(source.SourceName, source.DataSet.Surveyors);
 				Assert.Equal("Ana " + lastName, source.DataSet.Surveyors.FindByID(id).Name);
 
 				Select(form, "lstSurveyors", id);
 				Assert.Equal(lastName, Field<TextBox>(form, "txtLastName").Text);
+				Assert.Equal("Fiji", countries.Text);
 				Enter(form, "txtFirstName", "Bea");
 				Click(form, "btnUpdate");
 				Assert.Equal("Bea", StoredSurveyor(id).Person.FirstName);
