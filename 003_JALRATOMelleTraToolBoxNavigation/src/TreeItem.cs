@@ -235,6 +235,9 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 							// Marks the parent as loaded so a later expand does not add the same
 							// children again.
 							context.ChildrenLoaded = true;
+							// Set again here: an earlier child's nodes may have given this shared
+							// item the context of one of their own nodes.
+							child.Context = context.ItemContext.Copy();
 							foreach(TreeNode childNode in child.GetNodes(loadChildren)) //  add child with this context
 							{
 								childNode.ImageIndex = (int)child.CollapsedIcon;
