@@ -20,7 +20,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
             this.btnAdd = new System.Windows.Forms.Button();
-            this.dgvFisheries = new System.Windows.Forms.DataGridView();
+            this.dgvFisheries = new JALRATO.MelleTra.SEMCoS.Presentation.Controls.NewRowDataGridView();
             this.AreaCoast = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.AreaLagoon = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.AreaOuter = new System.Windows.Forms.DataGridViewCheckBoxColumn();

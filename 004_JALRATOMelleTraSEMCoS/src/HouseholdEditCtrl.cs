@@ -2352,10 +2352,10 @@ namespace JALRATO.MelleTra.SEMCoS {
 
             bool result = true;
             TabPage tabToDisplay = null;
-            // Validate() commits the focused control's pending binding into the household. It must
+            // ValidateChildren() commits the controls' pending bindings into the household. It must
             // run before the checks below, which read the household rather than the controls. If
             // only this step fails, no tab is selected, but the message is still shown.
-            if (!this.Validate())
+            if (!this.ValidateChildren())
                 result = false;
 
             // The non-short-circuit | makes every check run, so each one sets or clears its own

@@ -247,7 +247,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
             this.btnAdd = new System.Windows.Forms.Button();
-            this.dgvActivities = new System.Windows.Forms.DataGridView();
+            this.dgvActivities = new JALRATO.MelleTra.SEMCoS.Presentation.Controls.NewRowDataGridView();
             this.tabGleaning = new System.Windows.Forms.TabPage();
             this.pnlGleaning = new System.Windows.Forms.Panel();
             this.hgpAverageCatchComposition = new JALRATO.MelleTra.ToolBox.Controls.HeaderGroupBox();

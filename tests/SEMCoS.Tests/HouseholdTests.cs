@@ -196,9 +196,10 @@ namespace SEMCoS.Tests
 			DataGridView seafood = Grid(edit, "dataGridSeafoodMeals", "dgvSeafoodMeals");
 			int row = AddRow(seafood);
 			Enter(seafood, row, "Species", shell.Name);
-			Enter(seafood, row, "InvNumber", "10");
-			// What a user's move from field to field does: the bound household takes the values.
-			form.ValidateChildren();
+			// The number is still being typed when Save is clicked.
+			seafood.CurrentCell = seafood.Rows[row].Cells["InvNumber"];
+			seafood.BeginEdit(true);
+			seafood.EditingControl.Text = "10";
 			Click(form, "toolStripBtnSave", "OK");
 
 			SemHousehold stored = Stored(household.ID);
@@ -231,7 +232,6 @@ namespace SEMCoS.Tests
 			edit.SelectTab(1);
 			Application.DoEvents();
 			((TextBox)Field<Control>(edit, "txtInvFishersMales")).Text = "2";
-			form.ValidateChildren();
 			Click(form, "toolStripBtnSave", "OK");
 
 			ErrorProvider errors = Field<ErrorProvider>(edit, "errorProvider1");

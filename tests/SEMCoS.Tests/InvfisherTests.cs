@@ -191,6 +191,9 @@ namespace SEMCoS.Tests
 		[Fact]
 		public void FisherWithAGleaningAndADivingActivityAndTheirCatchEnteredThroughTheEditorIsReadBackWhole()
 		{
+			SemOtherPreservationMethod boiling = new SemOtherPreservationMethod { Name = "Boiling " + tag };
+			Assert.True(new SemOtherPreservationMethodBll(source).Save(boiling));
+			SemOtherPreservationMethodDal.Retrieve(source.SourceName, source.DataSet.Other_Preservation_Methods);
 			SemInvfisher fisher = OpenAndAddFisher();
 			Page(1);
 			AddActivity("chkSoftBottom chkReefTop", "3", PerWeek, "rdSometimes", "4", "rdDay", "12");
@@ -209,12 +212,15 @@ namespace SEMCoS.Tests
 			Row("dataGridGleaningCatch", "dgvCatch", "Species", clam.ID, "InvNumber", 40, "InvSize", 6, "InvWeight", 2.5, "Consumption", true, "Sale", true);
 			Page(3);
 			Row("dataGridDivingCatch", "dgvCatch", "Species", seaCucumber.ID, "Activity", diving.ID, "InvNumber", 12, "Gift", true);
-			Page(4);
-			Row("dataGridInvertPreservation", "dgvPreservation", "Species", seaCucumber.ID, "Dried", true);
-			// The last value typed stays in its box: the toolbar's Save takes no focus.
+			// The last values typed stay in their box and cell: the toolbar's Save takes no focus.
 			Page(0);
 			Ctrl<TextBox>("txtComments").Focus();
 			Ctrl<TextBox>("txtComments").Text = "Gleans at low tide";
+			Page(4);
+			DataGridView preservation = Row("dataGridInvertPreservation", "dgvPreservation", "Species", seaCucumber.ID, "Dried", true, "Other", true);
+			preservation.CurrentCell = preservation.Rows[0].Cells["OtherMethodID"];
+			preservation.BeginEdit(true);
+			((ComboBox)preservation.EditingControl).SelectedValue = boiling.ID;
 			Save();
 
 			SemInvfisher stored = Stored(fisher.ID);
@@ -232,9 +238,10 @@ namespace SEMCoS.Tests
 			Assert.Equal(new object[] { diving.ID, seaCucumber.ID, 12.0, 0, 1, 0 }, new object[] { dived.ActivityID,
 				dived.InvertebrateVernacularID, dived.Number, dived.Consumption, dived.Gift, dived.Sale });
 			SemInvfisherPreservationMethod preserved = Assert.Single(stored.InvfisherPreservationMethods);
-			Assert.Equal(new object[] { seaCucumber.ID, 0, 1, 0 }, new object[] { preserved.VernacularID, preserved.FreshMeat, preserved.Dried, preserved.Smoked });
+			Assert.Equal(new object[] { seaCucumber.ID, 0, 1, 0, boiling.ID }, new object[] { preserved.VernacularID, preserved.FreshMeat, preserved.Dried, preserved.Smoked, preserved.OtherMethodID });
 			Assert.Equal("Litia " + tag, Field<DataGridView>(form, "grdInvfishers").Rows[0].Cells["Name"].Value);
 			Assert.Null(reported);
+			new SemOtherPreservationMethodBll(source).Delete(boiling);
 		}
 
 		[Fact]

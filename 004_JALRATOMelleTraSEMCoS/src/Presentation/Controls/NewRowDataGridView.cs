@@ -8,6 +8,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
     /// only when the user starts typing in it. Mono's own handling (6.8, OnUserAddedRow) removes
     /// the new row while the current cell is on it and so re-enters itself: clicking the new row
     /// adds two blank items to the list, and pressing Enter in it throws and ends the program.
+    /// It also ends the edit in progress when validated, which Mono's grid does not.
     /// </summary>
     internal class NewRowDataGridView : DataGridView
     {
@@ -37,6 +38,15 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                 CurrentCell = Rows[addedIndex].Cells[column];
             }
             return base.BeginEdit(selectAll);
+        }
+
+        /// <summary>
+        /// The value being typed reaches the bound item, as when the user leaves the cell.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            base.OnValidating(e);
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
