@@ -994,6 +994,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // chkPreservationNone
             // 
             resources.ApplyResources(this.chkPreservationNone, "chkPreservationNone");
+            this.chkPreservationNone.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.semInvfisherBindingSource, "UsePreservation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.errorProvider1.SetError(this.chkPreservationNone, resources.GetString("chkPreservationNone.Error"));
             this.errorProvider1.SetIconAlignment(this.chkPreservationNone, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("chkPreservationNone.IconAlignment"))));
             this.errorProvider1.SetIconPadding(this.chkPreservationNone, ((int)(resources.GetObject("chkPreservationNone.IconPadding"))));

@@ -282,6 +282,29 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void FisherWhoDoesNotPreserveTheCatchIsSavedWithoutPreservationRowsAndShownSoAgain()
+		{
+			SemInvfisher fisher = OpenAndAddFisher();
+			Page(4);
+			Row("dataGridInvertPreservation", "dgvPreservation", "Species", seaCucumber.ID, "Dried", true);
+			Save();
+			Assert.Single(Stored(fisher.ID).InvfisherPreservationMethods);
+			CheckBox none = Ctrl<CheckBox>("chkPreservationNone");
+			Assert.False(Field<ToolStripButton>(form, "toolStripBtnSave").Enabled);
+			none.Checked = true;
+			Assert.True(Field<ToolStripButton>(form, "toolStripBtnSave").Enabled);
+			Save();
+
+			SemInvfisher stored = Stored(fisher.ID);
+			Assert.Equal(1, stored.UsePreservation);
+			Assert.Empty(stored.InvfisherPreservationMethods);
+			none.Checked = false;
+			ctrl.CurrentFisher = stored;
+			Assert.True(none.Checked);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void TypingInTheNewRowOfTheCatchGridAddsOneCatch()
 		{
 			SemInvfisher fisher = OpenAndAddFisher();

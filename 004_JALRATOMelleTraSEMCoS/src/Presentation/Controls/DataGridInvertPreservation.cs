@@ -47,11 +47,10 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                 dgvPreservation.AllowUserToAddRows = false;
                 if (clear && preservationMethods != null)
                 {
-                    // The grid is bound here, so each removal goes through the binding to the
-                    // bound list.
-                    while (dgvPreservation.Rows.Count > 0)
+                    // Each removal is made in the bound list, which the grid follows.
+                    while (preservationMethods.Count > 0)
                     {
-                        dgvPreservation.Rows.RemoveAt(0);
+                        preservationMethods.RemoveAt(0);
                     }
                 }
             }
