@@ -156,7 +156,7 @@ namespace SEMCoS.Tests
 		/// <summary>
 		/// Adds a row to a catch or preservation grid and fills its cells through their editing
 		/// controls, as a user picks and types them. The row goes straight to the grid's bound list
-		/// (typing into the new row is tested once, in TypingInTheNewRowOfTheCatchGridAddsOneCatch).
+		/// (typing into a new row is tested once, in HouseholdTests).
 		/// </summary>
 		private DataGridView Row(string control, string grid, params object[] cells)
 		{
@@ -301,23 +301,6 @@ namespace SEMCoS.Tests
 			none.Checked = false;
 			ctrl.CurrentFisher = stored;
 			Assert.True(none.Checked);
-			Assert.Null(reported);
-		}
-
-		[Fact]
-		public void TypingInTheNewRowOfTheCatchGridAddsOneCatch()
-		{
-			SemInvfisher fisher = OpenAndAddFisher();
-			Page(2);
-			DataGridView catches = Field<DataGridView>(Ctrl<Control>("dataGridGleaningCatch"), "dgvCatch");
-			// Moving onto the new row adds nothing; typing in it adds the catch.
-			catches.CurrentCell = catches.Rows[catches.NewRowIndex].Cells["InvNumber"];
-			Assert.Empty(fisher.InvfisherGleaningCatch);
-			catches.BeginEdit(true);
-			catches.EditingControl.Text = "40";
-			catches.EndEdit();
-			Assert.Equal(new[] { 40.0 }, fisher.InvfisherGleaningCatch.Select(c => c.Number));
-			Assert.Equal(2, catches.Rows.Count);
 			Assert.Null(reported);
 		}
 	}

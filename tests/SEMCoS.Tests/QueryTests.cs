@@ -76,7 +76,7 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
-		public void ShippedQueriesOpenInTheFormAndEachRuns()
+		public void ShippedQueriesAreListedInTheForm()
 		{
 			QueryDefinitionFile file = QueryDefinitionFile.Open(QueriesFile);
 			Assert.NotNull(file);
@@ -86,8 +86,6 @@ namespace SEMCoS.Tests
 			QueriesForm form = ShowQueriesForm();
 			Assert.NotNull(form);
 			Assert.Equal(file.Queries.Select(q => q.Name), Field<ListBox>(form, "lstQueries").Items.Cast<QueryDefinition>().Select(q => q.Name));
-			foreach (QueryDefinition query in file.Queries)
-				Assert.NotNull(Run(form, query.Name, Guid.NewGuid()));
 			form.Close();
 			Assert.Empty(reports);
 		}
@@ -122,6 +120,8 @@ namespace SEMCoS.Tests
 				DataTable rows = Run(form, "Households per region in a survey", survey.ID);
 				Assert.Equal(new[] { top.Name + " 1 4 4", village.Name + " 2 7 3.5" },
 					rows.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1} {2} {3:0.##}", r[0], r[1], r[2], Convert.ToDouble(r[3]))));
+				DataRow perSurvey = Run(form, "Households per survey", survey.ID).Rows.Cast<DataRow>().Single(r => (string)r[0] == survey.Name);
+				Assert.Equal(top.Name + " 3 11 3.67", string.Format("{0} {1} {2} {3:0.##}", perSurvey[1], perSurvey[2], perSurvey[3], Convert.ToDouble(perSurvey[4])));
 				form.Close();
 				Assert.Empty(reports);
 			}

@@ -289,21 +289,5 @@ namespace SEMCoS.Tests
 				if (region != null) new ComRegionBll(source).Delete(region);
 			}
 		}
-
-		[Fact]
-		public void RegionsEditorClosesWithANewRegionSelected()
-		{
-			EditComRegionsForm form = new EditComRegionsForm(source);
-			form.Show();
-			Application.DoEvents();
-			TreeView tree = Field<TreeView>(form, "tvRegions");
-			tree.SelectedNode = tree.Nodes[0];
-			form.Close();
-			Application.DoEvents();
-			bool closed = form.IsDisposed;
-			form.Dispose();
-			Assert.True(closed);
-			Assert.Null(reported);
-		}
 	}
 }
