@@ -519,6 +519,7 @@ namespace JALRATO.MelleTra.SEMCoS
                 currentFisher.FinfisherDetails.PreservationSmoking = "N";
                 currentFisher.FinfisherDetails.PreservationDrying = "N";
 
+                asnPreservationIce.Value = 'N';
                 asnPreservationRefrigeration.Value = 'N';
                 asnPreservationFreezing.Value = 'N';
                 asnPreservationSmoking.Value = 'N';

@@ -256,5 +256,66 @@ namespace SEMCoS.Tests
 			Assert.Equal(5.0, rows.Rows[3].Cells["ClassC"].Value);
 			Assert.Equal(species.ID, rows.Rows[3].Cells["Species"].Value);
 		}
+
+		/// <summary>Answers what a save needs and returns the fisher's ID.</summary>
+		private Guid AnswerRequired()
+		{
+			Ctrl<ComboBox>("cbRegions").SelectedValue = village.ID;
+			Ctrl<ComboBox>("cbSurveyors").SelectedValue = surveyor.ID;
+			Ctrl<TextBox>("txtName").Text = "Losa " + tag;
+			Choose(Ctrl<Control>("genderCtrl"), "rdFemale");
+			Field<Control>(Ctrl<Control>("ageYearCtrl"), "txtAge").Text = "30";
+			Ctrl<CheckBox>("chkAreaCoastal").Checked = true;
+			AddFishery("Coastal", "2", PerWeek, "3", "10");
+			Page(0);
+			Ctrl<ComboBox>("cbFisheries").SelectedIndex = 0;
+			Choose(Ctrl<Control>("asnBoatUse"), "rdNever");
+			Choose(Ctrl<Control>("dayNightCtrl"), "rdDay");
+			return ctrl.CurrentFisher.ID;
+		}
+
+		/// <summary>Moves to a cell, as a click or Tab does, and types into it or picks in it.</summary>
+		private static void Type(DataGridView grid, int row, string column, object value)
+		{
+			grid.CurrentCell = grid.Rows[row].Cells[column];
+			grid.BeginEdit(true);
+			if (grid.EditingControl is ComboBox)
+				((ComboBox)grid.EditingControl).SelectedValue = value;
+			else
+				grid.EditingControl.Text = (string)value;
+		}
+
+		[Fact]
+		public void DetailedCatchTypedIntoTheNewRowIsSaved()
+		{
+			OpenAndAddFinfisher();
+			Guid id = AnswerRequired();
+			Page(2);
+			DataGridView grid = Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
+			// The species picked in the new row, then 3 fish of class A; each Tab ends the cell's edit.
+			Type(grid, grid.NewRowIndex, "Species", species.ID);
+			Type(grid, 0, "ClassA", "3");
+			grid.CurrentCell = grid.Rows[0].Cells["ClassB"];
+			Press("toolStripBtnSave");
+
+			SemFinfisherDetailCatch detailed = Assert.Single(Stored(id).FinfisherDetails.FinfisherDetailCatch);
+			Assert.Equal(new object[] { species.ID, "A", 3.0, 0 }, new object[] { detailed.FinfishVernacularID, detailed.SizeClass, detailed.Number, detailed.Index });
+			Assert.Null(reported);
+		}
+
+		[Fact]
+		public void FishNotPreservedSavesEveryBuiltInMethodAsNever()
+		{
+			OpenAndAddFinfisher();
+			Guid id = AnswerRequired();
+			Page(3);
+			Ctrl<CheckBox>("chkNoPreservationMethod").Checked = true;
+			Press("toolStripBtnSave");
+
+			SemFinfisherDetail details = Stored(id).FinfisherDetails;
+			Assert.Equal(new[] { "N", "N", "N", "N", "N" }, new[] { details.PreservationIce, details.PreservationRefrigeration,
+				details.PreservationFreezing, details.PreservationSmoking, details.PreservationDrying });
+			Assert.Null(reported);
+		}
 	}
 }

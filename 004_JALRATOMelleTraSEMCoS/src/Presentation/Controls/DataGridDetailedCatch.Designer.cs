@@ -41,7 +41,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             this.lblUnit = new System.Windows.Forms.Label();
             this.rdKg = new System.Windows.Forms.RadioButton();
             this.rdNumber = new System.Windows.Forms.RadioButton();
-            this.dgvCatch = new System.Windows.Forms.DataGridView();
+            // A grid whose new row adds a row when typed into (Mono's throws on leaving it).
+            this.dgvCatch = new NewRowDataGridView();
             this.Species = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.ClassA = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ClassB = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -283,7 +284,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         private System.Windows.Forms.Label lblUnit;
         private System.Windows.Forms.RadioButton rdKg;
         private System.Windows.Forms.RadioButton rdNumber;
-        private System.Windows.Forms.DataGridView dgvCatch;
+        private NewRowDataGridView dgvCatch;
         private System.Windows.Forms.DataGridViewComboBoxColumn Species;
         private System.Windows.Forms.DataGridViewTextBoxColumn ClassA;
         private System.Windows.Forms.DataGridViewTextBoxColumn ClassB;

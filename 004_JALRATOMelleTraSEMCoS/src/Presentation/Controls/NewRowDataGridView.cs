@@ -4,36 +4,42 @@ using System.Windows.Forms;
 namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
 {
     /// <summary>
-    /// A DataGridView whose new row, when the grid is bound to a list, adds an item to the list
+    /// A DataGridView whose new row adds an item to the bound list, or a row to an unbound grid,
     /// only when the user starts typing in it. Mono's own handling (6.8, OnUserAddedRow) removes
     /// the new row while the current cell is on it and so re-enters itself: clicking the new row
-    /// adds two blank items to the list, and pressing Enter in it throws and ends the program.
+    /// adds two blank items to the list, and pressing Enter in it throws and ends the program; in
+    /// an unbound grid, leaving the new row raises UserDeletedRow and moving on then throws.
     /// </summary>
     internal class NewRowDataGridView : DataGridView
     {
-        // The index of the item added for the edit in progress, until it is committed or cancelled.
+        // The index of the item or row added for the edit in progress, until it is committed or
+        // cancelled.
         private int addedIndex = -1;
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            // When bound, the new row stays an empty placeholder; BeginEdit adds the item.
-            if (DataSource == null)
-            {
-                base.OnUserAddedRow(e);
-            }
+            // The new row stays an empty placeholder; BeginEdit adds the item or row.
         }
 
         /// <summary>
-        /// An edit begun in the new row moves to the row of a new item of the bound list.
+        /// An edit begun in the new row moves to the row of a new item of the bound list, or to a
+        /// row added above the new row of an unbound grid.
         /// </summary>
         public override bool BeginEdit(bool selectAll)
         {
-            IBindingList list = DataSource as IBindingList;
-            if (list != null && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && !IsCurrentCellInEditMode)
+            if (CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && !IsCurrentCellInEditMode)
             {
                 int column = CurrentCell.ColumnIndex;
-                list.AddNew();
-                addedIndex = list.Count - 1;
+                IBindingList list = DataSource as IBindingList;
+                if (list != null)
+                {
+                    list.AddNew();
+                    addedIndex = list.Count - 1;
+                }
+                else
+                {
+                    addedIndex = Rows.Add();
+                }
                 CurrentCell = Rows[addedIndex].Cells[column];
             }
             return base.BeginEdit(selectAll);
@@ -41,11 +47,11 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
-            if (addedIndex >= 0)
+            if (addedIndex >= 0 && DataSource != null)
             {
                 ((ICancelAddNew)DataSource).EndNew(addedIndex);
-                addedIndex = -1;
             }
+            addedIndex = -1;
             base.OnCellEndEdit(e);
         }
 
@@ -57,7 +63,10 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             bool processed = base.ProcessDataGridViewKey(e);
             if (e.KeyCode == Keys.Escape && addedIndex >= 0)
             {
-                ((ICancelAddNew)DataSource).CancelNew(addedIndex);
+                if (DataSource != null)
+                    ((ICancelAddNew)DataSource).CancelNew(addedIndex);
+                else
+                    Rows.RemoveAt(addedIndex);
                 addedIndex = -1;
             }
             return processed;
