@@ -204,8 +204,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
-            // the control's parent, and a TabControl takes only TabPages.
+            // The tab pages get no error icon settings.
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
             // 
@@ -347,7 +346,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             // AreaCoast
             // 
-            // The area columns hold an int: cells that show 1 as checked (Mono's show only a bool).
+            // The area columns hold an int: cells that show 1 as checked.
             this.AreaCoast.CellTemplate = new Presentation.Controls.ValueCheckBoxCell();
             this.AreaCoast.FalseValue = 0;
             this.AreaCoast.FillWeight = 90F;

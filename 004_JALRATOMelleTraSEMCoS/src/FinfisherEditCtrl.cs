@@ -287,9 +287,7 @@ namespace JALRATO.MelleTra.SEMCoS
             txtHoursPerTrip.DataBindings.Add("Text", semFinfisherFisheryBindingSource, "TimeSpentFishing");
             txtFreqVisits.DataBindings.Add("Text", semFinfisherFisheryBindingSource, "FreqTripValue");
 
-            // An unanswered choice goes back to the fisher as null, 0 or Guid.Empty: Mono writes it
-            // as DBNull, which these properties refuse, and the refused binding would fail the
-            // validation of the whole page.
+            // An unanswered choice goes back to the fisher as null, 0 or Guid.Empty.
             foreach (Control answer in new Control[] { genderCtrl, asnBoatUse, dayNightCtrl, asnPreservationIce,
                 asnPreservationRefrigeration, asnPreservationFreezing, asnPreservationSmoking, asnPreservationDrying })
             {
@@ -445,7 +443,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // This relies on the designer having created a combo box column named
             // "FreqTripPeriod". If it is missing, the cast yields null and the next line throws.
             DataGridViewComboBoxColumn periodColumn = dgvFisheries.Columns["FreqTripPeriod"] as DataGridViewComboBoxColumn;
-            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            // Cells that show and take back the names of their IDs.
             periodColumn.CellTemplate = new Presentation.Controls.LookupComboBoxCell();
             periodColumn.DataSource = periodsView;
             periodColumn.DisplayMember = "Name";

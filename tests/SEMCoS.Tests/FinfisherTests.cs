@@ -292,10 +292,9 @@ namespace SEMCoS.Tests
 			Guid id = AnswerRequired();
 			Page(2);
 			DataGridView grid = Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
-			// The species picked in the new row, then 3 fish of class A; each Tab ends the cell's edit.
+			// The species picked in the new row, then 3 fish of class A, still being typed at Save.
 			Type(grid, grid.NewRowIndex, "Species", species.ID);
 			Type(grid, 0, "ClassA", "3");
-			grid.CurrentCell = grid.Rows[0].Cells["ClassB"];
 			Press("toolStripBtnSave");
 
 			SemFinfisherDetailCatch detailed = Assert.Single(Stored(id).FinfisherDetails.FinfisherDetailCatch);

@@ -107,8 +107,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnOK;
-            // Text comes before ClientSize: Mono keeps the outer size when the caption appears,
-            // which would take the caption's height from the client area.
+            // Text comes before ClientSize, so the caption takes none of the client area.
             this.Text = "About";
             this.ClientSize = new System.Drawing.Size(400, 217);
             this.Controls.Add(this.btnOK);

@@ -184,8 +184,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                 return false;
             }
             // Validating the child controls pushes any pending edit into the bound cluster before
-            // the checks below read it (Mono's Validate() does not, and the toolbar's Save button
-            // takes no focus).
+            // the checks below read it (the toolbar's Save button takes no focus).
             if (!this.ValidateChildren())
             {
                 valid = false;

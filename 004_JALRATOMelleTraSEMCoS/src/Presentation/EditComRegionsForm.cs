@@ -253,7 +253,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             if (comRegionBindingSource.Count > 0)
             {
                 comRegionBindingSource[0] = currentRegion;
-                // Mono does not move the bound controls to a replaced item on its own.
+                // The bound controls move to the replaced item.
                 comRegionBindingSource.ResetBindings(false);
             }
             else

@@ -169,7 +169,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegionTypes.AccessibleDescription = null;
             this.cbRegionTypes.AccessibleName = null;
             this.cbRegionTypes.BackgroundImage = null;
-            // An empty choice goes back as Guid.Empty: Mono writes DBNull, which a Guid refuses, and the form cannot close.
+            // An empty choice goes back as Guid.Empty.
             this.cbRegionTypes.DataBindings.Add("SelectedValue", this.comRegionBindingSource, "RegionTypeID", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = System.Guid.Empty;
             this.cbRegionTypes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRegionTypes.FormattingEnabled = true;
@@ -233,7 +233,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegions.AccessibleDescription = null;
             this.cbRegions.AccessibleName = null;
             this.cbRegions.BackgroundImage = null;
-            // An empty choice goes back as Guid.Empty: Mono writes DBNull, which a Guid refuses, and the form cannot close.
+            // An empty choice goes back as Guid.Empty.
             this.cbRegions.DataBindings.Add("SelectedValue", this.comRegionBindingSource, "ParentRegionID", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = System.Guid.Empty;
             this.cbRegions.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRegions.FormattingEnabled = true;

@@ -31,8 +31,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             txtCanLarge.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightLarge", true);
             txtCanMedium.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightMedium", true);
             txtCanSmall.DataBindings.Add("Text", semSurveyBindingSource, "CanWeightSmall", true);
-            // The can weights are doubles and these boxes show an Int32?; Mono's Binding does not
-            // convert one to the other by itself, so the weights are rounded here for display.
+            // The can weights are doubles and these boxes show an Int32?, so the weights are rounded
+            // here for display.
             foreach (Control canBox in new Control[] { txtCanLarge, txtCanMedium, txtCanSmall })
             {
                 canBox.DataBindings["Text"].Format += delegate(object sender, ConvertEventArgs e) { e.Value = (int?)Convert.ToInt32(e.Value); };

@@ -460,8 +460,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            // Text comes before ClientSize: Mono keeps the outer size when the caption appears,
-            // which would take the caption's height from the client area.
+            // Text comes before ClientSize, so the caption takes none of the client area.
             this.Text = "Edit Surveyors";
             this.ClientSize = new System.Drawing.Size(440, 448);
             this.ControlBox = false;

@@ -31,7 +31,7 @@ namespace JALRATO.MelleTra.ToolBox.UI
 
 		public WizardForm(string title)
 		{
-			// Text before ClientSize: Mono shrinks the client area when Text is set after it.
+			// Text comes before the client size that InitializeComponent sets.
 			Text = title;
 			InitializeComponent();
 		}
@@ -45,8 +45,7 @@ namespace JALRATO.MelleTra.ToolBox.UI
 			this.btnFinish = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
-			// The client size first: Mono anchors the controls to the size the form has when
-			// they are added
+			// The client size first: the controls are anchored to it as they are added
 			this.ClientSize = new System.Drawing.Size(616, 428);
 			// 
 			// pnlPages

@@ -41,7 +41,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             this.lblUnit = new System.Windows.Forms.Label();
             this.rdKg = new System.Windows.Forms.RadioButton();
             this.rdNumber = new System.Windows.Forms.RadioButton();
-            // A grid whose new row adds a row when typed into (Mono's throws on leaving it).
+            // A grid whose new row adds a row only when typed into.
             this.dgvCatch = new NewRowDataGridView();
             this.Species = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.ClassA = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -198,7 +198,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             // 
             // Species
             // 
-            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            // Cells that show and take back the names of their IDs.
             this.Species.CellTemplate = new LookupComboBoxCell();
             this.Species.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.Species.FillWeight = 250F;

@@ -89,7 +89,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                 // designer appear.
                 this.dgvMembers.AutoGenerateColumns = false;
                 // Only Age is bound to the entity. Year is derived for display only. The column is
-                // named before DataSource is set: Mono leaves it unbound when it is named after.
+                // named before DataSource is set, so the grid binds it.
                 this.Age.DataPropertyName = "Age";
                 this.dgvMembers.DataSource = this.householdMembers;
             }

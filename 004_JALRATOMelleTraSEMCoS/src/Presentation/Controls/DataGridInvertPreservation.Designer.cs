@@ -30,7 +30,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridInvertPreservation));
             this.tlpGrid = new System.Windows.Forms.TableLayoutPanel();
-            // A grid whose new row adds one item when typed into (Mono's adds two junk items on a click).
+            // A grid whose new row adds one item only when typed into.
             this.dgvPreservation = new NewRowDataGridView();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnDown = new System.Windows.Forms.Button();

@@ -93,7 +93,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             // Columns[0] must stay the Species column, per the designer's column order; if another
             // column comes first, the cast gives null and the next line throws.
             speciesColumn = dgvPreservation.Columns[0] as DataGridViewComboBoxColumn;
-            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            // Cells that show and take back the names of their IDs.
             speciesColumn.CellTemplate = new LookupComboBoxCell();
             speciesColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             speciesColumn.DataSource = vernacularsView;

@@ -29,7 +29,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridInvertebrateCatch));
-            // A grid whose new row adds one item when typed into (Mono's adds two junk items on a click).
+            // A grid whose new row adds one item only when typed into.
             this.dgvCatch = new NewRowDataGridView();
             this.Species = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Activity = new System.Windows.Forms.DataGridViewComboBoxColumn();

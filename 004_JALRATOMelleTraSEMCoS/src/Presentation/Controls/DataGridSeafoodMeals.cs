@@ -78,7 +78,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
             dgvSeafoodMeals.AutoGenerateColumns = false;
             // Column 0 is the Species combo column from the designer.
             DataGridViewComboBoxColumn comboBoxColumn = dgvSeafoodMeals.Columns[0] as DataGridViewComboBoxColumn;
-            // Cells that show and take back the names of their IDs (Mono's combo cells do not).
+            // Cells that show and take back the names of their IDs.
             comboBoxColumn.CellTemplate = new LookupComboBoxCell();
             comboBoxColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             comboBoxColumn.DataSource = vernacularsView;
