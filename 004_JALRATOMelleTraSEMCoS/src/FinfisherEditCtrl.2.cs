@@ -719,9 +719,11 @@ namespace JALRATO.MelleTra.SEMCoS
             }
 
             // Reloads only this survey's regions into the data set so cbRegions reflects the
-            // edits.
+            // edits. Under Mono a region added after the chosen one refills the combo's items with
+            // none chosen, so the finfisher's region is read into it again.
             ComRegionDal.RetrieveSurveyRegions(semDataSource.SourceName,
                 surveyID, semDataSource.DataSet.Regions);
+            cbRegions.DataBindings["SelectedValue"].ReadValue();
         }
 
         protected override void Dispose(bool disposing)

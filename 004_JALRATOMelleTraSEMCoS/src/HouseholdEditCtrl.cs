@@ -2270,12 +2270,14 @@ namespace JALRATO.MelleTra.SEMCoS {
 
             // The survey is saved as modified before the regions are reloaded for surveyID. The
             // reload fills the same Regions table that regionsView filters, so the combo shows the
-            // edits without rebinding.
+            // edits without rebinding. Under Mono a region added after the chosen one refills the
+            // combo's items with none chosen, so the household's region is read into it again.
             survey.ObjectState = DataObjectState.Modified;
             SemSurveyBll surveyBll = new SemSurveyBll(semDataSource);
             surveyBll.Save(survey);
 
             JALRATO.MelleTra.SEMCoS.Data.ComRegionDal.RetrieveSurveyRegions(semDataSource.SourceName, surveyID, semDataSource.DataSet.Regions);
+            this.cbRegions.DataBindings["SelectedValue"].ReadValue();
 
         }
         /// <summary>

@@ -2205,9 +2205,12 @@ namespace JALRATO.MelleTra.SEMCoS
 
 
 
-            // Reloading the survey's regions refreshes cbRegions through regionsView.
+            // Reloading the survey's regions refreshes cbRegions through regionsView. Under Mono a
+            // region added after the chosen one refills the combo's items with none chosen, so the
+            // fisher's region is read into it again.
             ComRegionDal.RetrieveSurveyRegions(this.semDataSource.SourceName,
                     this.surveyID, this.semDataSource.DataSet.Regions);
+            this.cbRegions.DataBindings["SelectedValue"].ReadValue();
         }
 
         #endregion

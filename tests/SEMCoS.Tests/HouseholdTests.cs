@@ -269,6 +269,44 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void RegionOfTheHouseholdAndOfTheFilterOutlastASubRegionAddedInEditRegions()
+		{
+			EditSemHouseholdsForm form = Open();
+			HouseholdEditCtrl edit = Field<HouseholdEditCtrl>(form, "householdEditCtrl");
+			ComboBox filter = Field<ComboBox>(form, "cbRegions"), regions = Field<ComboBox>(edit, "cbRegions");
+			Button editRegions = Field<Button>(edit, "btnEditRegions");
+			filter.SelectedValue = village.ID;
+			Click(form, "toolStripBtnNew", "OK");
+			SemHousehold household = Field<SemHousehold>(form, "currentHousehold");
+			regions.Focus();
+			regions.SelectedValue = village.ID;
+			editRegions.Focus();
+			// While Edit Regions is open a hamlet is stored below the village, as its Add button
+			// does; then the dialog is closed.
+			bool added = false;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.OfType<EditComRegionsForm>().SingleOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					added = new ComRegionBll(source).Save(new ComRegion { Name = "Hamlet " + tag, RegionTypeID = village.RegionTypeID, ParentRegionID = village.ID });
+					dialog.Close();
+				};
+				timer.Start();
+				editRegions.PerformClick();
+			}
+			// The focus passes through the region combo.
+			regions.Focus();
+			editRegions.Focus();
+
+			Assert.Equal(new object[] { true, village.ID, village.ID }, new object[] { added, household.RegionID, filter.SelectedValue });
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void TypingInTheNewRowOfTheMembersGridAddsOneMember()
 		{
 			EditSemHouseholdsForm form = Open();
