@@ -291,8 +291,8 @@ namespace JALRATO.MelleTra.SEMCoS
             }
 
             // ValidateChildren() runs the controls' own validation and pushes a pending edit into the
-            // bound fisher (Mono's Validate() does not, and the toolbar's Save button takes no
-            // focus); its failure sets valid to false but never picks a tab to show.
+            // bound fisher (the toolbar's Save button takes no focus); its failure sets valid to
+            // false but never picks a tab to show.
             if (!ValidateChildren())
             {
                 valid = false;
@@ -719,8 +719,7 @@ namespace JALRATO.MelleTra.SEMCoS
             }
 
             // Reloads only this survey's regions into the data set so cbRegions reflects the
-            // edits. Under Mono a region added after the chosen one refills the combo's items with
-            // none chosen, so the finfisher's region is read into it again.
+            // edits, and reads the finfisher's region into it again.
             ComRegionDal.RetrieveSurveyRegions(semDataSource.SourceName,
                 surveyID, semDataSource.DataSet.Regions);
             cbRegions.DataBindings["SelectedValue"].ReadValue();

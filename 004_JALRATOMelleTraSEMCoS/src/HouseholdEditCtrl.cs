@@ -402,8 +402,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.BackgroundImage = null;
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
-            // the control's parent, and a TabControl takes only TabPages.
+            // The tab pages get no error icon settings.
             this.tabGeneral.Font = null;
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
@@ -834,7 +833,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.dtpSurvey.MinDate = new System.DateTime(1950, 1, 1, 0, 0, 0, 0);
             this.dtpSurvey.Name = "dtpSurvey";
             this.dtpSurvey.Value = new System.DateTime(2007, 5, 30, 0, 0, 0, 0);
-            // ValueChanged, not TextChanged: Mono's DateTimePicker never raises TextChanged.
+            // The age control's base year follows the survey date.
             this.dtpSurvey.ValueChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
             // 
             // txtIncomeRanking
@@ -2129,8 +2128,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             this.cbSurveyors.ValueMember = "ID";
             // The binding is added after DataSource, DisplayMember and ValueMember are set, so
             // SelectedValue already maps to the ID column when the household's value is pushed in.
-            // An empty choice goes back as Guid.Empty: Mono validates every control on close, and a
-            // binding that cannot write null to a Guid would keep the focus and the form open.
+            // An empty choice goes back as Guid.Empty.
             this.cbSurveyors.DataBindings.Add("SelectedValue", this.semHouseholdBindingSource, "SurveyorID", true, DataSourceUpdateMode.OnValidation, null).DataSourceNullValue = Guid.Empty;
 
             // Regions
@@ -2270,8 +2268,7 @@ namespace JALRATO.MelleTra.SEMCoS {
 
             // The survey is saved as modified before the regions are reloaded for surveyID. The
             // reload fills the same Regions table that regionsView filters, so the combo shows the
-            // edits without rebinding. Under Mono a region added after the chosen one refills the
-            // combo's items with none chosen, so the household's region is read into it again.
+            // edits without rebinding; the household's region is then read into it again.
             survey.ObjectState = DataObjectState.Modified;
             SemSurveyBll surveyBll = new SemSurveyBll(semDataSource);
             surveyBll.Save(survey);

@@ -317,8 +317,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.tabGeneral, "tabGeneral");
             this.tabGeneral.Controls.Add(this.pnlGeneral);
-            // The tab pages get no error settings: Mono's ErrorProvider puts its icon window in
-            // the control's parent, and a TabControl takes only TabPages.
+            // The tab pages get no error icon settings.
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.UseVisualStyleBackColor = true;
             // 
@@ -525,7 +524,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.dtpSurvey.MinDate = new System.DateTime(1950, 1, 1, 0, 0, 0, 0);
             this.dtpSurvey.Name = "dtpSurvey";
             this.dtpSurvey.Value = new System.DateTime(2007, 5, 30, 0, 0, 0, 0);
-            // ValueChanged, not TextChanged: Mono's DateTimePicker never raises TextChanged.
+            // The age control's base year follows the survey date.
             this.dtpSurvey.ValueChanged += new System.EventHandler(this.dtpSurvey_ValueChanged);
             // 
             // tabActivities
@@ -1337,8 +1336,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // be null and the next line would throw.
             DataGridViewComboBoxColumn cmbColumn = dgvActivities.Columns["FreqTripPeriod"] as DataGridViewComboBoxColumn;
             // The same view feeds cbFreqTripPeriods, so a stored FreqTripPeriodID shows in the
-            // grid under the same name as in the combo (through cells that look the name up: Mono's
-            // combo cells show the ID).
+            // grid under the same name as in the combo (through cells that look the name up).
             cmbColumn.CellTemplate = new Presentation.Controls.LookupComboBoxCell();
             cmbColumn.DataSource = this.periodsView;
             cmbColumn.DisplayMember = "Name";
@@ -1578,8 +1576,7 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             if (this.dgvActivities.SelectedRows.Count > 0)
             {
-                // Only the first selected row is removed, and through the bound list (Mono's
-                // Rows.RemoveAt takes the row off the grid and leaves the activity in the list).
+                // Only the first selected row is removed, through the bound list.
                 this.currentFisher.InvfisherActivities.Remove(
                     (SemInvfisherActivity)this.dgvActivities.SelectedRows[0].DataBoundItem);
             }
@@ -1746,7 +1743,7 @@ namespace JALRATO.MelleTra.SEMCoS
             TabPage tabPage = null;
 
             // default validation: the child controls push any pending edit into the bound fisher
-            // (Mono's Validate() does not, and the toolbar's Save button takes no focus)
+            // (the toolbar's Save button takes no focus)
             if (!this.ValidateChildren())
             {
                 isValid = false;
@@ -2206,9 +2203,8 @@ namespace JALRATO.MelleTra.SEMCoS
 
 
 
-            // Reloading the survey's regions refreshes cbRegions through regionsView. Under Mono a
-            // region added after the chosen one refills the combo's items with none chosen, so the
-            // fisher's region is read into it again.
+            // Reloading the survey's regions refreshes cbRegions through regionsView; the fisher's
+            // region is then read into it again.
             ComRegionDal.RetrieveSurveyRegions(this.semDataSource.SourceName,
                     this.surveyID, this.semDataSource.DataSet.Regions);
             this.cbRegions.DataBindings["SelectedValue"].ReadValue();

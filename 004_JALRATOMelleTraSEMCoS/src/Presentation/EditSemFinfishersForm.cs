@@ -56,12 +56,11 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             this.cbRegions.DataSource = dv;
             this.cbRegions.DisplayMember = "Name";
             this.cbRegions.ValueMember = "ID";
-            // Under Mono a region added after the chosen one (Edit Regions) refills the combo's
-            // items with none chosen; the view's currency manager still holds the choice.
+            // When the view's rows change (Edit Regions), the combo shows again the choice its
+            // currency manager holds.
             dv.ListChanged += delegate { if (!cbRegions.IsDisposed) cbRegions.SelectedIndex = cbRegions.BindingContext[dv].Position; };
 
-            // initialize page (before the grid is filled: Mono selects the first finfisher as soon as
-            // the grid gets its data source, and the page must then be ready for it)
+            // initialize page (before the grid is filled, which selects the first finfisher)
             finfisherEditCtrl.Initialize(semDataSource, surveyID, regionID);
 
             // fill finfisher grid
