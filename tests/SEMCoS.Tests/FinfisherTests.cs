@@ -303,6 +303,32 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void DetailedCatchRowDeletedWithTheDeleteKeyIsDeletedAtSave()
+		{
+			OpenAndAddFinfisher();
+			Guid id = AnswerRequired();
+			Page(2);
+			DataGridView grid = Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
+			Type(grid, grid.NewRowIndex, "Species", species.ID);
+			Type(grid, 0, "ClassA", "5");
+			Type(grid, grid.NewRowIndex, "Species", species.ID);
+			Type(grid, 1, "ClassC", "4");
+			Press("toolStripBtnSave");
+			// The first row chosen by its header, then Delete as the message loop hands the key on.
+			grid.CurrentCell = grid.Rows[0].Cells[0];
+			grid.Rows[0].Selected = true;
+			Message delete = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
+			if (!grid.PreProcessMessage(ref delete))
+				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { delete });
+			Press("toolStripBtnSave");
+
+			SemFinfisherDetailCatch detailed = Assert.Single(Stored(id).FinfisherDetails.FinfisherDetailCatch);
+			Assert.Equal(new object[] { "C", 4.0, 0 }, new object[] { detailed.SizeClass, detailed.Number, detailed.Index });
+			Assert.Equal(1, grid.RowCount - 1);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void FishNotPreservedSavesEveryBuiltInMethodAsNever()
 		{
 			OpenAndAddFinfisher();

@@ -16,12 +16,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
-            object name = Lookup(value, ValueMember, DisplayMember);
-            if (name != null)
-            {
-                return Convert.ToString(name);
-            }
-            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            // A value that matches no item, such as a new row's empty ID, shows nothing.
+            return Convert.ToString(Lookup(value, ValueMember, DisplayMember));
         }
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,

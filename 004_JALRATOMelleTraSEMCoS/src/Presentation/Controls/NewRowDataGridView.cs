@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -9,7 +10,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
     /// the new row while the current cell is on it and so re-enters itself: clicking the new row
     /// adds two blank items to the list, and pressing Enter in it throws and ends the program; in
     /// an unbound grid, leaving the new row raises UserDeletedRow and moving on then throws.
-    /// It also ends the edit in progress when validated, which Mono's grid does not.
+    /// It also ends the edit in progress when validated, and raises UserDeletingRow and
+    /// UserDeletedRow around the rows that Delete removes, which Mono's grid does not.
     /// </summary>
     internal class NewRowDataGridView : DataGridView
     {
@@ -66,10 +68,16 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
         }
 
         /// <summary>
-        /// Escape, which cancels the edit, also takes back the item added for it.
+        /// Escape, which cancels the edit, also takes back the item added for it. Delete removes
+        /// the selected rows.
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && SelectedRows.Count > 0 && !IsCurrentCellInEditMode)
+            {
+                DeleteSelectedRows();
+                return true;
+            }
             bool processed = base.ProcessDataGridViewKey(e);
             if (e.KeyCode == Keys.Escape && addedIndex >= 0)
             {
@@ -80,6 +88,32 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                 addedIndex = -1;
             }
             return processed;
+        }
+
+        /// <summary>
+        /// Removes each selected row, the last first, between UserDeletingRow and UserDeletedRow;
+        /// a row whose UserDeletingRow is cancelled stays. The rows below a removed row move up,
+        /// so the rows still to come keep their indexes even when a handler refills the grid.
+        /// </summary>
+        private void DeleteSelectedRows()
+        {
+            List<int> indexes = new List<int>();
+            foreach (DataGridViewRow selected in SelectedRows)
+                if (!selected.IsNewRow) indexes.Add(selected.Index);
+            indexes.Sort();
+            indexes.Reverse();
+            foreach (int index in indexes)
+            {
+                DataGridViewRow row = Rows[index];
+                DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(deleting);
+                if (deleting.Cancel) continue;
+                if (DataSource != null)
+                    BindingContext[DataSource, DataMember].RemoveAt(index);
+                else
+                    Rows.RemoveAt(index);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
         }
     }
 }
