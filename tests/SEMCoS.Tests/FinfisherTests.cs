@@ -285,13 +285,20 @@ namespace SEMCoS.Tests
 				grid.EditingControl.Text = (string)value;
 		}
 
+		/// <summary>Starts a finfisher that a save takes and returns its detailed catch grid.</summary>
+		private DataGridView OpenDetailedCatch(out Guid id)
+		{
+			OpenAndAddFinfisher();
+			id = AnswerRequired();
+			Page(2);
+			return Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
+		}
+
 		[Fact]
 		public void DetailedCatchTypedIntoTheNewRowIsSaved()
 		{
-			OpenAndAddFinfisher();
-			Guid id = AnswerRequired();
-			Page(2);
-			DataGridView grid = Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
+			Guid id;
+			DataGridView grid = OpenDetailedCatch(out id);
 			// The species picked in the new row, then 3 fish of class A, still being typed at Save.
 			Type(grid, grid.NewRowIndex, "Species", species.ID);
 			Type(grid, 0, "ClassA", "3");
@@ -305,10 +312,8 @@ namespace SEMCoS.Tests
 		[Fact]
 		public void DetailedCatchRowDeletedWithTheDeleteKeyIsDeletedAtSave()
 		{
-			OpenAndAddFinfisher();
-			Guid id = AnswerRequired();
-			Page(2);
-			DataGridView grid = Field<DataGridView>(Ctrl<Control>("dataGridDetailedCatch"), "dgvCatch");
+			Guid id;
+			DataGridView grid = OpenDetailedCatch(out id);
 			Type(grid, grid.NewRowIndex, "Species", species.ID);
 			Type(grid, 0, "ClassA", "5");
 			Type(grid, grid.NewRowIndex, "Species", species.ID);
