@@ -282,6 +282,22 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void FisherWithOnlyADivingActivitySavesAfterItsGleaningCatchTabWasShown()
+		{
+			SemInvfisher fisher = OpenAndAddFisher();
+			Page(1);
+			AddActivity("chkBdM", "2", PerMonth, "rdNever", "3", "rdNight", "6");
+			Save();
+			Page(2);
+			Page(0);
+			Ctrl<TextBox>("txtComments").Focus();
+			Ctrl<TextBox>("txtComments").Text = "Dives only";
+			Save();
+			Assert.Equal("Dives only", Stored(fisher.ID).Comments);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void FisherWhoDoesNotPreserveTheCatchIsSavedWithoutPreservationRowsAndShownSoAgain()
 		{
 			SemInvfisher fisher = OpenAndAddFisher();
