@@ -633,8 +633,7 @@ namespace JALRATO.MelleTra.SEMCoS {
             resources.ApplyResources(this.genderCtrl, "genderCtrl");
             this.genderCtrl.BackgroundImage = null;
             this.genderCtrl.DataBindings.Add(new System.Windows.Forms.Binding("Gender", this.semHouseholdBindingSource, "IntervieweeGender", true));
-            // No gender chosen goes back as null: the binding's default, DBNull, cannot be written
-            // to the string and fails the validation of the form.
+            // No gender chosen goes back as null.
             this.genderCtrl.DataBindings["Gender"].DataSourceNullValue = null;
             this.errorProvider1.SetError(this.genderCtrl, resources.GetString("genderCtrl.Error"));
             this.genderCtrl.Font = null;

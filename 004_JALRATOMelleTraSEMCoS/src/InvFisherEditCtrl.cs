@@ -376,8 +376,7 @@ namespace JALRATO.MelleTra.SEMCoS
             // 
             resources.ApplyResources(this.genderCtrl, "genderCtrl");
             this.genderCtrl.DataBindings.Add(new System.Windows.Forms.Binding("Gender", this.semInvfisherBindingSource, "Gender", true));
-            // No gender chosen goes back as null: the binding's default, DBNull, cannot be written
-            // to the string and fails the validation of the form.
+            // No gender chosen goes back as null.
             this.genderCtrl.DataBindings["Gender"].DataSourceNullValue = null;
             this.genderCtrl.Gender = 'F';
             this.errorProvider1.SetError(this.genderCtrl, resources.GetString("genderCtrl.Error"));
@@ -903,7 +902,7 @@ namespace JALRATO.MelleTra.SEMCoS
             resources.ApplyResources(this.cbMainGleaningCombination, "cbMainGleaningCombination");
             this.cbMainGleaningCombination.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.semInvfisherBindingSource, "MainGleaningActivityID", true));
             // With no gleaning activity the combo has no item: its empty choice goes back as
-            // Guid.Empty, as the household combo's does, so the validation of every save passes.
+            // Guid.Empty.
             this.cbMainGleaningCombination.DataBindings["SelectedValue"].DataSourceNullValue = Guid.Empty;
             this.cbMainGleaningCombination.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.errorProvider1.SetError(this.cbMainGleaningCombination, resources.GetString("cbMainGleaningCombination.Error"));
@@ -1315,7 +1314,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.cbSurveyors.DisplayMember = "Name";
             this.cbSurveyors.ValueMember = "ID";
             this.cbSurveyors.DataBindings.Add("SelectedValue", this.semInvfisherBindingSource, "SurveyorID");
-            // An empty choice goes back as Guid.Empty, as the household combo's does.
+            // An empty choice goes back as Guid.Empty.
             this.cbSurveyors.DataBindings["SelectedValue"].DataSourceNullValue = Guid.Empty;
 
             //fill the region combo box
@@ -1325,7 +1324,7 @@ namespace JALRATO.MelleTra.SEMCoS
             this.cbRegions.DisplayMember = "Name";
             this.cbRegions.ValueMember = "ID";
             this.cbRegions.DataBindings.Add("SelectedValue", this.semInvfisherBindingSource, "RegionID");
-            // An empty choice goes back as Guid.Empty, as the household combo's does.
+            // An empty choice goes back as Guid.Empty.
             this.cbRegions.DataBindings["SelectedValue"].DataSourceNullValue = Guid.Empty;
 
             //fill the fishing periods combo box

@@ -117,8 +117,7 @@ namespace JALRATO.MelleTra.SEMCoS
 		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
             // The documents are closed first, while the main window stands, so each editor asks
-            // about its unsaved changes; one that stays open keeps the program open. Mono's
-            // Application.Exit closes the main window first, and the editors docked in it with it.
+            // about its unsaved changes; one that stays open keeps the program open.
             foreach (IDockContent document in new List<IDockContent>(dockPanel.Documents))
             {
                 document.DockHandler.Close();
