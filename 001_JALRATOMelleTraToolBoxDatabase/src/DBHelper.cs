@@ -163,9 +163,9 @@ namespace JALRATO.MelleTra.ToolBox.Database
 					valor = (int)obj;
 					break;
 				default :
-					// The unboxing cast needs an exact boxed int, so an Int16, Int64 or Decimal
-					// column value throws instead of being converted.
-					valor = (int)obj;
+					// Other numeric types, such as Int16, Int64 or Decimal column values, are
+					// converted to int.
+					valor = Convert.ToInt32(obj);
 					break;
 			}
 			return valor;
@@ -189,9 +189,9 @@ namespace JALRATO.MelleTra.ToolBox.Database
 					valor = (double)obj;
 					break;
 				default :
-					// Again an exact unboxing, so a boxed float or decimal throws
-					// InvalidCastException.
-					valor = (double)obj;
+					// Other numeric types, such as a boxed float or decimal, are converted
+					// to double.
+					valor = Convert.ToDouble(obj);
 					break;
 			}
 			return valor;

@@ -26,7 +26,7 @@ namespace SEMCoS.Tests
 			Assert.Equal(' ', DBHelper.GetChar(DBNull.Value));
 			Assert.Equal('a', DBHelper.GetChar("abc"));
 			Assert.False(DBHelper.GetBool(DBNull.Value));
-			Assert.Throws<InvalidCastException>(() => DBHelper.GetInt(5L));
+			Assert.Equal(5, DBHelper.GetInt(5L));
 		}
 
 		[Fact]
