@@ -275,8 +275,6 @@ namespace JALRATO.MelleTra.ToolBox.Database
 							break;
 						}
 					}
-					// If two tables reference each other, neither ever qualifies, and the outer
-					// loop never ends.
 					if (candidatesAvailable) //First table available: perfect order is guaranteed
 					{
 						resultList.Add(tables[i]);
@@ -289,6 +287,13 @@ namespace JALRATO.MelleTra.ToolBox.Database
 					}
 
 				} //while (!added && i < tables.Count)
+				// If two tables reference each other, neither ever qualifies; the first
+				// pending table is then taken as is so the outer loop can go on.
+				if (!added)
+				{
+					resultList.Add(tables[0]);
+					tables.RemoveAt(0);
+				}
 			} //while (tables.Count > 0) 
 
 			//And return the result
