@@ -491,7 +491,10 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 					threadController.Start();
 				}
 			}
-			catch(Exception) {};
+			catch (Exception ex) 
+			{
+				ErrorHandler.ReportException(ex,string.Format(Strings.DmoBackupThread_Error_Backup,databaseName));
+			};
 		}
 	}
 }
