@@ -46,7 +46,7 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 			{
 				database = DatabaseFactory.CreateDatabase(databaseName);
 			
-				command  = database.GetSqlStringCommand(commandText);
+				command  = (commandType == CommandType.StoredProcedure) ? database.GetStoredProcCommand(commandText) : database.GetSqlStringCommand(commandText);
 				command.Connection = database.CreateConnection();
 				command.Connection.Open();
 				if(parameters != null)
