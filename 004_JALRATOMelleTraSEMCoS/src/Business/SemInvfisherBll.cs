@@ -132,7 +132,10 @@ namespace JALRATO.MelleTra.SEMCoS.Business
 
             // The row is removed even if the database delete failed.
             SemDataSet.InvFishersRow fisherRow = semDataSource.DataSet.InvFishers.FindByID(fisher.ID);
-            semDataSource.DataSet.InvFishers.RemoveInvFishersRow(fisherRow);
+            if (fisherRow != null)
+            {
+                semDataSource.DataSet.InvFishers.RemoveInvFishersRow(fisherRow);
+            }
 
             return success;
         }
