@@ -309,6 +309,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     regionList.Add(comRegion);
                 }
+
+                loaded = true;
             }
             catch (Exception ex)
             {
@@ -320,8 +322,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     dataReader.Close();
             }
 
-            // The loaded flag is never set to true, so this overload and its wrapper always return
-            // false even when rows were loaded.
+            // The loaded flag is set to true only when all rows were read without an error.
             return loaded;
         }
 
@@ -435,6 +436,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     else
                         regionsRow.Name = Convert.ToString(dataReader["Name"]);
                 }
+
+                gotRegions = true;
             }
             catch (Exception ex)
             {
@@ -446,7 +449,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     dataReader.Close();
             }
 
-            // gotRegions is never set to true, so the result is always false whatever was loaded.
+            // gotRegions is true only when all rows were read without an error.
             return gotRegions;
         }
         #endregion
