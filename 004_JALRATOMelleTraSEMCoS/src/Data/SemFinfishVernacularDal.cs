@@ -133,7 +133,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 
 		/// <summary>
 		/// Empties the list first, so a failed query leaves it empty or partly filled. The reader
-		/// is not closed here and the result is always false.
+		/// is closed here and the result is always false.
 		/// </summary>
 		public static bool RetrieveRegionVernaculars(string dataSourceName, BindingList<SemFinfishVernacular> list, Guid regionID) {
 			bool retrieved = false;
@@ -158,6 +158,10 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 				}
 			} catch (Exception ex) {
 				ErrorHandler.HandleException(ex);
+			} finally {
+				if (dr != null && !dr.IsClosed) {
+					dr.Close();
+				}
 			}
 
 			db = null;
