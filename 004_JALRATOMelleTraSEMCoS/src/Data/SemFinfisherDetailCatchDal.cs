@@ -258,10 +258,10 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             SemFinfisherDetailCatches finfisherDetailCatches
             )
         {
-            // The flag begins as true and the catch block leaves it unchanged, so this method
-            // returns true even after a handled exception; finfisherDetailCatches may then hold
-            // only part of the rows.
-            bool flag = true;                          //assume success
+            // The flag begins as false and is set to true only after every row has been read, so
+            // this method returns false after a handled exception; finfisherDetailCatches may then
+            // hold only part of the rows.
+            bool flag = false;                         //assume failure
 
             DbCommand dbCommand = null;
             IDataReader dataReader = null;
