@@ -231,6 +231,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     RetrieveProperties(obj, dr);
                     list.Add(obj);
                 }
+                success = true;
             }
             catch (Exception ex)
             {
@@ -318,6 +319,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                         row.Name = Convert.ToString(dr["Name"]);
                     }
                 }
+                success = true;
             }
             catch (Exception ex)
             {
