@@ -337,8 +337,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
         /// <summary>
         /// Merges into the grid table without clearing it. Existing rows only get a new Name, so
-        /// the other columns of those rows are not refreshed. The return value stays false even on
-        /// success.
+        /// the other columns of those rows are not refreshed. The return value is true once every
+        /// row has been read.
         /// </summary>
         public static bool RetrieveSurveyInvfishers(Database db, Guid surveyID, SemDataSet.InvFishersDataTable invfishersTable)
         {
@@ -382,6 +382,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                         row.Name = Convert.ToString(dr["Name"]);
                     }
                 }
+                ret = true;
             }
             catch (Exception ex)
             {
