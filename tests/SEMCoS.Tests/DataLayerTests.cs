@@ -195,7 +195,7 @@ namespace SEMCoS.Tests
 		private static SemOtherIncomeSource StoredIncomeSource(Guid id)
 		{
 			BindingList<SemOtherIncomeSource> list = new BindingList<SemOtherIncomeSource>();
-			// Its result is always false (SemOtherIncomeSourceDal never sets it); errors reach the handler.
+			// Errors reach the handler.
 			new SemOtherIncomeSourceBll(Fresh()).RetrieveAll(list);
 			return list.SingleOrDefault(s => s.ID == id);
 		}

@@ -178,8 +178,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
         /// <summary>
         /// The list is cleared before reading, so it ends up empty when the select returns no rows
-        /// or fails partway. The return value stays false even when rows load, so callers cannot
-        /// use it to detect success.
+        /// or fails partway. Returns true once every row has been read.
         /// </summary>
         public static bool RetrieveAll(Database db, BindingList<SemOtherIncomeSource> list)
         {
@@ -199,6 +198,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     list.Add(semOtherIncomeSource);
                 }
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -275,8 +275,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
         /// <summary>
         /// Merges rows into the lookup table without clearing it. A row whose ID is already present
-        /// only has its Name refreshed, and rows missing from the result are kept. The return value
-        /// stays false even on success.
+        /// only has its Name refreshed, and rows missing from the result are kept. Returns true
+        /// once every row has been merged.
         /// </summary>
         public static bool Retrieve(Database db, SemDataSet.Other_Income_SourcesDataTable incomeSourcesTable)
         {
@@ -305,6 +305,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                         row.Name = Convert.ToString(dr["Name"]);
                     }
                 }
+                ret = true;
             }
             catch (Exception ex)
             {
