@@ -80,7 +80,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         public static bool RetrieveAll(Database db, System.ComponentModel.BindingList<SemOtherPreservationMethod> list)
         {
-            // This is never set to true, so the return value is always false.
+            // Set to true once every row has been read into the list.
             bool success = false;
             DbCommand dbCommand = null;
             IDataReader dataReader = null;
@@ -108,6 +108,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // Add to the collection
                     list.Add(method);
                 }
+
+                success = true;
             }
             catch (Exception ex)
             {
@@ -378,7 +380,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         public static bool Retrieve(Database db, SemDataSet.Other_Preservation_MethodsDataTable preservationMethodsTable)
         {
-            // Never set to true, so the result does not say whether the load worked.
+            // Set to true once every row has been merged into the table.
             bool success = false;
             DbCommand dbCommand = null;
             IDataReader dataReader = null;
@@ -415,6 +417,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                         methRow.Name = Convert.ToString(dataReader["Name"]);
                     }
                 }
+
+                success = true;
             }
             catch (Exception ex)
             {
