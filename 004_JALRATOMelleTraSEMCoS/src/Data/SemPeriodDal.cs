@@ -220,8 +220,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
         /// <summary>
         /// Merges into an existing table: new IDs are added and existing rows only get their Name
         /// refreshed, so a later call with another culture relabels the rows in place. Rows that
-        /// are gone from the database are never removed. The result is always false, even on
-        /// success.
+        /// are gone from the database are never removed. The result is true once the whole list
+        /// has been read.
         /// </summary>
         public static bool Retrieve(Database db, SemDataSet.PeriodsDataTable periodsTable) {
             bool retrieved = false;
@@ -255,6 +255,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
                         row.Name = Convert.ToString(dr["Name"]);
                     }
                 }
+                retrieved = true;
             } catch (Exception ex) {
                 ErrorHandler.HandleException(ex);
             } finally {
