@@ -102,7 +102,7 @@ namespace SEMCoS.Tests
 		private BindingList<SemPlace> Places(Guid regionID)
 		{
 			BindingList<SemPlace> places = new BindingList<SemPlace>();
-			// Its result is always false (SemPlaceDal never sets it); errors reach the handler.
+			// Errors reach the handler.
 			SemPlaceDal.RetrieveRegionPlaces(source.SourceName, places, regionID);
 			return places;
 		}

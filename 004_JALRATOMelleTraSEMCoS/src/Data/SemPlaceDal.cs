@@ -275,8 +275,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         public static bool RetrieveRegionPlaces(string dataSourceName,
             System.ComponentModel.BindingList<SemPlace> list, Guid regionID)
         {
-            // Nothing here sets this to true, so the method returns false even when the load
-            // succeeds.
+            // This becomes true only when every row has been read without an exception.
             bool success = false;
             Database database = null;
             DbCommand dbCommand = null;
@@ -311,6 +310,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // Add to the collection
                     list.Add(semPlace);
                 }
+
+                success = true;
             }
             catch (Exception ex)
             {
@@ -369,8 +370,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         public static bool RetrieveRegionPlaces(Database db, Guid regionID,
                 SemDataSet.PlacesDataTable placesTable)
         {
-            // Nothing sets this to true, so callers cannot tell a successful load from a failed
-            // one by the result.
+            // This becomes true only when every row has been merged without an exception.
             bool success = false;
             DbCommand dbCommand = null;
             IDataReader dataReader = null;
@@ -408,6 +408,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                         plcRow.Name = Convert.ToString(dataReader["Name"]);
                     }
                 }
+
+                success = true;
             }
             catch (Exception ex)
             {
