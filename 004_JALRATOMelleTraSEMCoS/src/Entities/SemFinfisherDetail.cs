@@ -216,7 +216,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 			{
 				// Each child is consulted only while the result is still false, so evaluation
 				// stops at the first true check.
-				bool changed = (objectState == DataObjectState.Unchanged);
+				bool changed = (objectState != DataObjectState.Unchanged);
 				if (!changed && finfisherAvgCatch.IsChanged)
 				{
 					changed = true;
