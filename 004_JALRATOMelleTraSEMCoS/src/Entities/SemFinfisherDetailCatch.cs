@@ -212,7 +212,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 
         public bool IsChanged
         {
-            get { return objectState == DataObjectState.Unchanged; }
+            get { return objectState != DataObjectState.Unchanged; }
         }
 
         #endregion IChangeTracking Members
