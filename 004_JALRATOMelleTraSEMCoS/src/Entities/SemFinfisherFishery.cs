@@ -298,7 +298,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 		#region " IsChanged "
 		public bool IsChanged
 		{
-			get { return objectState == DataObjectState.Unchanged; }
+			get { return objectState != DataObjectState.Unchanged; }
 		}
 		#endregion
 
