@@ -123,7 +123,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 
         public bool IsChanged
         {
-            get { return this.objectState == DataObjectState.Unchanged; }
+            get { return this.objectState != DataObjectState.Unchanged; }
         }
         #endregion
     }
