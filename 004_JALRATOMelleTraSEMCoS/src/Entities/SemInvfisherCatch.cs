@@ -237,7 +237,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 
         public bool IsChanged
         {
-            get { return objectState == DataObjectState.Unchanged; }
+            get { return objectState != DataObjectState.Unchanged; }
         }
         #endregion	
     }
