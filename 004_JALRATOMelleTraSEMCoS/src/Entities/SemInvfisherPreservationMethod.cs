@@ -219,7 +219,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 		{
 			get
 			{
-				return objectState == DataObjectState.Unchanged;
+				return objectState != DataObjectState.Unchanged;
 			}
 		}
 	}
