@@ -138,7 +138,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         {
             get
             {
-                bool changed = (this.objectState == DataObjectState.Unchanged);
+                bool changed = (this.objectState != DataObjectState.Unchanged);
                 if (!changed && this.person.IsChanged)
                     changed = true;
                 
