@@ -531,34 +531,30 @@ namespace JALRATO.MelleTra.SEMCoS
         {
             chkFisheryCoastal.Enabled = chkAreaCoastal.Checked;
 
-            // Ticking an area unchecks its fishery checkbox, so the fishery choice always starts
-            // empty whenever an area becomes available.
-            if (chkAreaCoastal.Checked)
-                chkFisheryCoastal.Checked = false;
+            // Ticking or unticking an area unchecks its fishery checkbox, so the fishery choice
+            // starts empty when an area becomes available and keeps no area that is not fished.
+            chkFisheryCoastal.Checked = false;
         }
 
         private void chkAreaLagoon_CheckedChanged(object sender, EventArgs e)
         {
             chkFisheryLagoon.Enabled = chkAreaLagoon.Checked;
             
-            if (chkAreaLagoon.Checked)
-                chkFisheryLagoon.Checked = false;
+            chkFisheryLagoon.Checked = false;
         }
 
         private void chkAreaOuter_CheckedChanged(object sender, EventArgs e)
         {
             chkFisheryOuter.Enabled = chkAreaOuter.Checked;
 
-            if (chkAreaOuter.Checked)
-                chkFisheryOuter.Checked = false;
+            chkFisheryOuter.Checked = false;
         }
 
         private void chkAreaMangrove_CheckedChanged(object sender, EventArgs e)
         {
             chkFisheryMangrove.Enabled = chkAreaMangrove.Checked;
 
-            if (chkAreaMangrove.Checked)
-                chkFisheryMangrove.Checked = false;
+            chkFisheryMangrove.Checked = false;
 
         }
 

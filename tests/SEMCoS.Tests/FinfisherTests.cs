@@ -239,6 +239,19 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void FisheryAddedAfterItsAreaWasUntickedHasNotThatArea()
+		{
+			OpenAndAddFinfisher();
+			Ctrl<CheckBox>("chkAreaCoastal").Checked = true;
+			Ctrl<CheckBox>("chkAreaOuter").Checked = true;
+			Ctrl<CheckBox>("chkFisheryCoastal").Checked = true;
+			Ctrl<CheckBox>("chkAreaCoastal").Checked = false;
+			AddFishery("Outer", "2", PerWeek, "5", "10");
+			Assert.Equal("O", Assert.Single(ctrl.CurrentFisher.FinfisherFisheries).Code);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void DetailedCatchWithRowsOfIndexesZeroAndThreeLoads()
 		{
 			SemFinfisherDetailCatches catches = new SemFinfisherDetailCatches { ByNumber = 1 };
