@@ -112,9 +112,9 @@ namespace JALRATO.MelleTra.ToolBox.Controls
 			if(!validating)
 			{
 				base.OnTextChanged(e);
-				// Typed or pasted digits that exceed Int32 range make the parse throw; the empty
-				// catch then keeps that text instead of reverting it.
-				if(this.Text.HasValue && base.Text.Length > 0)
+				// Typed or pasted digits that exceed Int32 range, or pasted text that is not a
+				// number, make the parse throw; the text is then reverted too.
+				if(base.Text.Length > 0)
 				{
 					try
 						{
@@ -123,7 +123,10 @@ namespace JALRATO.MelleTra.ToolBox.Controls
 							&& !regexValidator.IsMatch(base.Text)))
 							RevertToPreviousText();
 					}
-					catch {}
+					catch
+					{
+						RevertToPreviousText();
+					}
 				}
 			}
 		}
