@@ -203,6 +203,13 @@ namespace SEMCoS.Tests
 				Click(form, "btnAdd");
 				Assert.Equal(Strings.EditCategoriesForm_Error_Name_Exists, errors.GetError(name));
 				Assert.Single(Places(regionID));
+
+				// Update checks the name as Add does.
+				Select(form, "lstCategories", Places(regionID).Single().ID);
+				Enter(form, "txtName", "");
+				Click(form, "btnUpdate");
+				Assert.Equal(Strings.EditCategoriesForm_Error_No_Name, errors.GetError(name));
+				Assert.Equal("Wharf", Places(regionID).Single().Name);
 			}
 			Assert.Null(reported);
 		}

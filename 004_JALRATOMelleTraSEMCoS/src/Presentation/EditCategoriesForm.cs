@@ -176,6 +176,24 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 			ICategory currentCategory = lstCategories.SelectedItem as ICategory;
 			if (currentCategory != null)
 			{
+				// The selected item's own name does not count as a duplicate.
+				string nameError = "";
+				int existingIndex = lstCategories.FindStringExact(txtName.Text);
+				if (txtName.Text == "")
+				{
+					nameError = Strings.EditCategoriesForm_Error_No_Name;
+				}
+				else if (existingIndex >= 0 && existingIndex != lstCategories.SelectedIndex)
+				{
+					nameError = Strings.EditCategoriesForm_Error_Name_Exists;
+				}
+				errorProvider1.SetError(txtName,nameError);
+				if (nameError.Length > 0)
+				{
+					MessageBox.Show(this, Strings.General_Error_Correct_Data ,Strings.General_Validation_Error,MessageBoxButtons.OK,MessageBoxIcon.Error);
+					return;
+				}
+
 				currentCategory.Name = txtName.Text;
 				currentCategory.Code = txtCode.Text;
 				currentCategory.Comments = txtComments.Text;
