@@ -146,6 +146,30 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void ClusterDeletedBeforeItWasSavedIsNoLongerTheOneEdited()
+		{
+			Form host = new Form { Size = new Size(900, 650) };
+			EditSemDataClustersForm form = Open(host);
+			Tool(form, "toolStripBtnNew");
+			SemDataCluster added = Field<SemDataCluster>(form, "currentCluster");
+			Tool(form, "toolStripBtnDelete", "Yes");
+			SemDataCluster edited = Field<SemDataCluster>(form, "currentCluster");
+			// Closing would ask to save a cluster still edited; the answer is No.
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+					if (box != null) box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+				};
+				timer.Start();
+				host.Dispose();
+			}
+			Assert.NotSame(added, edited);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void ClusterWithoutANameARegionOrASurveyIsRefused()
 		{
 			using (Form host = new Form { Size = new Size(900, 650) })

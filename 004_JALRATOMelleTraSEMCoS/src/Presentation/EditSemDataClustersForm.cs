@@ -335,12 +335,16 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             // The cluster is removed from the list only after the store delete succeeds.
             if (this.currentCluster != null && this.semDataClusterBll.Delete(this.currentCluster))
             {
-                this.clusterList.Remove(this.currentCluster);
+                SemDataCluster deletedCluster = this.currentCluster;
+                this.currentCluster = null;
+                this.clusterList.Remove(deletedCluster);
 
                 // If the removal leaves nothing selected, the last remaining item is selected.
                 // When the list is empty, nothing is selected.
                 if (this.lstClusters.SelectedIndex == -1 && this.lstClusters.Items.Count > 0)
                     this.lstClusters.SelectedIndex = this.lstClusters.Items.Count - 1;
+
+                this.lstClusters_SelectedIndexChanged(this, EventArgs.Empty);
 
                 this.EnableChooserControls(false);
 
