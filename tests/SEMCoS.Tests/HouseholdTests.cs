@@ -269,6 +269,34 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void ClosingWithoutSavingAStoredHouseholdKeepsItsRowWithTheStoredName()
+		{
+			SemHousehold household;
+			SemDataSet.HouseholdsRow row;
+			Assert.True(new SemHouseholdBll(source).Create(survey.ID, village.ID, out household, out row));
+			household.RegionID = village.ID;
+			household.IntervieweeName = "Mere " + tag;
+			Assert.True(new SemHouseholdBll(source).Save(household));
+			EditSemHouseholdsForm form = Open();
+			HouseholdEditCtrl edit = Field<HouseholdEditCtrl>(form, "householdEditCtrl");
+			TextBox name = Field<TextBox>(edit, "txtName");
+			name.Focus();
+			name.Text = "Tavita";
+			Field<TextBox>(edit, "txtHouseholdCode").Focus();
+			SemDataSet households = Field<SemDataSource>(form, "semDataSource").DataSet;
+			Assert.Equal("Tavita", households.Households.FindByID(household.ID).Name);
+
+			using (Timer timer = Answer("No"))
+			{
+				form.Close();
+				Application.DoEvents();
+			}
+			Assert.Equal("Mere " + tag, households.Households.FindByID(household.ID).Name);
+			Assert.Equal("Mere " + tag, Stored(household.ID).IntervieweeName);
+			Assert.Null(reported);
+		}
+
+		[Fact]
 		public void RegionOfTheHouseholdAndOfTheFilterOutlastASubRegionAddedInEditRegions()
 		{
 			EditSemHouseholdsForm form = Open();

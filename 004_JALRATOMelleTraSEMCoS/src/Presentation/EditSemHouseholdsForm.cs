@@ -379,10 +379,21 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                     }
                     else if (res == DialogResult.No)
                     {
-                        // Answering No discards the changes by removing the household's row from
-                        // the dataset table.
-                        SemDataSet.HouseholdsRow r = (SemDataSet.HouseholdsRow)semDataSource.DataSet.Households.FindByID(currentHousehold.ID);
-                        semDataSource.DataSet.Households.Rows.Remove(r);
+                        // Answering No discards the changes: a new household's row is removed from
+                        // the dataset table, a stored household's grid row gets its stored name back.
+                        if (currentHousehold.ObjectState == DataObjectState.Added)
+                        {
+                            SemDataSet.HouseholdsRow r = (SemDataSet.HouseholdsRow)semDataSource.DataSet.Households.FindByID(currentHousehold.ID);
+                            semDataSource.DataSet.Households.Rows.Remove(r);
+                        }
+                        else
+                        {
+                            SemHousehold h;
+                            if (currentHouseholdRow != null && householdBll.Retrieve(currentHousehold.ID, out h))
+                            {
+                                currentHouseholdRow.Name = h.IntervieweeName;
+                            }
+                        }
                     }
                 }
             }
