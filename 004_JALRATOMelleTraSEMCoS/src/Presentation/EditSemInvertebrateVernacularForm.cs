@@ -102,6 +102,11 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
             SemInvertebrateVernacular category = lstCategories.SelectedItem as SemInvertebrateVernacular;
             if (category != null && ValidateForm())
             {
+                string oldName = category.Name;
+                double oldWeight = category.GPerPiece;
+                double oldPercent = category.PercentEdible;
+                string oldCode = category.Code;
+                string oldComments = category.Comments;
                 category.Name = txtName.Text;
                 category.GPerPiece = Convert.ToDouble(txtAverageWeight.Text);
                 //The percent entered by the user is entered as a whole number which is 100 times greater then the actual value in the database.
@@ -109,7 +114,15 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                 category.Code = txtCode.Text;
                 category.Comments =  txtComments.Text;
 
-                categoryBll.Save(category);
+                if (!categoryBll.Save(category))
+                {
+                    // Put the stored values back so the bound list keeps showing what is saved.
+                    category.Name = oldName;
+                    category.GPerPiece = oldWeight;
+                    category.PercentEdible = oldPercent;
+                    category.Code = oldCode;
+                    category.Comments = oldComments;
+                }
             }
         }
 
