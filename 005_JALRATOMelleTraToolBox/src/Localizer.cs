@@ -79,8 +79,8 @@ public class Localizer
 		}
 		if (sm.Localized) 
 		{
-			// GetString returns null when the key is missing, not the neutral text.
-			localized = sm.ResourceManager.GetString(neutral);
+			// GetString returns null when the key is missing; the neutral text is used then.
+			localized = sm.ResourceManager.GetString(neutral) ?? neutral;
 		}
 		else 
 		{
