@@ -132,7 +132,8 @@ namespace JALRATO.MelleTra.SEMCoS.Business
             SemDataSet.FinFishersRow storedFisher = this.semDataSource.DataSet.FinFishers.FindByID(fisher.ID);
             // The row is removed even when the database delete failed, so the return value is the
             // only sign of that failure.
-            this.semDataSource.DataSet.FinFishers.RemoveFinFishersRow(storedFisher);
+            if (storedFisher != null)
+                this.semDataSource.DataSet.FinFishers.RemoveFinFishersRow(storedFisher);
 
             #endregion
 

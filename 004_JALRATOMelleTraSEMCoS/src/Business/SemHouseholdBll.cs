@@ -117,7 +117,8 @@ namespace JALRATO.MelleTra.SEMCoS.Business
                 SemDataSet.HouseholdsRow householdRow = semDataSource.DataSet.Households.FindByID(household.ID);
                 // Runs only after the database delete succeeds, so the dataset never loses a row
                 // that still exists in storage.
-                semDataSource.DataSet.Households.RemoveHouseholdsRow(householdRow);
+                if (householdRow != null)
+                    semDataSource.DataSet.Households.RemoveHouseholdsRow(householdRow);
             }
             return success;
         }
