@@ -133,7 +133,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 
 		/// <summary>
 		/// Empties the list first, so a failed query leaves it empty or partly filled. The reader
-		/// is closed here and the result is always false.
+		/// is closed here. Returns true once every row has been read.
 		/// </summary>
 		public static bool RetrieveRegionVernaculars(string dataSourceName, BindingList<SemFinfishVernacular> list, Guid regionID) {
 			bool retrieved = false;
@@ -156,6 +156,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 					RetrieveProperties(semFinfishVernacular, dr);
 					list.Add(semFinfishVernacular);
 				}
+				retrieved = true;
 			} catch (Exception ex) {
 				ErrorHandler.HandleException(ex);
 			} finally {
@@ -237,7 +238,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 
 		/// <summary>
 		/// Merges by ID like the periods load: existing rows only get their Name refreshed and
-		/// absent rows stay. The return is always false.
+		/// absent rows stay. Returns true once every row has been merged.
 		/// </summary>
 		public static bool RetrieveRegionVernaculars(Database db, Guid regionID, SemDataSet.Finfish_VernacularsDataTable vernacularsTable) {
 			bool retrieved = false;
@@ -269,6 +270,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data {
 						row.Name = Convert.ToString(dr["Name"]);
 					}
 				}
+				retrieved = true;
 			} catch (Exception ex) {
 				ErrorHandler.HandleException(ex);
 			} finally {
