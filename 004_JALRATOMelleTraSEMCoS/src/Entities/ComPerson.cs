@@ -259,9 +259,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         {
             get
             {
-                // This returns true when Unchanged, the opposite of the usual IChangeTracking
-                // meaning, as in the other entity classes.
-                return this.objectState == DataObjectState.Unchanged;
+                return this.objectState != DataObjectState.Unchanged;
             }
         }
         #endregion

@@ -240,9 +240,8 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         {
             get
             {
-                // Starts from the parent's inverted flag, which is true when Unchanged; the
-                // collections are asked only when this is false.
-                bool retVal = (objectState == DataObjectState.Unchanged);
+                // The collections are asked only when the cluster itself is unchanged.
+                bool retVal = (objectState != DataObjectState.Unchanged);
 
                 if (!retVal)
                 {

@@ -164,9 +164,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         {
             get
             {
-                // This returns true when Unchanged, the opposite of the IChangeTracking meaning;
-                // SemDataCluster.IsChanged relies on it.
-                return this.objectState == DataObjectState.Unchanged;
+                return this.objectState != DataObjectState.Unchanged;
             }
         }
         #endregion

@@ -239,9 +239,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         {
             get
             {
-                // This is true when the object is Unchanged, the opposite of the usual
-                // IChangeTracking meaning; callers depend on it as written.
-                return this.objectState == DataObjectState.Unchanged;
+                return this.objectState != DataObjectState.Unchanged;
             }
         }
         #endregion

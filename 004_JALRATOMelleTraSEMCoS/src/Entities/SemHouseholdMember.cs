@@ -140,8 +140,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
         }
         public bool IsChanged
         {
-            // This returns true only while the state is Unchanged.
-            get { return objectState == DataObjectState.Unchanged; }
+            get { return objectState != DataObjectState.Unchanged; }
         }
         #endregion
     }
