@@ -194,13 +194,20 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 					return;
 				}
 
+				string oldName = currentCategory.Name;
+				string oldCode = currentCategory.Code;
+				string oldComments = currentCategory.Comments;
 				currentCategory.Name = txtName.Text;
 				currentCategory.Code = txtCode.Text;
 				currentCategory.Comments = txtComments.Text;
 
-				// Changes go straight into the bound object, so the list shows them even when Save
-				// returns false. The result of Save is ignored here.
-				categoryBll.Save((CategoryType)currentCategory);
+				if (!categoryBll.Save((CategoryType)currentCategory))
+				{
+					// Put the stored values back so the bound list keeps showing what is saved.
+					currentCategory.Name = oldName;
+					currentCategory.Code = oldCode;
+					currentCategory.Comments = oldComments;
+				}
 			}
 		}
 
