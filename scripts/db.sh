@@ -8,7 +8,7 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 . "$root/scripts/db.conf"
 data="$root/.data/mariadb"
 sock="$root/.data/mariadb.sock"
-schema="$root/004_JALRATOMelleTraSEMCoS/Database/SEMCoS.sql"
+schema="$root/JALRATO.MelleTra.SEMCoS/Database/SEMCoS.sql"
 client() { mariadb --no-defaults -uroot --socket="$sock" "$@"; }
 
 running() { client -e "select 1" >/dev/null 2>&1; }

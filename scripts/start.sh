@@ -3,7 +3,7 @@
 # program under Mono, under Xvfb when no display is set. Builds first when the program is not built.
 set -e
 cd "$(dirname "$0")/.."
-exe=004_JALRATOMelleTraSEMCoS/bin/Debug/net48/SEMCoS.exe
+exe=JALRATO.MelleTra.SEMCoS/bin/Debug/net48/SEMCoS.exe
 [ -f "$exe" ] || dotnet build SEMCoS.slnx -nologo -v q
 bash scripts/db.sh start
 export MONO_IOMAP=all

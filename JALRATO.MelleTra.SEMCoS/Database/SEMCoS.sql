@@ -1,5 +1,5 @@
 -- SEMCoS database for MariaDB: tables, the reference rows the program relies on, and every stored
--- procedure the program's Data layer calls (004_JALRATOMelleTraSEMCoS/src/Data).
+-- procedure the program's Data layer calls (JALRATO.MelleTra.SEMCoS/src/Data).
 --
 -- Loaded into an empty database by scripts/db.sh (piped to the mariadb client).
 --
