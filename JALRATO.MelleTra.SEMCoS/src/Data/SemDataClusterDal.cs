@@ -1,480 +1,495 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.ComponentModel;
-
 using Microsoft.Practices.EnterpriseLibrary.Data;
-
-using JALRATO.MelleTra.ToolBox;
 using JALRATO.MelleTra.SEMCoS.Entities;
+using JALRATO.MelleTra.ToolBox;
 
 namespace JALRATO.MelleTra.SEMCoS.Data
 {
     /// <summary>
-    /// Data access for survey clusters through the SEM_Data_Clusters_* stored procedures. Every
-    /// public method catches its own exceptions, passes them to ErrorHandler and reports failure as
-    /// false or null, so callers never see an exception from here.
+    /// Data access for SemDataCluster rows. Every method reports failure through ErrorHandler and a
+    /// false or null result instead of throwing to the caller.
     /// </summary>
-    public class SemDataClusterDal : Component
+    public class SemDataClusterDal : System.ComponentModel.Component
     {
-        /// <summary>
-        /// Opens the named data source and deletes one cluster row by ID. Returns false when the
-        /// factory or the delete throws.
-        /// </summary>
-        public static bool Delete( string datasourceName, Guid id)
-		{
-			bool rtn = false;
-
-			Database db = null;
-
-			try
-			{
-
-				db = DatabaseFactory.CreateDatabase(datasourceName);
-
-				rtn = Delete(db, id);
-
-				
-			}
-			catch (Exception msgEx)
-			{
-				ErrorHandler.HandleException(msgEx);
-			}
-
-			db = null;
-
-			return rtn;
-		}
-		
-		/// <summary>
-		/// Deletes using a Database the caller already holds, so it can run inside a larger unit of
-		/// work. The affected row count is not checked, so deleting an ID that does not exist still
-		/// returns true.
-		/// </summary>
-		public static bool Delete( Database db, Guid id)
-		{
-			bool rtn = false;
-
-			try
-			{
-#region SEM_Data_Clusters_DELETE
-
-                DbCommand dbCommand = db.GetStoredProcCommand("SEM_Data_Clusters_DELETE");
-
-                db.AddInParameter(dbCommand, "@ID", DbType.Guid,id);
-
-                int a = db.ExecuteNonQuery(dbCommand);
-
-                
-#endregion SEM_Data_Clusters_DELETE
-
-                rtn = true;
-            }
-			catch (Exception msgEx)
-			{
-				ErrorHandler.HandleException(msgEx);
-			}
-
-			return rtn;
-		}
-		
-		/// <summary>
-		/// Resolves the data source by name and hands off to the Database overload. Any exception
-		/// from that point comes back as false.
-		/// </summary>
-		public static bool Save(string datasourceName, SemDataCluster semDataCluster)
-		{
-			bool rtn = false;
-		
-			Database db = null;
-
-			try
-			{
-
-				db = DatabaseFactory.CreateDatabase(datasourceName);
-
-				rtn = Save(db, semDataCluster);
-
-				
-			}
-			catch (Exception msgEx)
-			{
-				ErrorHandler.HandleException(msgEx);
-			}
-
-			db = null;
-
-			return rtn;
-
-        }
+        #region Public Methods
 
         /// <summary>
-        /// Persists the cluster according to ObjectState. Unchanged returns true without touching
-        /// the database, Deleted is routed to Delete, Added runs INSERT and anything else runs
-        /// UPDATE.
+        /// Deletes a specific SemDataCluster record from the database.
         /// </summary>
-        public static bool Save(Database db, SemDataCluster semDataCluster)
-		{
-            DbCommand dbCommand;
-
-			bool rtn = false;
-
-            // A Save on an object with nothing to write counts as a success.
-            if (semDataCluster.ObjectState == DataObjectState.Unchanged)
-            {
-                return true;
-            }
-            
-            // A Deleted object never reaches the insert/update branch, so the state reset further
-            // down does not apply to it.
-            if( semDataCluster.ObjectState == DataObjectState.Deleted)
-            {
-                return Delete(db, semDataCluster.ID);
-            }
-
-			try
-			{
-				if (semDataCluster.ObjectState == DataObjectState.Added)
-				{
-                    #region SEM_Data_Clusters_INSERT
-
-                    dbCommand = db.GetStoredProcCommand("SEM_Data_Clusters_INSERT");
-
-                    db.AddInParameter(dbCommand, "@ID", DbType.Guid, semDataCluster.ID);
-
-                    db.AddInParameter(dbCommand, "@Cluster_ID", DbType.Guid, semDataCluster.DataClusterID);
-
-                    db.AddInParameter(dbCommand, "@Country", DbType.Guid, semDataCluster.Country);
-
-                    db.AddInParameter(dbCommand, "@Region_1", DbType.Guid, semDataCluster.Region1);
-
-                    db.AddInParameter(dbCommand, "@Region_2", DbType.Guid, semDataCluster.Region2);
-
-                    db.AddInParameter(dbCommand, "@Region_3", DbType.Guid, semDataCluster.Region3);
-
-                    db.AddInParameter(dbCommand, "@Region_4", DbType.Guid, semDataCluster.Region4);
-
-                    db.AddInParameter(dbCommand, "@Island", DbType.Guid, semDataCluster.Island);
-
-                    db.AddInParameter(dbCommand, "@District", DbType.Guid, semDataCluster.District);
-
-                    db.AddInParameter(dbCommand, "@Village", DbType.Guid, semDataCluster.Village);
-
-                    db.AddInParameter(dbCommand, "@Cluster_Name", DbType.String, semDataCluster.ClusterName);
-
-                    db.AddInParameter(dbCommand, "@Total_Number_Households", DbType.Int32, semDataCluster.TotalNumberHouseholds);
-
-                    db.AddInParameter(dbCommand, "@Total_Population", DbType.Int32, semDataCluster.TotalPopulation);
-
-                    db.AddInParameter(dbCommand, "@Is_Rural", DbType.Boolean, semDataCluster.IsRural);
-
-                    db.ExecuteNonQuery(dbCommand);
-
-                    #endregion SEM_Data_Clusters_INSERT
-                    // Set to Unchanged only after the insert has executed. A second Save therefore
-                    // does nothing rather than inserting the same ID twice.
-                    semDataCluster.ObjectState = DataObjectState.Unchanged;
-
-					rtn = true;
-
-				}
-				else
-				{
-                    #region SEM_Data_Clusters_UPDATE
-
-                    // Sends the same fourteen parameters as the insert. Any column added to one
-                    // procedure has to be added to both.
-                    dbCommand = db.GetStoredProcCommand("SEM_Data_Clusters_UPDATE");
-
-					db.AddInParameter(dbCommand, "@ID", DbType.Guid, semDataCluster.ID);
-
-                    db.AddInParameter(dbCommand, "@Cluster_ID", DbType.Guid, semDataCluster.DataClusterID);
-
-					db.AddInParameter(dbCommand, "@Country", DbType.Guid, semDataCluster.Country);
-
-					db.AddInParameter(dbCommand, "@Region_1", DbType.Guid, semDataCluster.Region1);
-
-					db.AddInParameter(dbCommand, "@Region_2", DbType.Guid, semDataCluster.Region2);
-
-					db.AddInParameter(dbCommand, "@Region_3", DbType.Guid, semDataCluster.Region3);
-
-					db.AddInParameter(dbCommand, "@Region_4", DbType.Guid, semDataCluster.Region4);
-
-					db.AddInParameter(dbCommand, "@Island", DbType.Guid, semDataCluster.Island);
-
-					db.AddInParameter(dbCommand, "@District", DbType.Guid, semDataCluster.District);
-
-					db.AddInParameter(dbCommand, "@Village", DbType.Guid, semDataCluster.Village);
-
-					db.AddInParameter(dbCommand, "@Cluster_Name", DbType.String, semDataCluster.ClusterName);
-
-					db.AddInParameter(dbCommand, "@Total_Number_Households", DbType.Int32, semDataCluster.TotalNumberHouseholds);
-
-					db.AddInParameter(dbCommand, "@Total_Population", DbType.Int32, semDataCluster.TotalPopulation);
-
-					db.AddInParameter(dbCommand, "@Is_Rural", DbType.Boolean, semDataCluster.IsRural);
-
-
-                    db.ExecuteNonQuery(dbCommand);
-
-                    #endregion SEM_Data_Clusters_UPDATE
-
-                    // Because the state is reset only on success, a failed update leaves the
-                    // object in its changed state so it can be retried.
-                    semDataCluster.ObjectState = DataObjectState.Unchanged;
-
-					rtn = true;
-
-            }
-    
-        }
-			catch (Exception e)
-			{
-				ErrorHandler.HandleException(e);
-			}
-
-			return rtn;
-
-        }
-
-		/// <summary>
-		/// Opens the named data source and reads a single cluster. Returns null when no row matches
-		/// or when an error occurs.
-		/// </summary>
-		public static SemDataCluster Retrieve(string datasourceName, Guid id)
-		{
-			Database db = null;
-
-			SemDataCluster semDataCluster = null;
-		
-			try
-			{
-				db = DatabaseFactory.CreateDatabase(datasourceName);
-
-				semDataCluster = Retrieve(db, id);
-			}
-			catch (Exception e)
-			{
-				ErrorHandler.HandleException(e);
-			}
-
-			db = null;
-
-			return semDataCluster;
-		}
-
-		public static SemDataCluster Retrieve(Database db, Guid id)
-		{
-			SemDataCluster semDataCluster = null;
-
-			DbCommand dbCommand = null;
-			IDataReader dr = null;
-
-			try
-			{
-                #region SEM_Data_Clusters_SELECT
-
-                dbCommand = db.GetStoredProcCommand("SEM_Data_Clusters_SELECT");
-
-                db.AddInParameter(dbCommand, "@RI_ID", DbType.Guid, id);
-
-                dr = db.ExecuteReader(dbCommand);
-
-                // With no matching row the result stays null rather than being an empty object.
-                if (dr.Read())
-                {
-                    semDataCluster = new SemDataCluster();
-
-                    // A NULL column leaves the property at the entity's default. Guid columns are
-                    // cast directly, so the database type has to be uniqueidentifier.
-                    if (!Convert.IsDBNull(dr["ID"])) semDataCluster.ID = (System.Guid)dr["ID"];
-
-                    if (!Convert.IsDBNull(dr["Cluster_ID"])) semDataCluster.DataClusterID = (System.Guid)dr["Cluster_ID"];
-
-                    if (!Convert.IsDBNull(dr["Country"])) semDataCluster.Country = (System.Guid)dr["Country"];
-
-                    if (!Convert.IsDBNull(dr["Region_1"])) semDataCluster.Region1 = (System.Guid)dr["Region_1"];
-
-                    if (!Convert.IsDBNull(dr["Region_2"])) semDataCluster.Region2 = (System.Guid)dr["Region_2"];
-
-                    if (!Convert.IsDBNull(dr["Region_3"])) semDataCluster.Region3 = (System.Guid)dr["Region_3"];
-
-                    if (!Convert.IsDBNull(dr["Region_4"])) semDataCluster.Region4 = (System.Guid)dr["Region_4"];
-
-                    if (!Convert.IsDBNull(dr["Island"])) semDataCluster.Island = (System.Guid)dr["Island"];
-
-                    if (!Convert.IsDBNull(dr["District"])) semDataCluster.District = (System.Guid)dr["District"];
-
-                    if (!Convert.IsDBNull(dr["Village"])) semDataCluster.Village = (System.Guid)dr["Village"];
-
-                    if (!Convert.IsDBNull(dr["Cluster_Name"])) semDataCluster.ClusterName = Convert.ToString(dr["Cluster_Name"]);
-
-                    if (!Convert.IsDBNull(dr["Total_Number_Households"])) semDataCluster.TotalNumberHouseholds = Convert.ToInt32(dr["Total_Number_Households"]);
-
-                    if (!Convert.IsDBNull(dr["Total_Population"])) semDataCluster.TotalPopulation = Convert.ToInt32(dr["Total_Population"]);
-
-                    if (!Convert.IsDBNull(dr["Is_Rural"])) semDataCluster.IsRural = Convert.ToBoolean(dr["Is_Rural"]);
-
-                    semDataCluster.ObjectState = DataObjectState.Unchanged;
-                }
-
-                #endregion SEM_Data_Clusters_SELECT
-			}
-			catch (Exception e)
-			{
-				ErrorHandler.HandleException(e);
-			}
-			finally
-			{
-				// Placed in finally so the reader is closed whether the read succeeded or threw.
-				if (dr != null && dr.IsClosed == false) dr.Close();
-			}
-
-			dbCommand = null;
-
-			return semDataCluster;
-		}
-
-		/// <summary>
-		/// Loads every cluster into the list supplied by the caller. The list is not cleared first,
-		/// so the new rows are appended to whatever it already holds.
-		/// </summary>
-		public static bool RetrieveAll(string datasourceName, BindingList<SemDataCluster> list)
-		{
-			bool rtn = false;
-
-			Database db = null;
-
-			try
-			{
-				db = DatabaseFactory.CreateDatabase(datasourceName);
-
-				rtn = RetrieveAll(db, list);
-			}
-			catch (Exception e)
-			{
-				ErrorHandler.HandleException(e);
-			}
-
-			db = null;
-
-			return rtn;
-		}
-
-		public static bool RetrieveAll(Database db, BindingList<SemDataCluster> list)
-		{
-
-			bool rtn = false;
-
-            DbCommand dbCommand = null;
-
-			SemDataCluster semDataCluster = null;
-
-			try
-			{
-                #region SEM_Data_Clusters_SELECT
-
-                dbCommand = db.GetStoredProcCommand("SEM_Data_Clusters_SELECT");
-
-                IDataReader dr = db.ExecuteReader(dbCommand);
-
-                while (dr.Read())
-                {
-                    semDataCluster = new SemDataCluster();
-
-                    if (!Convert.IsDBNull(dr["ID"])) semDataCluster.ID = (System.Guid)dr["ID"];
-
-                    if (!Convert.IsDBNull(dr["Cluster_ID"])) semDataCluster.DataClusterID = (System.Guid)dr["Cluster_ID"];
-
-                    if (!Convert.IsDBNull(dr["Country"])) semDataCluster.Country = (System.Guid)dr["Country"];
-
-                    if (!Convert.IsDBNull(dr["Region_1"])) semDataCluster.Region1 = (System.Guid)dr["Region_1"];
-
-                    if (!Convert.IsDBNull(dr["Region_2"])) semDataCluster.Region2 = (System.Guid)dr["Region_2"];
-
-                    if (!Convert.IsDBNull(dr["Region_3"])) semDataCluster.Region3 = (System.Guid)dr["Region_3"];
-
-                    if (!Convert.IsDBNull(dr["Region_4"])) semDataCluster.Region4 = (System.Guid)dr["Region_4"];
-
-                    if (!Convert.IsDBNull(dr["Island"])) semDataCluster.Island = (System.Guid)dr["Island"];
-
-                    if (!Convert.IsDBNull(dr["District"])) semDataCluster.District = (System.Guid)dr["District"];
-
-                    if (!Convert.IsDBNull(dr["Village"])) semDataCluster.Village = (System.Guid)dr["Village"];
-
-                    if (!Convert.IsDBNull(dr["Cluster_Name"])) semDataCluster.ClusterName = Convert.ToString(dr["Cluster_Name"]);
-
-                    if (!Convert.IsDBNull(dr["Total_Number_Households"])) semDataCluster.TotalNumberHouseholds = Convert.ToInt32(dr["Total_Number_Households"]);
-
-                    if (!Convert.IsDBNull(dr["Total_Population"])) semDataCluster.TotalPopulation = Convert.ToInt32(dr["Total_Population"]);
-					
-					if (!Convert.IsDBNull(dr["Is_Rural"])) semDataCluster.IsRural = Convert.ToBoolean(dr["Is_Rural"]);
-
-                    // Marked Unchanged before being added, so a Save on a freshly loaded item
-                    // writes nothing.
-                    semDataCluster.ObjectState = DataObjectState.Unchanged;
-
-                    list.Add(semDataCluster);
-                }
-
-                // This close is not in a finally block. If a row conversion throws, the reader is
-                // left open.
-                dr.Close();
-
-                #endregion SEM_Data_Clusters_SELECT
-
-                rtn = true;
-			   }
-			catch (Exception e)
-			{
-				ErrorHandler.HandleException(e);
-			}
-
-			return rtn;
-
-		}
-
-        /// <summary>
-        /// Runs the server-side cluster refresh procedure. Returns true once the commit has gone
-        /// through.
-        /// </summary>
-        public static bool UpdateDataClusters(string datasource)
+        /// <param name="dataSourceName">Name of the datasource: database.</param>
+        /// <param name="id">The ID of the SemDataCluster entity to be deleted.</param>
+        /// <returns>True if the record has been successfully deleted, false otherwise.</returns>
+        public static bool Delete(string dataSourceName, System.Guid id)
         {
+            // Stays false unless the delete ran and the transaction committed.
+            bool retVal = false;
             Database db = null;
-
-            bool rtn = false;
 
             try
             {
-                db = DatabaseFactory.CreateDatabase(datasource);
+                // The connection opened here is disposed at the end of the using block, whether
+                // the transaction committed or rolled back.
+                db = DatabaseFactory.CreateDatabase(dataSourceName);
 
+                //Open the database connection to allow the use of a transaction block
                 using (DbConnection conn = db.CreateConnection())
                 {
                     conn.Open();
 
-                    DbTransaction tran = conn.BeginTransaction();
+                    //Create a transaction to execute all the insert/update/delete operations as a meaningful block to allow a final commit/rollback action
+                    DbTransaction transaction = conn.BeginTransaction();
 
-                    // This overload executes on a connection the Database opens for itself, not on
-                    // conn. The transaction begun just above therefore does not contain this call.
-                    int i = db.ExecuteNonQuery("USP_SEM_Data_Clusters_UPDATE");
-
-                    tran.Commit();
-
-                    rtn = true;
-                }   
+                    //delete the instance
+                    if (Delete(db, id))
+                    {
+                        //process completed successfully
+                        transaction.Commit();
+                        retVal = true;
+                    }
+                    else
+                    {
+                        //an error occurred: cancel all transactions as one failed
+                        transaction.Rollback();
+                    }
+                }
             }
             catch (Exception ex)
             {
+                //handle any (unexpected) exceptions
                 ErrorHandler.HandleException(ex);
             }
 
-
             db = null;
-
-            return rtn;
+            return retVal;
         }
 
+        /// <summary>
+        /// Deletes a specific SemDataCluster record from the database.
+        /// </summary>
+        /// <param name="db">A connected Database instance.</param>
+        /// <param name="id">The ID of the SemDataCluster entity to be deleted.</param>
+        /// <returns>True if the record has been successfully deleted, false otherwise.</returns>
+        public static bool Delete(Database db, System.Guid id)
+        {
+            // Stays false if executing the stored procedure throws; a delete that matches no row
+            // still returns true.
+            bool retVal = false;
 
+            try
+            {
+                //process update data
+                DbCommand cmd = db.GetStoredProcCommand("SEM_Data_Clusters_Delete");
 
-	}
+                // Add parameters and values.
+                db.AddInParameter(cmd, "@ID", DbType.Guid, id);
+
+                //execute  the query
+                db.ExecuteNonQuery(cmd);
+                // Reached only when ExecuteNonQuery did not throw; the affected row count is not
+                // checked.
+                retVal = true;
+
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            return retVal;
+        }
+
+        /// <summary>
+        /// Updates all data clusters by syncing their populations with those of their survey regions.
+        /// </summary>
+        /// <param name="dataSourceName">The name of the datasource: database.</param>
+        /// <returns>True if the updates were successfully committed, false otherwise.</returns>
+        public static bool UpdateDataClusters(string dataSourceName)
+        {
+            // Stays false if creating the database, opening the connection or running the
+            // procedure throws.
+            bool retVal = false;
+            Database db = null;
+
+            try
+            {
+                //process update data
+                db = DatabaseFactory.CreateDatabase(dataSourceName);
+                DbCommand cmd = db.GetStoredProcCommand("UpdateDataClusters");
+                // The command is given its own new connection, closed when the procedure has run.
+                using (cmd.Connection = db.CreateConnection())
+                {
+                    cmd.Connection.Open();
+                    cmd.ExecuteNonQuery();
+                }
+
+                retVal = true;
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            db = null;
+            return retVal;
+        }
+
+        /// <summary>
+        /// Saves an instance of the SemDataCluster class to the database.
+        /// </summary>
+        /// <param name="semDataCluster">The SemDataCluster instance to be saved.</param>
+        /// <returns>True if the record has been successfully saved or updated, false otherwise.</returns>
+        public static bool Save(string dataSourceName, SemDataCluster semDataCluster)
+        {
+            // Stays false unless the save ran and the transaction committed.
+            bool retVal = false;
+            Database db = null;
+
+            try
+            {
+                db = DatabaseFactory.CreateDatabase(dataSourceName);
+
+                //Open the database connection to allow the use of a transaction block
+                using (DbConnection conn = db.CreateConnection())
+                {
+                    conn.Open();
+
+                    //Create a transaction to execute all the insert/update/delete operations as a meaningful block to allow a final commit/rollback action
+                    DbTransaction transaction = conn.BeginTransaction();
+
+                    //save the instance
+                    if (Save(db, semDataCluster))
+                    {
+                        //process completed successfully
+                        transaction.Commit();
+                        // Resets the cluster and its region and survey collections to Unchanged
+                        // only after a commit, so a failed save leaves them marked for the next
+                        // attempt.
+                        semDataCluster.AcceptChanges();
+                        retVal = true;
+                    }
+                    else
+                    {
+                        //an error occurred: cancel all transactions as one failed
+                        transaction.Rollback();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            db = null;
+            return retVal;
+        }
+
+        /// <summary>
+        /// Saves an instance of the SemDataCluster class to the database.
+        /// </summary>
+        /// <param name="db">A connected Database instance.</param>
+        /// <param name="semDataCluster">The SemDataCluster instance to be saved.</param>
+        /// <returns>True if the record has been successfully saved or updated, false otherwise.</returns>
+        public static bool Save(Database db, SemDataCluster semDataCluster)
+        {
+            DbCommand cmd;
+            bool retVal = false;
+
+            //Exit the function if the object is unchanged
+            if (semDataCluster.ObjectState == DataObjectState.Unchanged)
+            {
+                return true;
+            }
+
+            //Delete the current record if the object's state is flagged for deletion
+            if (semDataCluster.ObjectState == DataObjectState.Deleted)
+            {
+                // A parent flagged Deleted is removed with one call; its child collections are not
+                // walked.
+                return Delete(db, semDataCluster.ID);
+            }
+
+            try
+            {
+                //create the correct type (insert or update) of command
+                if (semDataCluster.ObjectState == DataObjectState.Added)
+                {
+                    cmd = db.GetStoredProcCommand("SEM_Data_Clusters_Insert");
+                }
+                else
+                {
+                    cmd = db.GetStoredProcCommand("SEM_Data_Clusters_Update");
+                }
+
+                // Add parameters and values.
+                db.AddInParameter(cmd, "@ID", DbType.Guid, semDataCluster.ID);
+                db.AddInParameter(cmd, "@Name", DbType.String, semDataCluster.Name);
+                // Nullable totals are passed as they stand; a null value is left for the data
+                // access block to send.
+                db.AddInParameter(cmd, "@Total_Number_Households", DbType.Double, semDataCluster.TotalNumberHouseholds);
+                db.AddInParameter(cmd, "@Total_Population", DbType.Double, semDataCluster.TotalPopulation);
+                db.AddInParameter(cmd, "@Population_Number_Source", DbType.String, semDataCluster.PopulationNumberSource);
+                db.AddInParameter(cmd, "@Comments", DbType.String, semDataCluster.Comments);
+
+                //process this master record (ie; parent record)
+                db.ExecuteNonQuery(cmd);
+                retVal = true;
+
+                //process all children of this parent record
+                foreach (SemDataClusterRegion region in semDataCluster.ClusterRegions)
+                {
+                    if (!SemDataClusterRegionDal.Save(db, region))
+                    {
+                        retVal = false;
+                        break;
+                    }
+                }
+
+                if (retVal)
+                {
+                    //process all children marked as deleted
+                    foreach (SemDataClusterRegion region in semDataCluster.ClusterRegions.DeletedItems)
+                    {
+                        if (!SemDataClusterRegionDal.Delete(db, region.ID))
+                        {
+                            retVal = false;
+                            break;
+                        }
+                    }
+                }
+
+                if (retVal)
+                {
+                    //process all children of this parent record
+                    foreach (SemDataClusterSurvey survey in semDataCluster.ClusterSurveys)
+                    {
+                        if (!SemDataClusterSurveyDal.Save(db, survey))
+                        {
+                            retVal = false;
+                            break;
+                        }
+                    }
+                }
+
+                if (retVal)
+                {
+                    //process all children marked as deleted
+                    foreach (SemDataClusterSurvey survey in semDataCluster.ClusterSurveys.DeletedItems)
+                    {
+                        if (!SemDataClusterSurveyDal.Delete(db, survey.ID))
+                        {
+                            retVal = false;
+                            break;
+                        }
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            // The value is true only when the parent row and every child step succeeded.
+            return retVal;
+        }
+
+        /// <summary>
+        /// Retrieves an instance of the SemDataCluster class from the database.
+        /// </summary>
+        /// <param name="dataSourceName">The name of the datasource: database.</param>
+        /// <param name="id">The ID of the SemDataCluster entity to be retrieved.</param>
+        /// <returns>An instance of the SemDataCluster class that has been filled-in with the retrieved data.</returns>
+        public static SemDataCluster Retrieve(string dataSourceName, System.Guid id)
+        {
+            Database db = null;
+            SemDataCluster retVal = null;
+
+            try
+            {
+                //process select data
+                db = DatabaseFactory.CreateDatabase(dataSourceName);
+                // Returns null when no row has this ID or when an exception is handled.
+                retVal = Retrieve(db, id);
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            db = null;
+            return retVal;
+        }
+
+        /// <summary>
+        /// Retrieves all instances of the SemDataCluster class from the database.
+        /// </summary>
+        /// <param name="dataSourceName">The name of the datasource: database.</param>
+        /// <param name="clusterList">The list to be filled-in with the retrieved instances.</param>
+        /// <returns>True if the records were successfully retrieved, false otherwise.</returns>
+        public static bool RetrieveAll(string dataSourceName, System.ComponentModel.BindingList<SemDataCluster> clusterList)
+        {
+            bool retVal = false;
+            Database db = null;
+
+            try
+            {
+                //process select data
+                db = DatabaseFactory.CreateDatabase(dataSourceName);
+                retVal = RetrieveAll(db, clusterList);
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+
+            db = null;
+            return retVal;
+        }
+
+        /// <summary>
+        /// Retrieves all instances of the SemDataCluster class from the database.
+        /// </summary>
+        /// <param name="db">A connected Database instance.</param>
+        /// <param name="clusterList">The list to be filled-in with the retrieved instances.</param>
+        /// <returns>True if the records were successfully retrieved, false otherwise.</returns>
+        public static bool RetrieveAll(Database db, System.ComponentModel.BindingList<SemDataCluster> clusterList)
+        {
+            bool retVal = false;
+            DbCommand cmd = null;
+            System.Data.IDataReader dr = null;
+
+            try
+            {
+                // The list is cleared first, so when an error occurs part way it can hold only the
+                // clusters read before the failure.
+                clusterList.Clear();
+
+                //process select data
+                cmd = db.GetStoredProcCommand("SEM_Data_Clusters_Select");
+
+                dr = db.ExecuteReader(cmd);
+
+                // Each row read also loads that cluster's child regions and surveys through
+                // RetrieveProperties, which runs extra queries while this reader is still open.
+                while (dr.Read())
+                {
+                    SemDataCluster semDataCluster = new SemDataCluster();
+                    RetrieveProperties(db, semDataCluster, dr);
+                    clusterList.Add(semDataCluster);
+                }
+
+                retVal = true;
+            }
+            catch (Exception ex)
+            {
+                //handle any (unexpected) exceptions
+                ErrorHandler.HandleException(ex);
+            }
+            finally
+            {
+                //close the datareader
+                if (dr != null)
+                {
+                    if (!dr.IsClosed)
+                    {
+                        dr.Close();
+                    }
+                }
+            }
+
+            return retVal;
+        }
+
+        /// <summary>
+        /// Retrieves an instance of the SemDataCluster class from the database.
+        /// </summary>
+        /// <param name="db">A connected Database instance.</param>
+        /// <param name="id">The ID of the SemDataCluster entity to be retrieved.</param>
+        /// <returns>An instance of the SemDataCluster class that has been filled-in with the retrieved data.</returns>
+        public static SemDataCluster Retrieve(Database db, System.Guid id)
+        {
+            SemDataCluster retVal = null;
+            DbCommand cmd;
+
+            //process select data
+            cmd = db.GetStoredProcCommand("SEM_Data_Clusters_Select");
+            // Add parameters and values.
+            db.AddInParameter(cmd, "@ID", DbType.Guid, id);
+
+            // This method has no try block, so an exception here reaches the caller and the reader
+            // is not closed.
+            IDataReader iDataReader = db.ExecuteReader(cmd);
+
+            // Only the first row returned is used.
+            if (iDataReader.Read())
+            {
+                retVal = new SemDataCluster();
+                RetrieveProperties(db, retVal, iDataReader);
+
+            }
+
+            iDataReader.Close();
+            cmd = null;
+
+            return retVal;
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// Getter method for retrieving of a data.
+        /// </summary>
+        /// <param name="db">A connected Database instance.</param>
+        /// <param name="semDataCluster">The instance to hold the retrieved data.</param>
+        /// <param name="dr">data reader object containing the data to be processed.</param>
+        private static void RetrieveProperties(Database db, SemDataCluster semDataCluster, System.Data.IDataReader dr)
+        {
+            // A DBNull column leaves the property at the value it already has rather than setting
+            // it to null or zero.
+            if (!Convert.IsDBNull(dr["ID"]))
+            {
+                semDataCluster.ID = (System.Guid)dr["ID"];
+            }
+            if (!Convert.IsDBNull(dr["Name"]))
+            {
+                semDataCluster.Name = Convert.ToString(dr["Name"]);
+            }
+            if (!Convert.IsDBNull(dr["Total_Number_Households"]))
+            {
+                semDataCluster.TotalNumberHouseholds = Convert.ToDouble(dr["Total_Number_Households"]);
+            }
+            if (!Convert.IsDBNull(dr["Total_Population"]))
+            {
+                semDataCluster.TotalPopulation = Convert.ToDouble(dr["Total_Population"]);
+            }
+            if (!Convert.IsDBNull(dr["Population_Number_Source"]))
+            {
+                semDataCluster.PopulationNumberSource = Convert.ToString(dr["Population_Number_Source"]);
+            }
+            if (!Convert.IsDBNull(dr["Comments"]))
+            {
+                semDataCluster.Comments = Convert.ToString(dr["Comments"]);
+            }
+
+            //load all the possible children
+            SemDataClusterRegionDal.RetrieveDataClusterRegions(db, semDataCluster.ID, semDataCluster.ClusterRegions);
+            // Children are loaded after the ID is read, because the lookups are keyed on
+            // semDataCluster.ID.
+            SemDataClusterSurveyDal.RetrieveDataClusterSurveys(db, semDataCluster.ID, semDataCluster.ClusterSurveys);
+
+            //Mark the object as unchanged
+            semDataCluster.ObjectState = DataObjectState.Unchanged;
+        }
+        #endregion
+    }
 }
