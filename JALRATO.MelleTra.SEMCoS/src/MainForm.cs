@@ -76,7 +76,7 @@ namespace JALRATO.MelleTra.SEMCoS
         private void CreateNavigationPanel()
         {
             NavigationDefinitionFile definitionFile = new NavigationDefinitionFile();
-            definitionFile.CreateDummy();
+            definitionFile.CreateDefaultTree();
 
             navPanel = new NavigationPanel();
             navPanel.DefinitionFile = definitionFile;

@@ -17,7 +17,7 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 		/// Builds the default tree: a Regions folder, top-level regions, recursive sub-regions, and
 		/// the surveys of each region.
 		/// </summary>
-		public void CreateDummy()
+		public void CreateDefaultTree()
 		{
 	
 			// must define 'Regions' as a folder as that where it all begins
@@ -135,50 +135,50 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 		
 
 			// the topmost query
-			TreeDataItem top100 = new TreeDataItem();
-			top100.Query = top;	
-			top100.ContextualMenu = new ContextualMenu();
-			top100.ContextualMenu.Add(menuAdd);
-			top100.ContextualMenu.Add(menuEditRegion);
-			top100.ContextualMenu.Add(menuSeperator);
-			top100.ContextualMenu.Add(menuDelete);
-			top100.ContextualMenu.Add(menuSeperator);
-			top100.ContextualMenu.Add(menuNewSurvey);
+			TreeDataItem topRegionItem = new TreeDataItem();
+			topRegionItem.Query = top;	
+			topRegionItem.ContextualMenu = new ContextualMenu();
+			topRegionItem.ContextualMenu.Add(menuAdd);
+			topRegionItem.ContextualMenu.Add(menuEditRegion);
+			topRegionItem.ContextualMenu.Add(menuSeperator);
+			topRegionItem.ContextualMenu.Add(menuDelete);
+			topRegionItem.ContextualMenu.Add(menuSeperator);
+			topRegionItem.ContextualMenu.Add(menuNewSurvey);
 			// Sub-region level uses the recursive query and the same menu as top-level regions.
-			TreeDataItem child260 = new TreeDataItem();
-			child260.Query = recurse;
-			child260.Recurse = true;
-			child260.ContextualMenu = new ContextualMenu();
-			child260.ContextualMenu.Add(menuAdd);
-			child260.ContextualMenu.Add(menuEditRegion);
-			child260.ContextualMenu.Add(menuSeperator);
-			child260.ContextualMenu.Add(menuDelete);
-			child260.ContextualMenu.Add(menuSeperator);
-			child260.ContextualMenu.Add(menuNewSurvey);
-			TreeDataItem topx = new TreeDataItem();
-			topx.Query = query;	
-			topx.ContextualMenu = new ContextualMenu();
+			TreeDataItem subRegionItem = new TreeDataItem();
+			subRegionItem.Query = recurse;
+			subRegionItem.Recurse = true;
+			subRegionItem.ContextualMenu = new ContextualMenu();
+			subRegionItem.ContextualMenu.Add(menuAdd);
+			subRegionItem.ContextualMenu.Add(menuEditRegion);
+			subRegionItem.ContextualMenu.Add(menuSeperator);
+			subRegionItem.ContextualMenu.Add(menuDelete);
+			subRegionItem.ContextualMenu.Add(menuSeperator);
+			subRegionItem.ContextualMenu.Add(menuNewSurvey);
+			TreeDataItem surveyItem = new TreeDataItem();
+			surveyItem.Query = query;	
+			surveyItem.ContextualMenu = new ContextualMenu();
 			// Surveys always show the sheets icon instead of folder icons.
-			topx.Icon = TreeItem.ImageList.Sheets;
-			topx.ContextualMenu.Add(menuEditHouseholds);
-			topx.ContextualMenu.Add(menuEditFinfishers);
-			topx.ContextualMenu.Add(menuEditInvfishers);
-			topx.ContextualMenu.Add(menuSeperator);
-			topx.ContextualMenu.Add(menuEditSurvey);
-			topx.ContextualMenu.Add(menuSeperator);
-			topx.ContextualMenu.Add(menuDeleteSurvey);
+			surveyItem.Icon = TreeItem.ImageList.Sheets;
+			surveyItem.ContextualMenu.Add(menuEditHouseholds);
+			surveyItem.ContextualMenu.Add(menuEditFinfishers);
+			surveyItem.ContextualMenu.Add(menuEditInvfishers);
+			surveyItem.ContextualMenu.Add(menuSeperator);
+			surveyItem.ContextualMenu.Add(menuEditSurvey);
+			surveyItem.ContextualMenu.Add(menuSeperator);
+			surveyItem.ContextualMenu.Add(menuDeleteSurvey);
 
 	
 			// hook them up
 			folderItem.ChildItems	= new TreeDefinition();
 			// Tree shape: Regions folder, then top regions, then recursive sub-regions, then
 			// surveys. Top regions and sub-regions both list their own surveys.
-			folderItem.ChildItems.Add(top100);
-			top100.ChildItems = new TreeDefinition();
-			top100.ChildItems.Add(child260);		
-			top100.ChildItems.Add(topx);
-			child260.ChildItems = new TreeDefinition();
-			child260.ChildItems.Add(topx);		
+			folderItem.ChildItems.Add(topRegionItem);
+			topRegionItem.ChildItems = new TreeDefinition();
+			topRegionItem.ChildItems.Add(subRegionItem);		
+			topRegionItem.ChildItems.Add(surveyItem);
+			subRegionItem.ChildItems = new TreeDefinition();
+			subRegionItem.ChildItems.Add(surveyItem);		
 			// Only the root folder offers Add Region, because a top region has no parent ID.
 			folderItem.ContextualMenu = new ContextualMenu();
 			folderItem.ContextualMenu.Add(menuAddTop);

@@ -67,7 +67,7 @@ namespace SEMCoS.Tests
 					form.Controls.Add(dockPanel);
 					form.Show();
 					NavigationDefinitionFile definitionFile = new NavigationDefinitionFile();
-					definitionFile.CreateDummy();
+					definitionFile.CreateDefaultTree();
 					NavigationPanel panel = new NavigationPanel();
 					panel.DefinitionFile = definitionFile;
 					panel.Show(dockPanel, DockState.DockLeft);

@@ -136,7 +136,7 @@ namespace SEMCoS.Tests
 					main.Show();
 					PanelManager.GetInstance().DockPanel = dockPanel;
 					NavigationDefinitionFile definitionFile = new NavigationDefinitionFile();
-					definitionFile.CreateDummy();
+					definitionFile.CreateDefaultTree();
 					NavigationPanel panel = new NavigationPanel();
 					panel.DefinitionFile = definitionFile;
 					panel.Show(dockPanel, DockState.DockLeft);
