@@ -161,11 +161,10 @@ namespace JALRATO.MelleTra.ToolBox.Database.Maintenance
 				if( value == null ) // value could be null 
 					return;
 
-				UpdateStep[] us = value;
 				// Setting the property replaces all existing steps rather than appending.
 				updateSteps.Clear();
-				foreach(UpdateStep uss in us)
-					updateSteps.Add(uss);
+				foreach(UpdateStep step in value)
+					updateSteps.Add(step);
 			}
 		}
 

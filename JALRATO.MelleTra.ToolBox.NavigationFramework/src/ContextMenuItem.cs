@@ -163,7 +163,6 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 			Assembly[] loadedAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 			foreach (Assembly loadedAssembly in loadedAssemblies)
 			{
-				string name = loadedAssembly.GetName().Name;
 				// The comparison is on the simple name and is case-sensitive, so version and
 				// culture are ignored and the first match found is used.
 				if (loadedAssembly.GetName().Name == assemblyName)
@@ -173,9 +172,7 @@ namespace JALRATO.MelleTra.ToolBox.NavigationFramework
 			}
 
 			// The assembly hasn't already been loaded, so load it
-			Assembly module =  Assembly.Load(assemblyName);
-
-			return module;
+			return Assembly.Load(assemblyName);
 		}
 
 		/// <summary>

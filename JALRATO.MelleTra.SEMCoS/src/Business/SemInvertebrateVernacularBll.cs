@@ -61,7 +61,7 @@ namespace JALRATO.MelleTra.SEMCoS.Business
             }
             if (result)
             {
-                SemDataSet.Invertebrate_VernacularsRow iv_Row = (SemDataSet.Invertebrate_VernacularsRow)
+                SemDataSet.Invertebrate_VernacularsRow iv_Row =
                     semDataSource.DataSet.Invertebrate_Vernaculars.FindByID(vernacular.ID);
                 // The cached row can be missing when the item was never loaded into the data set.
                 if (iv_Row != null)

@@ -53,7 +53,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid,id);
 
-                int a = db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand);
 
                 
 #endregion COM_Languages_DELETE

@@ -54,7 +54,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid,id);
 
-                int a = db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand);
 
                 
 #endregion COM_Persons_DELETE

@@ -74,7 +74,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
                 // The row count is ignored, so an unknown ID still reports true.
-                int a = db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand);
 
                 #endregion SEM_Finfishers_DELETE
 

@@ -112,7 +112,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities {
 
 			foreach (SemFinfishMeal meal in Items) {
 				if (meal.SizeClass == sizeClass) {
-					totalNumber += Convert.ToDouble(meal.Number);
+					totalNumber += meal.Number;
 				}
 			}
 
@@ -126,7 +126,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities {
 			double totalWeight = 0;
 
 			foreach (SemFinfishMeal meal in Items) {
-				totalWeight += Convert.ToDouble(meal.TotalWeight);
+				totalWeight += meal.TotalWeight;
 			}
 
 			if (totalWeight > 0) return totalWeight;

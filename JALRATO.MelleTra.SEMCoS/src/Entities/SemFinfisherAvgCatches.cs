@@ -140,7 +140,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 			{
 				if (catchItem.SizeClass == sizeClass)
 				{
-					value += Convert.ToDouble(catchItem.Number);
+					value += catchItem.Number;
 				}
 			}
 			if (value > 0)
@@ -158,7 +158,7 @@ namespace JALRATO.MelleTra.SEMCoS.Entities
 			double value = 0;
 			foreach(SemFinfisherAvgCatch catchItem in Items)
 			{
-				value += Convert.ToDouble(catchItem.TotalWeight);
+				value += catchItem.TotalWeight;
 			}
 			if (value > 0)
 			{

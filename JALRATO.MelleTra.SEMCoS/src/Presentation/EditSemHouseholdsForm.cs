@@ -383,7 +383,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
                         // the dataset table, a stored household's grid row gets its stored name back.
                         if (currentHousehold.ObjectState == DataObjectState.Added)
                         {
-                            SemDataSet.HouseholdsRow r = (SemDataSet.HouseholdsRow)semDataSource.DataSet.Households.FindByID(currentHousehold.ID);
+                            SemDataSet.HouseholdsRow r = semDataSource.DataSet.Households.FindByID(currentHousehold.ID);
                             semDataSource.DataSet.Households.Rows.Remove(r);
                         }
                         else
