@@ -2072,11 +2072,11 @@ namespace JALRATO.MelleTra.SEMCoS
             {
                 //validate unique activity
                 bool exists = false;
-                foreach (SemInvfisherActivity activi in currentFisher.InvfisherActivities)
+                foreach (SemInvfisherActivity otherActivity in currentFisher.InvfisherActivities)
                 {
                     // Duplicates are judged by DisplayName. A different ID is required, so the
                     // activity being updated does not count against itself.
-                    if (activi.DisplayName == activity.DisplayName && activi.ID != activity.ID)
+                    if (otherActivity.DisplayName == activity.DisplayName && otherActivity.ID != activity.ID)
                     {
                         exists = true;
                         break;

@@ -204,9 +204,9 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// Load the technique combinations
 				while (dr.Read())
 				{
-					SemFinfisherTechniqueCombination newBF = new SemFinfisherTechniqueCombination();
-					RetrieveProperties(db, newBF, dr);
-					techniqueCombinations.Add(newBF);
+					SemFinfisherTechniqueCombination combination = new SemFinfisherTechniqueCombination();
+					RetrieveProperties(db, combination, dr);
+					techniqueCombinations.Add(combination);
 				}
 				retrieved = true;
 			}
