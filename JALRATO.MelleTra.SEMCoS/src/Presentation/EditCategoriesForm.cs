@@ -80,11 +80,11 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 		///an error has been found
 		///</summary>
 		///<returns></returns>
-		private bool ValidateForm()
+		private bool ValidateForm(int ownIndex)
 		{
 			bool ret = true;
 
-			if (!ValidateName())
+			if (!ValidateName(ownIndex))
 			{
 				ret=false;
 			}
@@ -109,8 +109,9 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 		///Check that the mandatory fields are filled in correctly
 		///and sets an error in the error provider
 		///</summary>
+		///<param name="ownIndex">The list index of the item being updated, or -1 when adding.</param>
 		///<returns></returns>
-		private bool ValidateName()
+		private bool ValidateName(int ownIndex)
 		{
 			bool ret = true;
 			if (txtName.Text == "")
@@ -120,9 +121,10 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 			}
 			else
 			{
-				// A duplicate name is matched exactly against the names shown in the list. Update
-				// does not call this check, so it only applies when a new item is added.
-				if (lstCategories.FindStringExact(txtName.Text) >= 0)
+				// A duplicate name is matched exactly against the names shown in the list; the item
+				// being updated does not count against its own name.
+				int existingIndex = lstCategories.FindStringExact(txtName.Text);
+				if (existingIndex >= 0 && existingIndex != ownIndex)
 				{
 					errorProvider1.SetError(txtName,Strings.EditCategoriesForm_Error_Name_Exists);
 					ret = false;
@@ -137,7 +139,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (ValidateForm())
+			if (ValidateForm(-1))
 			{
 				ICategory item = categoryBll.New() as ICategory;
 				item.Name = txtName.Text;
@@ -176,21 +178,8 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation
 			ICategory currentCategory = lstCategories.SelectedItem as ICategory;
 			if (currentCategory != null)
 			{
-				// The selected item's own name does not count as a duplicate.
-				string nameError = "";
-				int existingIndex = lstCategories.FindStringExact(txtName.Text);
-				if (txtName.Text == "")
+				if (!ValidateForm(lstCategories.SelectedIndex))
 				{
-					nameError = Strings.EditCategoriesForm_Error_No_Name;
-				}
-				else if (existingIndex >= 0 && existingIndex != lstCategories.SelectedIndex)
-				{
-					nameError = Strings.EditCategoriesForm_Error_Name_Exists;
-				}
-				errorProvider1.SetError(txtName,nameError);
-				if (nameError.Length > 0)
-				{
-					MessageBox.Show(this, Strings.General_Error_Correct_Data ,Strings.General_Validation_Error,MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
 				}
 
