@@ -26,7 +26,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
 	/// <summary>
 	/// A database reached through its connection string. Each ExecuteReader and ExecuteNonQuery
-	/// opens a connection of its own; a reader closes its connection when it is closed.
+	/// without a transaction opens a connection of its own; a reader closes its connection when it
+	/// is closed.
 	/// </summary>
 	public class Database
 	{
@@ -90,6 +91,27 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			}
 		}
 
+		/// <summary>
+		/// Runs the command on the transaction's connection, inside the transaction; without a
+		/// transaction it runs as ExecuteNonQuery(command) does
+		/// </summary>
+		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
+		{
+			if (transaction == null) return ExecuteNonQuery(command);
+			command.Connection = transaction.Connection;
+			command.Transaction = transaction;
+			try
+			{
+				AddMissingParameters(command);
+				return command.ExecuteNonQuery();
+			}
+			finally
+			{
+				command.Connection = null;
+				command.Transaction = null;
+			}
+		}
+
 		public IDataReader ExecuteReader(DbCommand command)
 		{
 			DbConnection connection = CreateConnection();
@@ -130,7 +152,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 				using (MySqlCommand query = new MySqlCommand(
 					"SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() " +
 					"AND SPECIFIC_NAME = @name AND ROUTINE_TYPE = 'PROCEDURE' AND PARAMETER_NAME IS NOT NULL ORDER BY ORDINAL_POSITION",
-					(MySqlConnection)command.Connection))
+					(MySqlConnection)command.Connection, (MySqlTransaction)command.Transaction))
 				{
 					query.Parameters.AddWithValue("@name", command.CommandText);
 					using (DbDataReader reader = query.ExecuteReader())

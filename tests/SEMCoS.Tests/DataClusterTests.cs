@@ -97,6 +97,21 @@ namespace SEMCoS.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Closing would ask to save a cluster still edited; the answer is No.</summary>
+		private static void CloseAnsweringNo(Form host)
+		{
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+					if (box != null) box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+				};
+				timer.Start();
+				host.Dispose();
+			}
+		}
+
 		/// <summary>The editor docked as a document in a DockPanel, as PanelManager shows it.</summary>
 		private EditSemDataClustersForm Open(Form host)
 		{
@@ -154,19 +169,29 @@ namespace SEMCoS.Tests
 			SemDataCluster added = Field<SemDataCluster>(form, "currentCluster");
 			Tool(form, "toolStripBtnDelete", "Yes");
 			SemDataCluster edited = Field<SemDataCluster>(form, "currentCluster");
-			// Closing would ask to save a cluster still edited; the answer is No.
-			using (Timer timer = new Timer { Interval = 100 })
-			{
-				timer.Tick += delegate
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
-					if (box != null) box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
-				};
-				timer.Start();
-				host.Dispose();
-			}
+			CloseAnsweringNo(host);
 			Assert.NotSame(added, edited);
 			Assert.Null(reported);
+		}
+
+		[Fact]
+		public void ClusterWhoseSurveyWasDeletedBeforeTheSaveIsNotStoredEither()
+		{
+			SemSurvey deleted = new SemSurvey { RegionID = country.ID, ReferenceRegionID = country.ID, Name = Unique("Survey"),
+				StartDate = new DateTime(2007, 1, 1), EndDate = new DateTime(2007, 3, 1) };
+			Assert.True(new SemSurveyBll(source).Save(deleted));
+			Form host = new Form { Size = new Size(900, 650) };
+			EditSemDataClustersForm form = Open(host);
+			UserControl editor = Field<UserControl>(form, "dataClusterEditCtrl");
+			Tool(form, "toolStripBtnNew");
+			Add(editor, "cbRegions", "btnAddRegion", village1.ID);
+			Add(editor, "cbSurveys", "btnAddSurvey", deleted.ID);
+			Field<TextBox>(editor, "txtName").Text = Unique("Cluster");
+			// The survey is deleted in the navigation tree before the Save.
+			Assert.True(new SemSurveyBll(new SemDataSource()).Delete(deleted));
+			Tool(form, "toolStripBtnSave");
+			Assert.Null(new SemDataClusterBll(new SemDataSource()).Retrieve(Field<SemDataCluster>(form, "currentCluster").ID));
+			CloseAnsweringNo(host);
 		}
 
 		[Fact]

@@ -323,6 +323,19 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void FinfisherWhoseDetailedCatchCannotBeStoredIsNotStoredEither()
+		{
+			Guid id;
+			DataGridView grid = OpenDetailedCatch(out id);
+			Type(grid, grid.NewRowIndex, "Species", species.ID);
+			Type(grid, 0, "ClassA", "3");
+			// The species is deleted from the reference data, elsewhere, before the Save.
+			Assert.True(SemFinfishVernacularDal.Delete(source.SourceName, species.ID));
+			Press("toolStripBtnSave");
+			Assert.Null(Stored(id));
+		}
+
+		[Fact]
 		public void DetailedCatchRowDeletedWithTheDeleteKeyIsDeletedAtSave()
 		{
 			Guid id;

@@ -269,6 +269,27 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void HouseholdWhoseSeafoodMealCannotBeStoredIsNotStoredEither()
+		{
+			// The meal's invertebrate is deleted from the reference data after it was chosen.
+			SemInvertebrateVernacularBll vernaculars = new SemInvertebrateVernacularBll(source, region.ID);
+			SemInvertebrateVernacular clam = vernaculars.New();
+			clam.Name = "Kaikoso";
+			Assert.True(vernaculars.Save(clam));
+			Assert.True(vernaculars.Delete(clam));
+			SemHousehold household;
+			SemDataSet.HouseholdsRow row;
+			SemHouseholdBll bll = new SemHouseholdBll(source);
+			Assert.True(bll.Create(survey.ID, village.ID, out household, out row));
+			household.RegionID = village.ID;
+			household.IntervieweeName = "Mere " + tag;
+			household.SeafoodMeals.Add(new SemSeafoodMeal { InvertebrateVernacularID = clam.ID, Number = 2 });
+
+			Assert.False(bll.Save(household));
+			Assert.Null(Stored(household.ID));
+		}
+
+		[Fact]
 		public void ClosingWithoutSavingAStoredHouseholdKeepsItsRowWithTheStoredName()
 		{
 			SemHousehold household;

@@ -298,6 +298,18 @@ namespace SEMCoS.Tests
 		}
 
 		[Fact]
+		public void FisherWhosePreservedSpeciesCannotBeStoredIsNotStoredEither()
+		{
+			SemInvfisher fisher = OpenAndAddFisher();
+			Page(4);
+			Row("dataGridInvertPreservation", "dgvPreservation", "Species", seaCucumber.ID, "Dried", true);
+			// The species is deleted from the reference data, elsewhere, before the Save.
+			Assert.True(SemInvertebrateVernacularDal.Delete(source.SourceName, seaCucumber.ID));
+			Save();
+			Assert.Null(Stored(fisher.ID));
+		}
+
+		[Fact]
 		public void FisherWhoDoesNotPreserveTheCatchIsSavedWithoutPreservationRowsAndShownSoAgain()
 		{
 			SemInvfisher fisher = OpenAndAddFisher();

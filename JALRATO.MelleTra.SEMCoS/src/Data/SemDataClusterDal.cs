@@ -42,7 +42,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     DbTransaction transaction = conn.BeginTransaction();
 
                     //delete the instance
-                    if (Delete(db, id))
+                    if (Delete(db, id, transaction))
                     {
                         //process completed successfully
                         transaction.Commit();
@@ -71,7 +71,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <param name="db">A connected Database instance.</param>
         /// <param name="id">The ID of the SemDataCluster entity to be deleted.</param>
         /// <returns>True if the record has been successfully deleted, false otherwise.</returns>
-        public static bool Delete(Database db, System.Guid id)
+        public static bool Delete(Database db, System.Guid id, DbTransaction transaction)
         {
             // Stays false if executing the stored procedure throws; a delete that matches no row
             // still returns true.
@@ -86,7 +86,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(cmd, "@ID", DbType.Guid, id);
 
                 //execute  the query
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 // Reached only when ExecuteNonQuery did not throw; the affected row count is not
                 // checked.
                 retVal = true;
@@ -161,7 +161,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     DbTransaction transaction = conn.BeginTransaction();
 
                     //save the instance
-                    if (Save(db, semDataCluster))
+                    if (Save(db, semDataCluster, transaction))
                     {
                         //process completed successfully
                         transaction.Commit();
@@ -194,7 +194,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <param name="db">A connected Database instance.</param>
         /// <param name="semDataCluster">The SemDataCluster instance to be saved.</param>
         /// <returns>True if the record has been successfully saved or updated, false otherwise.</returns>
-        public static bool Save(Database db, SemDataCluster semDataCluster)
+        public static bool Save(Database db, SemDataCluster semDataCluster, DbTransaction transaction)
         {
             DbCommand cmd;
             bool retVal = false;
@@ -210,7 +210,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             {
                 // A parent flagged Deleted is removed with one call; its child collections are not
                 // walked.
-                return Delete(db, semDataCluster.ID);
+                return Delete(db, semDataCluster.ID, transaction);
             }
 
             try
@@ -236,13 +236,13 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(cmd, "@Comments", DbType.String, semDataCluster.Comments);
 
                 //process this master record (ie; parent record)
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 retVal = true;
 
                 //process all children of this parent record
                 foreach (SemDataClusterRegion region in semDataCluster.ClusterRegions)
                 {
-                    if (!SemDataClusterRegionDal.Save(db, region))
+                    if (!SemDataClusterRegionDal.Save(db, region, transaction))
                     {
                         retVal = false;
                         break;
@@ -254,7 +254,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     //process all children marked as deleted
                     foreach (SemDataClusterRegion region in semDataCluster.ClusterRegions.DeletedItems)
                     {
-                        if (!SemDataClusterRegionDal.Delete(db, region.ID))
+                        if (!SemDataClusterRegionDal.Delete(db, region.ID, transaction))
                         {
                             retVal = false;
                             break;
@@ -267,7 +267,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     //process all children of this parent record
                     foreach (SemDataClusterSurvey survey in semDataCluster.ClusterSurveys)
                     {
-                        if (!SemDataClusterSurveyDal.Save(db, survey))
+                        if (!SemDataClusterSurveyDal.Save(db, survey, transaction))
                         {
                             retVal = false;
                             break;
@@ -280,7 +280,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     //process all children marked as deleted
                     foreach (SemDataClusterSurvey survey in semDataCluster.ClusterSurveys.DeletedItems)
                     {
-                        if (!SemDataClusterSurveyDal.Delete(db, survey.ID))
+                        if (!SemDataClusterSurveyDal.Delete(db, survey.ID, transaction))
                         {
                             retVal = false;
                             break;

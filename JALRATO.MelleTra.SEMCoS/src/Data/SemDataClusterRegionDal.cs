@@ -26,7 +26,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase(dataSourceName);
-                success = Delete(db, id);
+                success = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -36,14 +36,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             return success;
         }
 
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool success = false;
             try
             {
                 DbCommand cmd = db.GetStoredProcCommand("SEM_Data_Cluster_Regions_Delete");
                 db.AddInParameter(cmd, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 success = true;
             }
             catch (Exception ex)
@@ -62,7 +62,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase(dataSourceName);
-                success = Save(db, semDataClusterRegion);
+                success = Save(db, semDataClusterRegion, null);
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// This follows the same ObjectState dispatch as the other DALs. Unchanged returns true
         /// without touching the database.
         /// </summary>
-        public static bool Save(Database db, SemDataClusterRegion semDataClusterRegion)
+        public static bool Save(Database db, SemDataClusterRegion semDataClusterRegion, DbTransaction transaction)
         {
             bool success = false;
 
@@ -84,7 +84,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 return true;
 
             if (semDataClusterRegion.ObjectState == DataObjectState.Deleted)
-                return Delete(db, semDataClusterRegion.ID);
+                return Delete(db, semDataClusterRegion.ID, transaction);
             try
             {
                 DbCommand cmd;
@@ -101,7 +101,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(cmd, "@Cluster_ID", DbType.Guid, semDataClusterRegion.ClusterID);
                 db.AddInParameter(cmd, "@Region_ID", DbType.Guid, semDataClusterRegion.RegionID);
 
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 success = true;
             }
             catch (Exception ex)

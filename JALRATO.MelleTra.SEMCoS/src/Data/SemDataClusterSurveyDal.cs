@@ -38,7 +38,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase(dataSourceName);
-                flag = Delete(db, id);
+                flag = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -55,7 +55,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         /// <param name="db">the database instance</param>        
         /// <param name="id">id</param>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool flag = false;
 
@@ -68,7 +68,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
                 //execute the command
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // True only means the procedure ran without throwing; an ID that matches no row
                 // still gives true.
@@ -97,7 +97,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase(dataSourceName);
-                flag = Save(db, semDataClusterSurvey);
+                flag = Save(db, semDataClusterSurvey, null);
             }
             catch (Exception ex)
             {
@@ -114,12 +114,12 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         /// <param name="db">the database instance</param>
         /// <param name="semDataClusterSurvey">the semData Cluster survey</param>
-        public static bool Save(Database db, SemDataClusterSurvey semDataClusterSurvey)
+        public static bool Save(Database db, SemDataClusterSurvey semDataClusterSurvey, DbTransaction transaction)
         {
             // An Unchanged link returns true straight away; a Deleted link is sent to Delete,
             // whose result is returned.
             if (semDataClusterSurvey.ObjectState == DataObjectState.Unchanged) return true;
-            if (semDataClusterSurvey.ObjectState == DataObjectState.Deleted) return Delete(db, semDataClusterSurvey.ID);
+            if (semDataClusterSurvey.ObjectState == DataObjectState.Deleted) return Delete(db, semDataClusterSurvey.ID, transaction);
 
             bool flag = false;
 
@@ -148,7 +148,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@Survey_ID", DbType.Guid, semDataClusterSurvey.SurveyID);
     
                 //execute the command
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // As in the other Save methods, the object state is left as it is for the caller
                 // to reset.

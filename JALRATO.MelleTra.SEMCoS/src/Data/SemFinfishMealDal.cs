@@ -26,7 +26,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                deleted = Delete(db, id);
+                deleted = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <param name="db"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool deleted = false;
 
@@ -57,7 +57,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // Set only after ExecuteNonQuery returns, so true means the procedure ran without
                 // error. It does not mean a row with this ID existed.
@@ -88,7 +88,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                saveSuccessful = Save(db, semFinfishMeal);
+                saveSuccessful = Save(db, semFinfishMeal, null);
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <param name="db"></param>
         /// <param name="semFinfishMeal"></param>
         /// <returns></returns>
-        public static bool Save(Database db, JALRATO.MelleTra.SEMCoS.Entities.SemFinfishMeal semFinfishMeal)
+        public static bool Save(Database db, JALRATO.MelleTra.SEMCoS.Entities.SemFinfishMeal semFinfishMeal, DbTransaction transaction)
         {
             DbCommand dbCommand = null;
             bool saveSuccessful = false;
@@ -118,7 +118,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             // A record marked Deleted is removed by ID rather than written, and the delete result
             // is returned as the save result.
             if (semFinfishMeal.ObjectState == JALRATO.MelleTra.SEMCoS.Entities.DataObjectState.Deleted)
-                return Delete(db, semFinfishMeal.ID);
+                return Delete(db, semFinfishMeal.ID, transaction);
 
             try
             {
@@ -140,7 +140,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@By_Number", DbType.Int32, semFinfishMeal.ByNumber);
                 db.AddInParameter(dbCommand, "@Index", DbType.Int32, semFinfishMeal.Index);
 
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 saveSuccessful = true;
             }

@@ -27,7 +27,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Delete(db, id);
+                success = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -41,14 +41,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// Uses the caller's Database so that several saves can share one connection setup.
         /// Deleting an ID that has no row still returns true, because the row count is not checked.
         /// </summary>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool success = false;
             try
             {
                 DbCommand cmd = db.GetStoredProcCommand("SEM_Finfisher_Avg_Catch_Delete");
                 db.AddInParameter(cmd, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 success = true;
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Save(db, semFinfisherAvgCatch);
+                success = Save(db, semFinfisherAvgCatch, null);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// Which procedure runs depends on ObjectState: Unchanged does nothing and returns true,
         /// Deleted deletes by ID, Added inserts, and any other state updates.
         /// </summary>
-        public static bool Save(Database db, SemFinfisherAvgCatch semFinfisherAvgCatch)
+        public static bool Save(Database db, SemFinfisherAvgCatch semFinfisherAvgCatch, DbTransaction transaction)
         {
             bool success = false;
 
@@ -90,7 +90,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
             // A Deleted object sends only its ID, so the other fields are not read.
             if (semFinfisherAvgCatch.ObjectState == DataObjectState.Deleted)
-                return Delete(db, semFinfisherAvgCatch.ID);
+                return Delete(db, semFinfisherAvgCatch.ID, transaction);
             try
             {
                 DbCommand cmd;
@@ -116,7 +116,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(cmd, "@By_Number", DbType.Int32, semFinfisherAvgCatch.ByNumber);
                 db.AddInParameter(cmd, "@Index", DbType.Int32, semFinfisherAvgCatch.Index);
 
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 success = true;
             }
             catch (Exception ex)

@@ -31,12 +31,11 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     conn.Open();
 
-                    // The Database calls below open their own connections, so this transaction
-                    // does not cover the delete it appears to wrap. Commit and Rollback only
-                    // follow the boolean result.
+                    // The delete below runs in this transaction. Commit and Rollback follow the
+                    // boolean result.
                     DbTransaction trans = conn.BeginTransaction();
 
-                    if (Delete(db, id))
+                    if (Delete(db, id, trans))
                     {
                         trans.Commit();
                         rtn = true;
@@ -61,7 +60,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <summary>
         /// Deletes only the finfisher row. Fisheries and details are not removed here.
         /// </summary>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool rtn = false;
 
@@ -74,7 +73,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
                 // The row count is ignored, so an unknown ID still reports true.
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 #endregion SEM_Finfishers_DELETE
 
@@ -108,7 +107,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     DbTransaction trans = conn.BeginTransaction();
 
-                    if (Save(db, semFinfisher))
+                    if (Save(db, semFinfisher, trans))
                     {
                         trans.Commit();
                         semFinfisher.AcceptChanges();
@@ -137,7 +136,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// collection, then the details. The first failure stops the sequence, but any step already
         /// executed is not undone here.
         /// </summary>
-        public static bool Save(Database db, SemFinfisher semFinfisher)
+        public static bool Save(Database db, SemFinfisher semFinfisher, DbTransaction transaction)
         {
             DbCommand dbCommand;
 
@@ -152,7 +151,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
             if (semFinfisher.ObjectState == DataObjectState.Deleted)
             {
-                return Delete(db, semFinfisher.ID);
+                return Delete(db, semFinfisher.ID, transaction);
             }
 
             try
@@ -195,7 +194,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     // Unlike the cluster DAL, ObjectState is not reset here. The string overload
                     // relies on AcceptChanges to do that.
-                    db.ExecuteNonQuery(dbCommand);
+                    db.ExecuteNonQuery(dbCommand, transaction);
 
                     #endregion SEM_Finfishers_INSERT
                 }
@@ -235,7 +234,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     db.AddInParameter(dbCommand, "@Comments", DbType.String, semFinfisher.Comments);
 
-                    db.ExecuteNonQuery(dbCommand);
+                    db.ExecuteNonQuery(dbCommand, transaction);
 
 
                     #endregion SEM_Finfishers_UPDATE
@@ -248,7 +247,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // or skipped.
                 foreach (SemFinfisherFishery semFinfisherFishery in semFinfisher.FinfisherFisheries)
                 {
-                    if (!SemFinfisherFisheryDal.Save(db, semFinfisherFishery))
+                    if (!SemFinfisherFisheryDal.Save(db, semFinfisherFishery, transaction))
                     {
                         rtn = false;
                         break;
@@ -261,7 +260,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // are deleted by ID after the remaining items have been saved.
                     foreach (SemFinfisherFishery semFinfisherFisheryDeleted in semFinfisher.FinfisherFisheries.DeletedItems)
                     {
-                        if (!SemFinfisherFisheryDal.Delete(db, semFinfisherFisheryDeleted.ID))
+                        if (!SemFinfisherFisheryDal.Delete(db, semFinfisherFisheryDeleted.ID, transaction))
                         {
                             rtn = false;
                             break;
@@ -275,7 +274,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     // The whole details collection is saved in one call, and only when every
                     // fishery step succeeded.
-                    if (!SemFinfisherDetailDal.Save(db, semFinfisher.FinfisherDetails))
+                    if (!SemFinfisherDetailDal.Save(db, semFinfisher.FinfisherDetails, transaction))
                         rtn = false;
                     
                 }

@@ -37,7 +37,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // "SEMCoS_Database" must name a configured database entry; if it does not, the
                 // factory throws and the error is handled here, so the caller only sees false.
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                flag = Delete(db, id);
+                flag = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -56,7 +56,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         /// <param name="db">database instance</param>
         /// <param name="id">ID</param>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool flag = false;
 
@@ -69,7 +69,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
                 //execute the command
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // True means the procedure ran without throwing. A row count of zero still gives
                 // true, so deleting an ID that does not exist counts as success.
@@ -97,7 +97,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                flag = Save(db, semFinfisherDetailCatch);
+                flag = Save(db, semFinfisherDetailCatch, null);
             }
             catch (Exception ex)
             {
@@ -114,14 +114,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// </summary>
         /// <param name="db">the database instance</param>
         /// <param name="semFinfisherDetailCatch">SemFinfisherDetailCatch</param>
-        public static bool Save(Database db, SemFinfisherDetailCatch semFinfisherDetailCatch)
+        public static bool Save(Database db, SemFinfisherDetailCatch semFinfisherDetailCatch, DbTransaction transaction)
         {
             // Unchanged records return true without touching the database, so the caller can pass
             // every record in a collection to Save.
             if (semFinfisherDetailCatch.ObjectState == DataObjectState.Unchanged) return true;
             // Deleted records go through Delete, so a Save call can also remove a record; the
             // result is whatever Delete returns.
-            if (semFinfisherDetailCatch.ObjectState == DataObjectState.Deleted) return Delete(db, semFinfisherDetailCatch.ID);
+            if (semFinfisherDetailCatch.ObjectState == DataObjectState.Deleted) return Delete(db, semFinfisherDetailCatch.ID, transaction);
 
             bool flag = false;
 
@@ -158,7 +158,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@Index", DbType.Int32, semFinfisherDetailCatch.Index);
 
                 //execute the command
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // The object state is not reset here; the caller must mark the record Unchanged
                 // after a true result, or the next Save will insert or update it again.

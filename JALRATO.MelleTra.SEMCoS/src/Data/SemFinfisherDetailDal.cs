@@ -30,7 +30,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                ret = Delete(db, id);
+                ret = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -44,14 +44,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// throwing, whether or not a row existed. Errors go to ErrorHandler and are reported as
         /// false. Child rows are not removed here.
         /// </summary>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool ret = false;
             try
             {
                 DbCommand dbCommand = db.GetStoredProcCommand("SEM_Finfisher_Details_Delete");
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
                 ret = true;
             }
             catch (Exception ex)
@@ -72,7 +72,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                ret = Save(db, semFinfisherDetail);
+                ret = Save(db, semFinfisherDetail, null);
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// Exceptions are passed to ErrorHandler and then reported as false. Expects a non-null
         /// detail whose child collections are non-null.
         /// </summary>
-        public static bool Save(Database db, SemFinfisherDetail semFinfisherDetail)
+        public static bool Save(Database db, SemFinfisherDetail semFinfisherDetail, DbTransaction transaction)
         {
             DbCommand dbCommand;
 
@@ -96,7 +96,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             // the child collections are visited, so their pending changes are not saved.
             if (semFinfisherDetail.ObjectState == DataObjectState.Deleted)
             {
-                return Delete(db, semFinfisherDetail.ID);
+                return Delete(db, semFinfisherDetail.ID, transaction);
             }
 
             try
@@ -157,7 +157,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@Preservation_Smoking", DbType.String, semFinfisherDetail.PreservationSmoking);
                 db.AddInParameter(dbCommand, "@Preservation_Drying", DbType.String, semFinfisherDetail.PreservationDrying);
                 db.AddInParameter(dbCommand, "@Preservation_Other_Methods", DbType.String, semFinfisherDetail.PreservationOtherMethods);
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // Set before the children are processed, so a detail with empty collections and no
                 // deleted items counts as saved.
@@ -165,8 +165,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // Child collections are written only after the parent row, in a fixed order:
                 // average catches, detailed catches, other techniques, technique combinations.
                 // Each collection's saves come before its deletions. The first failure stops all
-                // remaining work and returns false. Rows already written stay written, because
-                // nothing here wraps the calls in a transaction.
+                // remaining work and returns false. Rows already written are undone only when
+                // the caller's transaction rolls back.
                 foreach (SemFinfisherAvgCatch semFinfisherAvgCatch in semFinfisherDetail.FinfisherAvgCatch)
                 {
                     // Average catches are tied to the fishery rather than to this detail row, so
@@ -174,7 +174,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // fetches them by FisheryID. Other techniques and combinations get no such
                     // copy and are loaded by the detail ID.
                     semFinfisherAvgCatch.FisheryID = semFinfisherDetail.FisheryID;
-                    if (!SemFinfisherAvgCatchDal.Save(db, semFinfisherAvgCatch))
+                    if (!SemFinfisherAvgCatchDal.Save(db, semFinfisherAvgCatch, transaction))
                     {
                         ret = false;
                         break;
@@ -187,7 +187,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // succeeded, so a failed save leaves the queued deletions pending.
                     foreach (SemFinfisherAvgCatch semFinfisherAvgCatch in semFinfisherDetail.FinfisherAvgCatch.DeletedItems)
                     {
-                        if (!SemFinfisherAvgCatchDal.Delete(db, semFinfisherAvgCatch.ID))
+                        if (!SemFinfisherAvgCatchDal.Delete(db, semFinfisherAvgCatch.ID, transaction))
                         {
                             ret = false;
                             break;
@@ -199,7 +199,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherDetailCatch semFinfisherDetailCatch in semFinfisherDetail.FinfisherDetailCatch)
                     {
-                        if (!SemFinfisherDetailCatchDal.Save(db, semFinfisherDetailCatch))
+                        if (!SemFinfisherDetailCatchDal.Save(db, semFinfisherDetailCatch, transaction))
                         {
                             ret = false;
                             break;
@@ -211,7 +211,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherDetailCatch semFinfisherDetailCatch in semFinfisherDetail.FinfisherDetailCatch.DeletedItems)
                     {
-                        if (!SemFinfisherDetailCatchDal.Delete(db, semFinfisherDetailCatch.ID))
+                        if (!SemFinfisherDetailCatchDal.Delete(db, semFinfisherDetailCatch.ID, transaction))
                         {
                             ret = false;
                             break;
@@ -223,7 +223,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherTechniqueOther semFinfisherTechniqueOther in semFinfisherDetail.OtherTechniques)
                     {
-                        if (!SemFinfisherTechniqueOtherDal.Save(db, semFinfisherTechniqueOther))
+                        if (!SemFinfisherTechniqueOtherDal.Save(db, semFinfisherTechniqueOther, transaction))
                         {
                             ret = false;
                             break;
@@ -235,7 +235,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherTechniqueOther semFinfisherTechniqueOther in semFinfisherDetail.OtherTechniques.DeletedItems)
                     {
-                        if (!SemFinfisherTechniqueOtherDal.Delete(db, semFinfisherTechniqueOther.ID))
+                        if (!SemFinfisherTechniqueOtherDal.Delete(db, semFinfisherTechniqueOther.ID, transaction))
                         {
                             ret = false;
                             break;
@@ -247,7 +247,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherTechniqueCombination semFinfisherTechniqueCombination in semFinfisherDetail.TechniqueCombinations)
                     {
-                        if (!SemFinfisherTechniqueCombinationDal.Save(db, semFinfisherTechniqueCombination))
+                        if (!SemFinfisherTechniqueCombinationDal.Save(db, semFinfisherTechniqueCombination, transaction))
                         {
                             ret = false;
                             break;
@@ -259,7 +259,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfisherTechniqueCombination semFinfisherTechniqueCombination in semFinfisherDetail.TechniqueCombinations.DeletedItems)
                     {
-                        if (!SemFinfisherTechniqueCombinationDal.Delete(db, semFinfisherTechniqueCombination.ID))
+                        if (!SemFinfisherTechniqueCombinationDal.Delete(db, semFinfisherTechniqueCombination.ID, transaction))
                         {
                             ret = false;
                             break;

@@ -27,7 +27,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Delete(db, id);
+                success = Delete(db, id, null);
             }
             catch (Exception exc)
             {
@@ -42,7 +42,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <summary>
         /// Returns true once the procedure runs without error, even when no row had that ID.
         /// </summary>
-        public static bool Delete(Database db, System.Guid id)
+        public static bool Delete(Database db, System.Guid id, DbTransaction transaction)
         {
             bool success = false;
 
@@ -52,7 +52,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 success = true;
             }
@@ -77,7 +77,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Save(db, semFinfisherFishery);
+                success = Save(db, semFinfisherFishery, null);
             }
             catch (Exception exc)
             {
@@ -94,7 +94,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// delegates to Delete, Added inserts and any other state updates. The entity's ObjectState
         /// is left as it was; callers reset it after a true result.
         /// </summary>
-        public static bool Save(Database db, SemFinfisherFishery semFinfisherFishery)
+        public static bool Save(Database db, SemFinfisherFishery semFinfisherFishery, DbTransaction transaction)
         {
             DbCommand dbCommand;
 
@@ -106,7 +106,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             }
             else if (semFinfisherFishery.ObjectState == DataObjectState.Deleted)
             {
-                return Delete(db, semFinfisherFishery.ID);
+                return Delete(db, semFinfisherFishery.ID, transaction);
             }
 
             try
@@ -137,7 +137,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@Time_Spent_Fishing", DbType.Double, semFinfisherFishery.TimeSpentFishing);
                 db.AddInParameter(dbCommand, "@Fishing_Months", DbType.Double, semFinfisherFishery.FishingMonths);
 
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 success = true;
             }

@@ -20,7 +20,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				result = Delete(db, id);
+				result = Delete(db, id, null);
 			}
 			catch (Exception ex)
 			{
@@ -29,7 +29,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			db = null;
 			return result;
 		}
-		static public bool Delete(Database db,Guid id)
+		static public bool Delete(Database db,Guid id, DbTransaction transaction)
 		{
 			bool deleted = false;
 			try
@@ -37,7 +37,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// Execute the delete
 				DbCommand command = db.GetStoredProcCommand ("SEM_Finfisher_Technique_Combinations_Delete");
 				db.AddInParameter (command, "@ID", DbType.Guid, id);
-				db.ExecuteNonQuery (command);
+				db.ExecuteNonQuery (command, transaction);
 				deleted = true;
 			}
 			catch (Exception ex)
@@ -54,7 +54,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				saved = Save(db, semFinfisherTechniqueCombination);
+				saved = Save(db, semFinfisherTechniqueCombination, null);
 			}
 			catch (Exception ex)
 			{
@@ -68,7 +68,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// Unchanged saves nothing and reports success; Deleted is routed to Delete, so the
 		/// insert/update branch only sees Added or Modified states.
 		/// </summary>
-		static public bool Save(Database db, SemFinfisherTechniqueCombination semFinfisherTechniqueCombination)
+		static public bool Save(Database db, SemFinfisherTechniqueCombination semFinfisherTechniqueCombination, DbTransaction transaction)
 		{
 			DbCommand command;
 
@@ -80,7 +80,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			}
 			if (semFinfisherTechniqueCombination.ObjectState == DataObjectState.Deleted)
 			{
-				return Delete(db, semFinfisherTechniqueCombination.ID);
+				return Delete(db, semFinfisherTechniqueCombination.ID, transaction);
 			}
 
 			try
@@ -108,7 +108,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				db.AddInParameter (command, "@Deep_Bottom_Handlining", DbType.Int32, semFinfisherTechniqueCombination.DeepBottomHandlining);
 				db.AddInParameter (command, "@Other_Techniques", DbType.Int32, semFinfisherTechniqueCombination.OtherTechniques);
 
-				db.ExecuteNonQuery (command);
+				db.ExecuteNonQuery (command, transaction);
 				// Set before the child loop so a child failure can turn the overall result back to
 				// false.
 				saved = true;
@@ -117,8 +117,9 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				foreach (SemFinfisherTechniqueCombinationOther semFinfisherTechniqueCombinationOther in semFinfisherTechniqueCombination.CombinationOtherTechniques)
 				{
 					// Child rows are saved after the parent so they can refer to its ID; the first
-					// failure stops the loop, leaving earlier children already written.
-					if (!SemFinfisherTechniqueCombinationOtherDal.Save(db, semFinfisherTechniqueCombinationOther))
+					// failure stops the loop; earlier children are undone only by the caller's
+					// transaction.
+					if (!SemFinfisherTechniqueCombinationOtherDal.Save(db, semFinfisherTechniqueCombinationOther, transaction))
 					{
 						saved = false;
 						break;

@@ -29,7 +29,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 database = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                flag = Delete(database, id);
+                flag = Delete(database, id, null);
             }
             catch (Exception ex)
             {
@@ -39,14 +39,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             return flag;
         }
 
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool flag = false;
             try
             {
                 DbCommand command = db.GetStoredProcCommand("SEM_Finfisher_Technique_Combination_Others_Delete");
                 db.AddInParameter(command, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(command);
+                db.ExecuteNonQuery(command, transaction);
                 // True means the procedure ran without error, not that any row was removed.
                 flag = true;
             }
@@ -64,7 +64,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 database = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                flag = Save(database, semFinfisherTechniqueCombinationOther);
+                flag = Save(database, semFinfisherTechniqueCombinationOther, null);
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// Chooses the operation from ObjectState: Unchanged does nothing and returns true, Deleted
         /// deletes by ID, Added inserts and anything else updates.
         /// </summary>
-        public static bool Save(Database db, SemFinfisherTechniqueCombinationOther semFinfisherTechniqueCombinationOther)
+        public static bool Save(Database db, SemFinfisherTechniqueCombinationOther semFinfisherTechniqueCombinationOther, DbTransaction transaction)
         {
             DbCommand command;
             bool flag = false;
@@ -89,7 +89,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             }
             if (semFinfisherTechniqueCombinationOther.ObjectState == DataObjectState.Deleted)
             {
-                return Delete(db, semFinfisherTechniqueCombinationOther.ID);
+                return Delete(db, semFinfisherTechniqueCombinationOther.ID, transaction);
             }
             try
             {
@@ -106,7 +106,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(command, "@ID", DbType.Guid, semFinfisherTechniqueCombinationOther.ID);
                 db.AddInParameter(command, "@SEM_Finfisher_Technique_Combination_Combination_ID", DbType.Guid, semFinfisherTechniqueCombinationOther.SemFinfisherTechniqueCombinationCombinationID);
                 db.AddInParameter(command, "@SEM_Finfisher_Technique_Combination_Technique_ID", DbType.Guid, semFinfisherTechniqueCombinationOther.SemFinfisherTechniqueCombinationTechniqueID);
-                db.ExecuteNonQuery(command);
+                db.ExecuteNonQuery(command, transaction);
                 flag = true;
             }
             catch (Exception ex)

@@ -22,7 +22,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Delete(db, id);
+				success = Delete(db, id, null);
 			}
 			catch(Exception exc)
 			{
@@ -35,7 +35,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		} // End Function
 
 
-		public static Boolean Delete(Database db, Guid id)
+		public static Boolean Delete(Database db, Guid id, DbTransaction transaction)
 		{
 			Boolean success = false;
 
@@ -45,7 +45,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
 				db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 				
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 
 				success = true;
 			}
@@ -67,7 +67,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				database = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Save(database, semFinfisherTechniqueOther);
+				success = Save(database, semFinfisherTechniqueOther, null);
 			}
 			catch(Exception exc)
 			{
@@ -80,7 +80,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		} // End Function
 
 
-		public static Boolean Save( Database db, SemFinfisherTechniqueOther semFinfisherTechniqueOther )
+		public static Boolean Save( Database db, SemFinfisherTechniqueOther semFinfisherTechniqueOther, DbTransaction transaction )
 		{
 			Boolean success = false;
 			DbCommand dbCommand = null;
@@ -91,7 +91,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			
 			// If the Object is Deleted, we'll delete it and return the result
 			if( semFinfisherTechniqueOther.ObjectState == DataObjectState.Deleted)
-				return Delete(db, semFinfisherTechniqueOther.ID);
+				return Delete(db, semFinfisherTechniqueOther.ID, transaction);
 			
 			try
 			{
@@ -108,7 +108,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				db.AddInParameter(dbCommand, "@Detail_ID", DbType.Guid, semFinfisherTechniqueOther.SemFinfisherTechniqueDetailID);
 				db.AddInParameter(dbCommand, "@Technique_ID", DbType.Guid, semFinfisherTechniqueOther.TechniqueID);
 				
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 
 				success = true;
 			}

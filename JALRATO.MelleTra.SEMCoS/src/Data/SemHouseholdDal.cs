@@ -41,7 +41,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     // Commit happens only when the delete returned true, and any false result
                     // rolls back.
-                    if (Delete(db, id))
+                    if (Delete(db, id, tr))
                     {
                         tr.Commit();
                         blnOperationSucceeded = true;
@@ -66,12 +66,12 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
         /// <summary>
         /// Delete an existing instance of SemHousehold
-        /// NO transaction-functionality
+        /// Runs in the caller's transaction
         /// </summary>
         /// <param name="db"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool blnOperationSucceeded = false;
 
@@ -83,7 +83,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // Success means the procedure ran without an exception. The number of rows
                 // affected is not checked, so deleting an ID that does not exist still returns
                 // true.
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
 
                 blnOperationSucceeded = true;
             }
@@ -121,7 +121,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                     // Commit, AcceptChanges and the true result all depend on the full Save,
                     // children included, returning true.
-                    if (Save(db, semHousehold))
+                    if (Save(db, semHousehold, tr))
                     {
                         tr.Commit();
                         // AcceptChanges runs only after Commit, so a failed or rolled-back save
@@ -153,7 +153,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <param name="db"></param>
         /// <param name="semHousehold"></param>
         /// <returns></returns>
-        public static bool Save(Database db, SemHousehold semHousehold)
+        public static bool Save(Database db, SemHousehold semHousehold, DbTransaction transaction)
         {
             DbCommand cmd;
             bool blnAllSaved = false;
@@ -171,7 +171,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             {
                 // A Deleted household only runs the household delete; its member and meal
                 // collections are not walked here.
-                return Delete(db, semHousehold.ID);
+                return Delete(db, semHousehold.ID, transaction);
             }
 
             // insert or update
@@ -286,7 +286,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
                 db.AddInParameter(cmd, "@Comments", DbType.String, semHousehold.Comments);
 
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
 
                 blnAllSaved = true;
 
@@ -296,7 +296,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // failure skips all later stages and the method returns false.
                 foreach (SemHouseholdMember o in semHousehold.HHMembersMales)
                 {
-                    if (!SemHouseholdMemberDal.Save(db, o))
+                    if (!SemHouseholdMemberDal.Save(db, o, transaction))
                     {
                         blnAllSaved = false;
                         break;
@@ -309,7 +309,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // every save in that list succeeded.
                     foreach (SemHouseholdMember o in semHousehold.HHMembersMales.DeletedItems)
                     {
-                        if (!SemHouseholdMemberDal.Delete(db, o.ID))
+                        if (!SemHouseholdMemberDal.Delete(db, o.ID, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -321,7 +321,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemHouseholdMember o in semHousehold.HHMembersFemales)
                     {
-                        if (!SemHouseholdMemberDal.Save(db, o))
+                        if (!SemHouseholdMemberDal.Save(db, o, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -333,7 +333,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemHouseholdMember o in semHousehold.HHMembersFemales.DeletedItems)
                     {
-                        if (!SemHouseholdMemberDal.Delete(db, o.ID))
+                        if (!SemHouseholdMemberDal.Delete(db, o.ID, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -345,7 +345,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfishMeal o in semHousehold.FinfishMeals)
                     {
-                        if (!SemFinfishMealDal.Save(db, o))
+                        if (!SemFinfishMealDal.Save(db, o, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -357,7 +357,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemFinfishMeal o in semHousehold.FinfishMeals.DeletedItems)
                     {
-                        if (!SemFinfishMealDal.Delete(db, o.ID))
+                        if (!SemFinfishMealDal.Delete(db, o.ID, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -369,7 +369,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemSeafoodMeal o in semHousehold.SeafoodMeals)
                     {
-                        if (!SemSeafoodMealDal.Save(db, o))
+                        if (!SemSeafoodMealDal.Save(db, o, transaction))
                         {
                             blnAllSaved = false;
                             break;
@@ -381,7 +381,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemSeafoodMeal o in semHousehold.SeafoodMeals.DeletedItems)
                     {
-                        if (!SemSeafoodMealDal.Delete(db, o.ID))
+                        if (!SemSeafoodMealDal.Delete(db, o.ID, transaction))
                         {
                             blnAllSaved = false;
                             break;

@@ -28,7 +28,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Delete(db, id);
+                success = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -38,14 +38,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             return success;
         }
 
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool success = false;
             try
             {
                 DbCommand dbCommand = db.GetStoredProcCommand("SEM_Household_Members_Delete");
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
                 success = true;
             }
             catch (Exception ex)
@@ -62,7 +62,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             try
             {
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-                success = Save(db, semHouseholdMember);
+                success = Save(db, semHouseholdMember, null);
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// Same state dispatch as the other savers: Unchanged is a successful no-op, Deleted
         /// deletes by ID, Added inserts and anything else updates.
         /// </summary>
-        public static bool Save(Database db, SemHouseholdMember semHouseholdMember)
+        public static bool Save(Database db, SemHouseholdMember semHouseholdMember, DbTransaction transaction)
         {
             DbCommand dbCommand;
             bool success = false;
@@ -86,7 +86,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             }
             if (semHouseholdMember.ObjectState == DataObjectState.Deleted)
             {
-                return Delete(db, semHouseholdMember.ID);
+                return Delete(db, semHouseholdMember.ID, transaction);
             }
 
             try
@@ -110,7 +110,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // Index is written with the member so that its order inside the household can be
                 // kept between saves.
                 db.AddInParameter(dbCommand, "@Index", DbType.Int32, semHouseholdMember.Index);
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
                 success = true;
             }
             catch (Exception ex)

@@ -33,7 +33,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
 
                 // delete the record
-                success = Delete(db, id);
+                success = Delete(db, id, null);
             }
             catch (Exception ex)
             {
@@ -52,7 +52,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <summary>
         /// Deletes the data row associated with the SemInvfisherActivity object
         /// </summary>
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             // Success means only that no exception was raised. Deleting an ID with no matching row
             // still returns true.
@@ -68,7 +68,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
                 // execute the stored procedure
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // we succeded if no cought exercutions
                 success = true;
@@ -104,7 +104,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
 
                 // save the object
-                success = Save(db, semInvfisherActivity);
+                success = Save(db, semInvfisherActivity, null);
             }
             catch (Exception ex)
             {
@@ -121,7 +121,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// <summary>
         /// Saves an object (updates or inserts depending if its a new object or an existing object)
         /// </summary>
-        public static bool Save(Database db, SemInvfisherActivity semInvfisherActivity)
+        public static bool Save(Database db, SemInvfisherActivity semInvfisherActivity, DbTransaction transaction)
         {
             // by default we will assume that the save operation wont succeed
             bool success = false;
@@ -139,7 +139,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             {
                 // Deleted objects are removed by ID only. Their other fields are ignored and never
                 // written.
-                return Delete(db, semInvfisherActivity.ID);
+                return Delete(db, semInvfisherActivity.ID, transaction);
             }
 
             try
@@ -185,7 +185,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 db.AddInParameter(dbCommand, "@Index", DbType.Int32, semInvfisherActivity.Index);
 
                 // execute the stored procedure
-                db.ExecuteNonQuery(dbCommand);
+                db.ExecuteNonQuery(dbCommand, transaction);
 
                 // we succeded if no cought exercutions
                 success = true;

@@ -27,7 +27,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// Each call creates its Database from the named connection entry; pass an existing
 				// Database to the overload to share one across several calls.
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Delete(db, id);  // transaction was successful
+				success = Delete(db, id, null);  // transaction was successful
 			}
 			catch (Exception ex)
 			{   // transaction was unsuccessful
@@ -48,14 +48,14 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// <param name="db">A Database object.</param>
 		/// <param name="id">Key of the database record to be deleted.</param>
 		/// <returns>Whether the transaction was successful.</returns>
-		public static bool Delete(Database db, System.Guid id)
+		public static bool Delete(Database db, System.Guid id, DbTransaction transaction)
 		{
 			bool success = false;
 			try
 			{
 				System.Data.Common.DbCommand dbCommand = (System.Data.Common.DbCommand)db.GetStoredProcCommand("SEM_InvFisher_Catch_Delete");
 				db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 				// Success means the procedure ran without throwing; deleting an ID with no
 				// matching row still returns true.
 				success = true; // transaction was successful
@@ -79,7 +79,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Save(db, semInvfisherCatch);  // transaction was successful
+				success = Save(db, semInvfisherCatch, null);  // transaction was successful
 			}
 			catch (Exception ex)
 			{   // transaction was unsuccessful
@@ -98,7 +98,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// <param name="db">A Database object.</param>
 		/// <param name="semInvfisherCatch">Class instance holding key info corresponding to the database record to be saved.</param>
 		/// <returns>Whether the transaction was successful.</returns>
-		public static bool Save(Database db, SemInvfisherCatch semInvfisherCatch)
+		public static bool Save(Database db, SemInvfisherCatch semInvfisherCatch, DbTransaction transaction)
 		{
 			System.Data.Common.DbCommand dbCommand;
 			bool success = false;
@@ -113,7 +113,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			{   // delete this object
 				// The delete result is returned directly, so a failed delete reports false here
 				// just as it would from Delete itself.
-				return Delete(db, semInvfisherCatch.ID);
+				return Delete(db, semInvfisherCatch.ID, transaction);
 			}
 			try
 			{
@@ -143,7 +143,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// procedures, since the same list is sent to either.
 				db.AddInParameter(dbCommand, "@Index", DbType.Int32, semInvfisherCatch.Index);
 				// execute the query
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 				success = true;  // transaction was successful
 			}
 			catch (Exception ex)

@@ -18,9 +18,8 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         #region Delete
 
         /// <summary>
-        /// The transaction is begun on a separately created connection. Delete(db, id) runs its
-        /// command through db and does not receive tran, so commit or rollback applies only to what
-        /// is enlisted on that connection.
+        /// The transaction is begun on a connection of its own, and Delete(db, id, tran) runs its
+        /// command in it, so commit or rollback applies to the delete.
         /// </summary>
         public static bool Delete(string dataSourceName, Guid id)
         {
@@ -33,9 +32,9 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     conn.Open();
                     DbTransaction tran = conn.BeginTransaction();
-                    // Delete(db, id) catches its own exceptions and returns false, so a failure
+                    // Delete(db, id, tran) catches its own exceptions and returns false, so a failure
                     // leads to rollback rather than to the catch block below.
-                    if (Delete(db, id))
+                    if (Delete(db, id, tran))
                     {
                         tran.Commit();
                         ret = true;
@@ -53,7 +52,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
             return ret;
         }
 
-        public static bool Delete(Database db, Guid id)
+        public static bool Delete(Database db, Guid id, DbTransaction transaction)
         {
             bool ret = false;
             try
@@ -62,7 +61,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 cmd = db.GetStoredProcCommand("SEM_InvFishers_Delete");
 
                 db.AddInParameter(cmd, "@ID", DbType.Guid, id);
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 ret = true;
             }
             catch (Exception ex)
@@ -78,7 +77,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
         /// <summary>
         /// AcceptChanges runs only after the commit succeeds, so a failed save keeps the pending
-        /// states for a retry. Save(db, ...) receives db and not tran, the same as in Delete.
+        /// states for a retry. Save(db, ..., tran) runs every write in tran, the same as Delete.
         /// </summary>
         public static bool Save(string dataSourceName, SemInvfisher semInvfisher)
         {
@@ -91,7 +90,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     conn.Open();
                     DbTransaction tran = conn.BeginTransaction();
-                    if (Save(db, semInvfisher))
+                    if (Save(db, semInvfisher, tran))
                     {
                         tran.Commit();
                         semInvfisher.AcceptChanges();
@@ -116,7 +115,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
         /// saves come before removals of its DeletedItems. The parent is written before any child
         /// so that children referring to its ID have a row to point to.
         /// </summary>
-        public static bool Save(Database db, SemInvfisher semInvfisher)
+        public static bool Save(Database db, SemInvfisher semInvfisher, DbTransaction transaction)
         {
             bool ret = false;
 
@@ -127,7 +126,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
             // Deleting the fisher goes straight to Delete and does not process child collections.
             if (semInvfisher.ObjectState == DataObjectState.Deleted)
-                return Delete(db, semInvfisher.ID);
+                return Delete(db, semInvfisher.ID, transaction);
 
             try
             {
@@ -155,12 +154,12 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 
                 db.AddInParameter(cmd, "@Comments", DbType.String, semInvfisher.Comments);            
 
-                db.ExecuteNonQuery(cmd);
+                db.ExecuteNonQuery(cmd, transaction);
                 ret = true;
 
                 foreach (SemInvfisherActivity fa in semInvfisher.InvfisherActivities)
                 {
-                    if (!SemInvfisherActivityDal.Save(db, fa))
+                    if (!SemInvfisherActivityDal.Save(db, fa, transaction))
                     {
                         ret = false;
                         break;
@@ -171,7 +170,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 // deletions are still attempted after an activity save has failed.
                 foreach (SemInvfisherActivity fa in semInvfisher.InvfisherActivities.DeletedItems)
                 {
-                    if (!SemInvfisherActivityDal.Delete(db, fa.ID))
+                    if (!SemInvfisherActivityDal.Delete(db, fa.ID, transaction))
                     {
                         ret = false;
                         break;
@@ -184,7 +183,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemInvfisherPreservationMethod pm in semInvfisher.InvfisherPreservationMethods)
                     {
-                        if (!SemInvfisherPreservationMethodDal.Save(db, pm))
+                        if (!SemInvfisherPreservationMethodDal.Save(db, pm, transaction))
                         {
                             ret = false;
                             break;
@@ -196,7 +195,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemInvfisherPreservationMethod pm in semInvfisher.InvfisherPreservationMethods.DeletedItems)
                     {
-                        if (!SemInvfisherPreservationMethodDal.Delete(db, pm.ID))
+                        if (!SemInvfisherPreservationMethodDal.Delete(db, pm.ID, transaction))
                         {
                             ret = false;
                             break;
@@ -210,7 +209,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                     // separate collections and are told apart when loaded by the 'G' or 'D' code.
                     foreach (SemInvfisherCatch fc in semInvfisher.InvfisherGleaningCatch)
                     {
-                        if (!SemInvfisherCatchDal.Save(db, fc))
+                        if (!SemInvfisherCatchDal.Save(db, fc, transaction))
                         {
                             ret = false;
                             break;
@@ -222,7 +221,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemInvfisherCatch fc in semInvfisher.InvfisherGleaningCatch.DeletedItems)
                     {
-                        if (!SemInvfisherCatchDal.Delete(db, fc.ID))
+                        if (!SemInvfisherCatchDal.Delete(db, fc.ID, transaction))
                         {
                             ret = false;
                             break;
@@ -234,7 +233,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemInvfisherCatch fc in semInvfisher.InvfisherDivingCatch)
                     {
-                        if (!SemInvfisherCatchDal.Save(db, fc))
+                        if (!SemInvfisherCatchDal.Save(db, fc, transaction))
                         {
                             ret = false;
                             break;
@@ -246,7 +245,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
                 {
                     foreach (SemInvfisherCatch fc in semInvfisher.InvfisherDivingCatch.DeletedItems)
                     {
-                        if (!SemInvfisherCatchDal.Delete(db, fc.ID))
+                        if (!SemInvfisherCatchDal.Delete(db, fc.ID, transaction))
                         {
                             ret = false;
                             break;

@@ -26,7 +26,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// overload taking a Database lets a caller share one database across several
 				// calls.
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Delete(db, id);
+				success = Delete(db, id, null);
 			}
 			catch(Exception exc)
 			{
@@ -41,7 +41,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// <summary>
 		/// Delete a SemInvFisher Preservation Method record from the database.
 		/// </summary>
-		public static bool Delete(Database db, Guid id)
+		public static bool Delete(Database db, Guid id, DbTransaction transaction)
 		{
 			bool success = false;
 			try
@@ -49,7 +49,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				DbCommand dbCommand = db.GetStoredProcCommand("SEM_InvFisher_Preservation_Methods_Delete");
 				db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 				success = true;
 			}
 			catch(Exception exc)
@@ -69,7 +69,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Save(db, semInvfisherPreservationMethod);
+				success = Save(db, semInvfisherPreservationMethod, null);
 			}
 			catch(Exception exc)
 			{
@@ -82,7 +82,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// <summary>
 		/// Save a SemInvFisher Preservation Method record to the database.
 		/// </summary>
-		public static bool Save(Database db, SemInvfisherPreservationMethod semInvfisherPreservationMethod)
+		public static bool Save(Database db, SemInvfisherPreservationMethod semInvfisherPreservationMethod, DbTransaction transaction)
 		{
 			DbCommand dbCommand;
 			bool success = false;
@@ -97,7 +97,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			// never written back first.
 			if (semInvfisherPreservationMethod.ObjectState == JALRATO.MelleTra.SEMCoS.Entities.DataObjectState.Deleted)
 			{
-				return Delete(db, semInvfisherPreservationMethod.ID);
+				return Delete(db, semInvfisherPreservationMethod.ID, transaction);
 			}
             
 			try
@@ -131,7 +131,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				}
 				// Errors from either procedure are passed to ErrorHandler and reported as false
 				// rather than thrown, so callers must check the return value.
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 				success = true;
 			}
 			catch(Exception exc)

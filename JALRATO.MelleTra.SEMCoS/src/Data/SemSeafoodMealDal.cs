@@ -22,7 +22,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				db = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Delete(db, id);
+				success = Delete(db, id, null);
 			}
 			catch(Exception exc)
 			{
@@ -39,7 +39,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// Returns false instead of throwing when the procedure fails; the error goes to
 		/// ErrorHandler.
 		/// </summary>
-		public static Boolean Delete(Database db, Guid id)
+		public static Boolean Delete(Database db, Guid id, DbTransaction transaction)
 		{
 			Boolean success = false;
 
@@ -49,7 +49,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 
 				db.AddInParameter(dbCommand, "@ID", DbType.Guid, id);
 				
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 
 				success = true;
 			}
@@ -71,7 +71,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			try
 			{
 				database = DatabaseFactory.CreateDatabase("SEMCoS_Database");
-				success = Save(database, semSeafoodMeal);
+				success = Save(database, semSeafoodMeal, null);
 			}
 			catch(Exception exc)
 			{
@@ -89,7 +89,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 		/// deletes by ID, Added inserts and anything else updates. The state is not reset here, so
 		/// callers must call AcceptChanges themselves after success.
 		/// </summary>
-		public static Boolean Save( Database db, SemSeafoodMeal semSeafoodMeal )
+		public static Boolean Save( Database db, SemSeafoodMeal semSeafoodMeal, DbTransaction transaction )
 		{
 			Boolean success = false;
 			DbCommand dbCommand = null;
@@ -100,7 +100,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 			
 			// If the Object is Deleted, we'll delete it and return the result
 			if( semSeafoodMeal.ObjectState == DataObjectState.Deleted)
-				return Delete(db, semSeafoodMeal.ID);
+				return Delete(db, semSeafoodMeal.ID, transaction);
 			
 			try
 			{
@@ -123,7 +123,7 @@ namespace JALRATO.MelleTra.SEMCoS.Data
 				// reader columns in RetrieveProperties do.
 				db.AddInParameter(dbCommand, "@Index", DbType.Int32, semSeafoodMeal.Index);
 				
-				db.ExecuteNonQuery(dbCommand);
+				db.ExecuteNonQuery(dbCommand, transaction);
 
 				success = true;
 			}
