@@ -351,6 +351,7 @@ namespace SEMCoS.Tests
 			Message delete = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
 			if (!grid.PreProcessMessage(ref delete))
 				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { delete });
+			Assert.Single(ctrl.CurrentFisher.FinfisherDetails.FinfisherDetailCatch.DeletedItems);
 			Press("toolStripBtnSave");
 
 			SemFinfisherDetailCatch detailed = Assert.Single(Stored(id).FinfisherDetails.FinfisherDetailCatch);

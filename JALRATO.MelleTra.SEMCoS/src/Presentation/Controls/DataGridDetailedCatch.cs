@@ -297,7 +297,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                             finfishCatch.Remove (fd);
                             // Records already stored go to DeletedItems. Records added since
                             // loading are just dropped.
-                            if (fd.ObjectState != DataObjectState.Added)
+                            if (fd.ObjectState != DataObjectState.Added && !finfishCatch.DeletedItems.Contains(fd))
                                 finfishCatch.DeletedItems.Add(fd);
                             dictionary.Remove(indexKey);
                         }
@@ -394,7 +394,7 @@ namespace JALRATO.MelleTra.SEMCoS.Presentation.Controls
                 {
                     fd = dictionary[indexKey + n];
                     finfishCatch.Remove(fd);
-                    if (fd.ObjectState != DataObjectState.Added)
+                    if (fd.ObjectState != DataObjectState.Added && !finfishCatch.DeletedItems.Contains(fd))
                         finfishCatch.DeletedItems.Add(fd);
                 }
             }
