@@ -142,6 +142,17 @@ namespace SEMCoS.Tests
 			return Field<DataGridView>(Field<Control>(edit, control), grid);
 		}
 
+		/// <summary>A new household of the survey in the village, with its interviewee's name.</summary>
+		private SemHousehold NewHousehold()
+		{
+			SemHousehold household;
+			SemDataSet.HouseholdsRow row;
+			Assert.True(new SemHouseholdBll(source).Create(survey.ID, village.ID, out household, out row));
+			household.RegionID = village.ID;
+			household.IntervieweeName = "Mere " + tag;
+			return household;
+		}
+
 		private static SemHousehold Stored(Guid id)
 		{
 			SemHousehold household;
@@ -246,12 +257,8 @@ namespace SEMCoS.Tests
 		[Fact]
 		public void DeleteRemovesTheHouseholdWithItsMembersAndMeals()
 		{
-			SemHousehold household;
-			SemDataSet.HouseholdsRow row;
+			SemHousehold household = NewHousehold();
 			SemHouseholdBll bll = new SemHouseholdBll(source);
-			Assert.True(bll.Create(survey.ID, village.ID, out household, out row));
-			household.RegionID = village.ID;
-			household.IntervieweeName = "Mere " + tag;
 			household.NumberPeople = 1;
 			household.HHMembersFemales.Add(new SemHouseholdMember { Age = 40 });
 			household.FinfishMeals.Add(new SemFinfishMeal { SizeClass = "A", Number = 2 });
@@ -277,12 +284,8 @@ namespace SEMCoS.Tests
 			clam.Name = "Kaikoso";
 			Assert.True(vernaculars.Save(clam));
 			Assert.True(vernaculars.Delete(clam));
-			SemHousehold household;
-			SemDataSet.HouseholdsRow row;
+			SemHousehold household = NewHousehold();
 			SemHouseholdBll bll = new SemHouseholdBll(source);
-			Assert.True(bll.Create(survey.ID, village.ID, out household, out row));
-			household.RegionID = village.ID;
-			household.IntervieweeName = "Mere " + tag;
 			household.SeafoodMeals.Add(new SemSeafoodMeal { InvertebrateVernacularID = clam.ID, Number = 2 });
 
 			Assert.False(bll.Save(household));
@@ -292,11 +295,7 @@ namespace SEMCoS.Tests
 		[Fact]
 		public void ClosingWithoutSavingAStoredHouseholdKeepsItsRowWithTheStoredName()
 		{
-			SemHousehold household;
-			SemDataSet.HouseholdsRow row;
-			Assert.True(new SemHouseholdBll(source).Create(survey.ID, village.ID, out household, out row));
-			household.RegionID = village.ID;
-			household.IntervieweeName = "Mere " + tag;
+			SemHousehold household = NewHousehold();
 			Assert.True(new SemHouseholdBll(source).Save(household));
 			EditSemHouseholdsForm form = Open();
 			HouseholdEditCtrl edit = Field<HouseholdEditCtrl>(form, "householdEditCtrl");
