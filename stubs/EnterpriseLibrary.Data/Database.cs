@@ -78,16 +78,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			using (DbConnection connection = CreateConnection())
 			{
 				connection.Open();
-				command.Connection = connection;
-				try
-				{
-					AddMissingParameters(command);
-					return command.ExecuteNonQuery();
-				}
-				finally
-				{
-					command.Connection = null;
-				}
+				return ExecuteNonQuery(command, connection, null);
 			}
 		}
 
@@ -98,7 +89,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
 		{
 			if (transaction == null) return ExecuteNonQuery(command);
-			command.Connection = transaction.Connection;
+			return ExecuteNonQuery(command, transaction.Connection, transaction);
+		}
+
+		private int ExecuteNonQuery(DbCommand command, DbConnection connection, DbTransaction transaction)
+		{
+			command.Connection = connection;
 			command.Transaction = transaction;
 			try
 			{
